@@ -1,0 +1,8 @@
+using System.Runtime.InteropServices.JavaScript;
+
+internal static class Program
+{
+    private static void Main()
+    {
+    }
+}
