@@ -150,8 +150,8 @@ internal static class ExportDocxFootnotes {
             new Dictionary<string, Bradavel.Coworker.Docx.ParagraphNumbering>(StringComparer.Ordinal),
             new Dictionary<string, string>(StringComparer.Ordinal),
             fonts,
-            embeddedInFloatingDrawing: false,
-            allowNoteHyperlinks: true);
+            emitCommentReferences: false,
+            emitReviewMarks: true);
         foreach (TNote note in normalized) {
             if (!int.TryParse(getId(note), out int numericId)) {
                 continue;

@@ -139,8 +139,8 @@ internal static class ExportDocxComments
             new Dictionary<string, Bradavel.Coworker.Docx.ParagraphNumbering>(StringComparer.Ordinal),
             new Dictionary<string, string>(StringComparer.Ordinal),
             fontResolver,
-            insideTable: false,
-            insideTableCell: false);
+            emitCommentReferences: false,
+            emitReviewMarks: false);
 
         foreach (Comment comment in mappedComments)
         {

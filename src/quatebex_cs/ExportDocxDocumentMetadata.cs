@@ -1,4 +1,5 @@
 using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentSettings = Bradavel.Coworker.Docx.DocumentSettings;
 using EmbeddedFont = Bradavel.Coworker.Docx.EmbeddedFont;
@@ -80,7 +81,7 @@ internal static class ExportDocxDocumentMetadata
             element.Append(endnotes);
         }
 
-        DocumentBackground? background = ExportDocxColors.ToDocumentBackground(settings?.BackgroundFill);
+        DocumentBackground? background = Bradavel.Coworker.Pptx.ExportDocxColors.ToDocumentBackground(settings?.BackgroundFill);
         if (background is not null && main.Document is not null)
         {
             main.Document.PrependChild(background);

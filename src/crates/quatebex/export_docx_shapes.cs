@@ -138,7 +138,7 @@ internal static class ExportDocxShapes
         if (el.Effects.Count > 0)
         {
             var effectList = new EffectList();
-            ExportShapeEffects.AppendEffectsToList(el.Effects, effectList, includeSoftEdge: true);
+            ExportShapeEffects.AppendEffectsToList(el.Effects, effectList, flipFillHorizontal: true);
             if (effectList.HasChildren) spPr.Append(effectList);
         }
 
