@@ -78,7 +78,6 @@ public sealed class MapChartOptions : pb::IMessage<MapChartOptions>
   /// Scope of map area in the chart.
   /// </summary>
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("map_area")]
   public global::Bradavel.Coworker.Pptx.MapArea MapArea {
     get { if ((_hasBits0 & 1) != 0) { return mapArea_; } else { return MapAreaDefaultValue; } }
     set {
@@ -105,7 +104,6 @@ public sealed class MapChartOptions : pb::IMessage<MapChartOptions>
   /// Projection used to translate the map data to 2D. Optional.
   /// </summary>
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("projection")]
   public global::Bradavel.Coworker.Pptx.MapProjection Projection {
     get { if ((_hasBits0 & 2) != 0) { return projection_; } else { return ProjectionDefaultValue; } }
     set {
@@ -132,7 +130,6 @@ public sealed class MapChartOptions : pb::IMessage<MapChartOptions>
   /// How to layout map labels. Optional.
   /// </summary>
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("label_layout")]
   public global::Bradavel.Coworker.Pptx.MapLabelLayout LabelLayout {
     get { if ((_hasBits0 & 4) != 0) { return labelLayout_; } else { return LabelLayoutDefaultValue; } }
     set {
@@ -159,7 +156,6 @@ public sealed class MapChartOptions : pb::IMessage<MapChartOptions>
   /// How to render map data in the map chart. Optional.
   /// </summary>
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("data_level")]
   public global::Bradavel.Coworker.Pptx.MapDataLevel DataLevel {
     get { if ((_hasBits0 & 8) != 0) { return dataLevel_; } else { return DataLevelDefaultValue; } }
     set {
@@ -186,7 +182,6 @@ public sealed class MapChartOptions : pb::IMessage<MapChartOptions>
   /// Whether the map chart shows unknown regions (or chooses to hide them). Optional.
   /// </summary>
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("show_unknown")]
   public bool ShowUnknown {
     get { if ((_hasBits0 & 16) != 0) { return showUnknown_; } else { return ShowUnknownDefaultValue; } }
     set {
@@ -213,7 +208,6 @@ public sealed class MapChartOptions : pb::IMessage<MapChartOptions>
   /// Whether the map chart omits non-data regions from rendering. Optional.
   /// </summary>
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("only_regions_with_data")]
   public bool OnlyRegionsWithData {
     get { if ((_hasBits0 & 32) != 0) { return onlyRegionsWithData_; } else { return OnlyRegionsWithDataDefaultValue; } }
     set {
@@ -237,7 +231,6 @@ public sealed class MapChartOptions : pb::IMessage<MapChartOptions>
   private static readonly string RegionFilterDefaultValue = "";
 
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("region_filter")]
   public string RegionFilter {
     get { return regionFilter_ ?? RegionFilterDefaultValue; }
     set {
@@ -264,7 +257,6 @@ public sealed class MapChartOptions : pb::IMessage<MapChartOptions>
   /// Explicit custom color scale for map chart regions.
   /// </summary>
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("color_scale")]
   public pbc::RepeatedField<global::Bradavel.Coworker.Pptx.Color> ColorScale {
     get { return colorScale_; }
   }
@@ -277,7 +269,6 @@ public sealed class MapChartOptions : pb::IMessage<MapChartOptions>
   /// When specified in non-custom category scaling methods, determines the number of range buckets to create. Optional.
   /// </summary>
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("buckets")]
   public int Buckets {
     get { if ((_hasBits0 & 64) != 0) { return buckets_; } else { return BucketsDefaultValue; } }
     set {
@@ -304,7 +295,6 @@ public sealed class MapChartOptions : pb::IMessage<MapChartOptions>
   /// How to break all data down into the color scale buckets. Optional.
   /// </summary>
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("classification")]
   public global::Bradavel.Coworker.Pptx.MapChartOptions.Types.Classification Classification {
     get { if ((_hasBits0 & 128) != 0) { return classification_; } else { return ClassificationDefaultValue; } }
     set {
@@ -330,7 +320,6 @@ public sealed class MapChartOptions : pb::IMessage<MapChartOptions>
   /// A color scale using OPC. Optional.
   /// </summary>
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("color_scale_details")]
   public global::Bradavel.Coworker.Pptx.ColorScale ColorScaleDetails {
     get { return colorScaleDetails_; }
     set {
@@ -665,7 +654,6 @@ public sealed class CategoryPath : pb::IMessage<CategoryPath>
       = pb::FieldCodec.ForString(10);
 
   [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Major Code Smell", "S1104:Fields should not have public accessibility", Justification = "Follows the code shape of protoc output.")]
-  [pbr::OriginalName("levels")]
   public pbc::RepeatedField<string> Levels {
     get { return levels_; }
   }
