@@ -4,7 +4,7 @@ using pbr = global::Google.Protobuf.Reflection;
 namespace Bradavel.Coworker.Bundle {
 
   #region Messages
-  public sealed class Artifact : pb::IMessage<Artifact>
+  public sealed partial class Artifact : pb::IMessage<Artifact>
       , pb::IBufferMessage
   {
     private static readonly pb::MessageParser<Artifact> _parser = new pb::MessageParser<Artifact>(() => new Artifact());
