@@ -209,9 +209,9 @@ namespace Bradavel.Coworker.Pptx {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public override int GetHashCode() {
       int hash = 1;
-      if (Direction != global::Bradavel.Coworker.Pptx.ErrorBarDirection.Cl) hash ^= Direction.GetHashCode();
+      if (Direction != global::Bradavel.Coworker.Pptx.ErrorBarDirection.Unspecified) hash ^= Direction.GetHashCode();
       if (Type != global::Bradavel.Coworker.Pptx.ErrorBarType.Both) hash ^= Type.GetHashCode();
-      if (ValueType != global::Bradavel.Coworker.Pptx.ErrorBarValueType.Fixed) hash ^= ValueType.GetHashCode();
+      if (ValueType != global::Bradavel.Coworker.Pptx.ErrorBarValueType.Unspecified) hash ^= ValueType.GetHashCode();
       if (HasNoEndCap) hash ^= NoEndCap.GetHashCode();
       if (HasValue) hash ^= pbc::ProtobufEqualityComparers.BitwiseDoubleEqualityComparer.GetHashCode(Value);
       if (fill_ != null) hash ^= Fill.GetHashCode();
@@ -236,7 +236,7 @@ namespace Bradavel.Coworker.Pptx {
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     void pb::IBufferMessage.InternalWriteTo(ref pb::WriteContext output) {
-      if (Direction != global::Bradavel.Coworker.Pptx.ErrorBarDirection.Cl) {
+      if (Direction != global::Bradavel.Coworker.Pptx.ErrorBarDirection.Unspecified) {
         output.WriteRawTag(8);
         output.WriteEnum((int) Direction);
       }
@@ -244,7 +244,7 @@ namespace Bradavel.Coworker.Pptx {
         output.WriteRawTag(16);
         output.WriteEnum((int) Type);
       }
-      if (ValueType != global::Bradavel.Coworker.Pptx.ErrorBarValueType.Fixed) {
+      if (ValueType != global::Bradavel.Coworker.Pptx.ErrorBarValueType.Unspecified) {
         output.WriteRawTag(24);
         output.WriteEnum((int) ValueType);
       }
@@ -280,13 +280,13 @@ namespace Bradavel.Coworker.Pptx {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("protoc", null)]
     public int CalculateSize() {
       int size = 0;
-      if (Direction != global::Bradavel.Coworker.Pptx.ErrorBarDirection.Cl) {
+      if (Direction != global::Bradavel.Coworker.Pptx.ErrorBarDirection.Unspecified) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Direction);
       }
       if (Type != global::Bradavel.Coworker.Pptx.ErrorBarType.Both) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) Type);
       }
-      if (ValueType != global::Bradavel.Coworker.Pptx.ErrorBarValueType.Fixed) {
+      if (ValueType != global::Bradavel.Coworker.Pptx.ErrorBarValueType.Unspecified) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) ValueType);
       }
       if (HasNoEndCap) {
@@ -318,13 +318,13 @@ namespace Bradavel.Coworker.Pptx {
       if (other == null) {
         return;
       }
-      if (other.Direction != global::Bradavel.Coworker.Pptx.ErrorBarDirection.Cl) {
+      if (other.Direction != global::Bradavel.Coworker.Pptx.ErrorBarDirection.Unspecified) {
         Direction = other.Direction;
       }
       if (other.Type != global::Bradavel.Coworker.Pptx.ErrorBarType.Both) {
         Type = other.Type;
       }
-      if (other.ValueType != global::Bradavel.Coworker.Pptx.ErrorBarValueType.Fixed) {
+      if (other.ValueType != global::Bradavel.Coworker.Pptx.ErrorBarValueType.Unspecified) {
         ValueType = other.ValueType;
       }
       if (other.HasNoEndCap) {
