@@ -12,7 +12,7 @@ A schema whose imports are missing (neither embedded nor under proto/) is skippe
 
 Usage (from anywhere): python3 proto/generate.py [--raw DIR]
   --raw DIR   also copy protoc's unsplit output (e.g. SpreadsheetReflection's) to DIR
-protoc: $PROTOC, else the newest ~/.nuget/packages/grpc.tools/*/tools/linux_*/protoc
+protoc: $PROTOC, else ~/.nuget/packages/grpc.tools/<version in Quatebex.csproj>/tools/linux_*/protoc
 (`dotnet restore Quatebex.csproj` brings Grpc.Tools into the NuGet cache).
 """
 import base64, glob, os, platform, re, shutil, subprocess, sys, tempfile
@@ -93,7 +93,9 @@ def find_protoc():
     if os.environ.get("PROTOC"):
         return os.environ["PROTOC"]
     arch = "arm64" if platform.machine().lower() in ("aarch64", "arm64") else "x64"
-    found = glob.glob(os.path.expanduser("~/.nuget/packages/grpc.tools/*/tools/linux_%s/protoc" % arch))
+    pinned = re.search(r'Include="Grpc.Tools" Version="([^"]+)"', open(os.path.join(ROOT, "Quatebex.csproj")).read())
+    found = glob.glob(os.path.expanduser("~/.nuget/packages/grpc.tools/%s/tools/linux_%s/protoc" % (
+        pinned.group(1) if pinned else "*", arch)))
     if not found:
         sys.exit("protoc not found: run `dotnet restore Quatebex.csproj` (Grpc.Tools) or set PROTOC")
     found.sort(key=lambda p: [int(x) if x.isdigit() else x for x in re.split(r"[.-]", p.split("/")[-4])])
