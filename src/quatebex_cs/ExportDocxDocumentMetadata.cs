@@ -81,7 +81,7 @@ internal static class ExportDocxDocumentMetadata
             element.Append(endnotes);
         }
 
-        DocumentBackground? background = Bradavel.Coworker.Pptx.ExportDocxColors.ToDocumentBackground(settings?.BackgroundFill);
+        DocumentBackground? background = ExportDocxColors.ToDocumentBackground(settings?.BackgroundFill);
         if (background is not null && main.Document is not null)
         {
             main.Document.PrependChild(background);

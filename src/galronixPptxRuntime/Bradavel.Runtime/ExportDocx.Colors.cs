@@ -146,10 +146,10 @@ internal static class ExportDocxColors
 
     private static string ConvertTintPercentage(int hundredthsPercentage)
     {
-        var clamped = System.Math.Clamp(hundredthsPercentage, 0, 100000);
-        return ((int)System.Math.Round((1 - clamped / 100000.0) * 255)).ToString("X2");
+        var clamped = Math.Clamp(hundredthsPercentage, 0, 100000);
+        return ((int)Math.Round((1 - clamped / 100000.0) * 255)).ToString("X2");
     }
 
     private static string ConvertShadePercentage(int hundredthsPercentage) =>
-        ((int)System.Math.Round(System.Math.Clamp(hundredthsPercentage, 0, 100000) / 100000.0 * 255)).ToString("X2");
+        ((int)Math.Round(Math.Clamp(hundredthsPercentage, 0, 100000) / 100000.0 * 255)).ToString("X2");
 }
