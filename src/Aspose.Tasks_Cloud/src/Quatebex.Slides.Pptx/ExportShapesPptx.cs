@@ -806,7 +806,7 @@ internal static class ExportShapesPptx
 
         if (fill?.ImageReference is { } pictureFillImageRef)
         {
-            var (relId, pptxPath) = ExportImagesPptx.EnsureImageRelsForRef(hostPart, pictureFillImageRef, images, imageExportContext);
+            var (relId, pptxPath) = ExportImagesPptx.CreateImageRelationshipsForRef(hostPart, pictureFillImageRef, images, imageExportContext);
             if (!string.IsNullOrEmpty(relId))
             {
                 var blipFill = ExportImagesPptx.BuildDrawingPictureBlipFill(relId, pptxPath, fill);
