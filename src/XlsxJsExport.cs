@@ -167,6 +167,15 @@ public static partial class XlsxExport
         return normalized.Length == 6 ? "FF" + normalized : normalized;
     }
 
+    // Scheme colour name -> SpreadsheetML theme index (0 lt1/bg1, 1 dk1/tx1, 2 lt2/bg2, 3 dk2/tx2, 4-9 accents, 10-11 links).
+    private static readonly System.Collections.Generic.Dictionary<string, uint> ThemeColorNameToIndex = new(StringComparer.OrdinalIgnoreCase)
+    {
+        ["lt1"] = 0, ["bg1"] = 0, ["background1"] = 0, ["dk1"] = 1, ["tx1"] = 1, ["text1"] = 1,
+        ["lt2"] = 2, ["bg2"] = 2, ["background2"] = 2, ["dk2"] = 3, ["tx2"] = 3, ["text2"] = 3,
+        ["accent1"] = 4, ["accent2"] = 5, ["accent3"] = 6, ["accent4"] = 7, ["accent5"] = 8, ["accent6"] = 9,
+        ["hlink"] = 10, ["folHlink"] = 11,
+    };
+
     private static bool TryResolveThemeColorIndex(string value, out uint themeIndex)
     {
         themeIndex = 0;
