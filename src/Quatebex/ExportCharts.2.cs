@@ -111,7 +111,7 @@ internal static partial class ExportCharts
 
         var paragraph = new A.Paragraph();
         var paragraphProperties = new A.ParagraphProperties();
-        if (style.Alignment != TextAlignment.Inherit)
+        if (style.Alignment != AlignmentType.Unspecified)
         {
             var align = ExportDrawingUtils.MapTextAlignment(style.Alignment);
             if (align.HasValue)

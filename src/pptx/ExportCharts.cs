@@ -177,7 +177,7 @@ internal static partial class ExportCharts {
                     "custom unit.");
             case Bradavel.Coworker.Pptx.AxisDisplayUnits.UnitOneofCase.BuiltInUnit:
                 if (displayUnits.BuiltInUnit ==
-                        Bradavel.Coworker.Pptx.AxisDisplayUnit.Unspecified) {
+                        Bradavel.Coworker.Pptx.AxisDisplayUnits.Types.BuiltInUnit.Unspecified) {
                     throw new InvalidOperationException(
                         "Chart axis built-in display units cannot be " +
                         "unspecified.");

@@ -265,7 +265,7 @@ static partial class ExportCharts
             chartAxis.Append(gridlines);
         }
 
-        if (axis.HasMajorTickMark && axis.MajorTickMark != TickMarkPlacement.Unspecified)
+        if (axis.HasMajorTickMark && axis.MajorTickMark != TickMark.Unspecified)
         {
             chartAxis.Append(new Cx.MajorTickMarksTickMarks
             {
@@ -273,7 +273,7 @@ static partial class ExportCharts
             });
         }
 
-        if (axis.HasMinorTickMark && axis.MinorTickMark != TickMarkPlacement.Unspecified)
+        if (axis.HasMinorTickMark && axis.MinorTickMark != TickMark.Unspecified)
         {
             chartAxis.Append(new Cx.MinorTickMarksTickMarks
             {

@@ -6,6 +6,7 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing;
 using A = DocumentFormat.OpenXml.Drawing;
 using C = DocumentFormat.OpenXml.Drawing.Charts;
+using GroupingValues = DocumentFormat.OpenXml.Drawing.Charts.GroupingValues;
 using Cx = DocumentFormat.OpenXml.Office2016.Drawing.ChartDrawing;
 using Chart = Bradavel.Coworker.Pptx.Chart;
 
@@ -166,7 +167,7 @@ static partial class ExportCharts
         barChart.Append(new C.BarDirection { Val = MapBarDirection(barDirection) });
 
         BarGrouping? barGrouping = self.BarOptions?.Grouping;
-        if (barGrouping != null && barGrouping != BarGrouping.BarGroupingUnspecified)
+        if (barGrouping != null && barGrouping != BarGrouping.Unspecified)
         {
             barChart.Append(new C.BarGrouping { Val = MapBarGrouping((BarGrouping)barGrouping) });
         }
@@ -181,7 +182,7 @@ static partial class ExportCharts
         bar3DChart.Append(new C.BarDirection { Val = MapBarDirection(barDirection) });
 
         BarGrouping? barGrouping = self.BarOptions?.Grouping;
-        if (barGrouping != null && barGrouping != BarGrouping.BarGroupingUnspecified)
+        if (barGrouping != null && barGrouping != BarGrouping.Unspecified)
         {
             bar3DChart.Append(new C.BarGrouping { Val = MapBarGrouping((BarGrouping)barGrouping) });
         }

@@ -268,7 +268,7 @@ internal static class ExportShapesPptx
         var shouldEmitNoFill = !appendedChild
             && !hasStyleLineReference
             && !line.HasWidthEmu
-            && (line.Fill is null || line.Fill.Type == FillFormatTypes.Unspecified)
+            && (line.Fill is null || line.Fill.Type == FillType.Unspecified)
             && line.Style == global::Bradavel.Coworker.Pptx.Line.Types.LineStyle.Unspecified;
         if (shouldEmitNoFill)
         {
@@ -593,7 +593,7 @@ internal static class ExportShapesPptx
             return true;
         }
 
-        if (textStyle.Fill is not null && textStyle.Fill.Type != FillFormatTypes.Unspecified)
+        if (textStyle.Fill is not null && textStyle.Fill.Type != FillType.Unspecified)
         {
             return true;
         }

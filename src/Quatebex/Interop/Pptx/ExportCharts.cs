@@ -119,7 +119,7 @@ internal static partial class ExportCharts
             AppendAxisLineShapeProperties(axis, categoryAxis?.Line);
             if (categoryAxis?.TextStyle is not null)
             {
-                var textProperties = BuildTextProperties(categoryAxis.TextStyle, rotatable: true);
+                var textProperties = BuildTextProperties(categoryAxis.TextStyle, true);
                 if (textProperties is not null)
                 {
                     axis.Append(textProperties);
@@ -129,7 +129,7 @@ internal static partial class ExportCharts
             AppendAxisLineShapeProperties(value, valueAxis?.Line);
             if (valueAxis?.TextStyle is not null)
             {
-                var textProperties = BuildTextProperties(valueAxis.TextStyle, rotatable: true);
+                var textProperties = BuildTextProperties(valueAxis.TextStyle, true);
                 if (textProperties is not null)
                 {
                     value.Append(textProperties);

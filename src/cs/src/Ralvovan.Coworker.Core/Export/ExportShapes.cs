@@ -324,7 +324,7 @@ static class ExportShapes
                     outline.Append(lineFill);
                 }
                 var dash = ExportDrawingUtils.MapLineStyleToPresetDash(line.Style);
-                if (dash is not null && line.Style != Bradavel.Coworker.Pptx.LineStyle.Solid)
+                if (dash is not null && line.Style != Bradavel.Coworker.Pptx.Line.Types.LineStyle.Solid)
                 {
                     outline.Append(new PresetDash { Val = dash.Value });
                 }

@@ -5,9 +5,9 @@ internal static partial class ExportCharts
 {
     private static DocumentFormat.OpenXml.Drawing.Charts.ErrorBars BuildErrorBars(ErrorBars oerrorbars)
     {
-        if (oerrorbars.Direction == ErrorBarDirection.ErrorbardirUnspecified
-            || oerrorbars.Type == ErrorBarType.ErrorbartUnspecified
-            || oerrorbars.ValueType == ErrorBarValueType.ErrorbarvalTypeUnspecified)
+        if (oerrorbars.Direction == ErrorBarDirection.Unspecified
+            || oerrorbars.Type == ErrorBarType.Unspecified
+            || oerrorbars.ValueType == ErrorBarValueType.Unspecified)
         {
             return null;
         }
@@ -76,7 +76,7 @@ internal static partial class ExportCharts
 
     private static DocumentFormat.OpenXml.Drawing.Charts.Trendline BuildTrendline(Trendline otrend)
     {
-        if (otrend.Type == TrendlineType.TrendlineTypeUnspecified)
+        if (otrend.Type == TrendlineType.Unspecified)
         {
             return null;
         }
@@ -201,7 +201,7 @@ internal static partial class ExportCharts
             if (olabel.TextStyle != null)
             {
                 var xparaProps = new DocumentFormat.OpenXml.Drawing.ParagraphProperties();
-                if (olabel.TextStyle.Alignment != TextAlignment.TextAlignNone)
+                if (olabel.TextStyle.Alignment != AlignmentType.Unspecified)
                 {
                     var algn = ExportDrawingUtils.MapTextAlignment(olabel.TextStyle.Alignment);
                     if (algn.HasValue)
@@ -271,27 +271,27 @@ internal static partial class ExportCharts
 
         var xmanual = new DocumentFormat.OpenXml.Drawing.Charts.ManualLayout();
         bool hasContent = false;
-        if (omanual.HasLayoutTarget && omanual.LayoutTarget != ManualLayoutTarget.ManualLayoutTargetUnspecified)
+        if (omanual.HasLayoutTarget && omanual.LayoutTarget != ManualLayout.Types.LayoutTarget.Unspecified)
         {
             xmanual.Append(new DocumentFormat.OpenXml.Drawing.Charts.LayoutTarget { Val = MapManualLayoutTarget(omanual.LayoutTarget) });
             hasContent = true;
         }
-        if (omanual.HasXMode && omanual.XMode != ManualLayoutMode.ManualLayoutModeUnspecified)
+        if (omanual.HasXMode && omanual.XMode != ManualLayout.Types.LayoutMode.Unspecified)
         {
             xmanual.Append(new DocumentFormat.OpenXml.Drawing.Charts.LeftMode { Val = MapManualLayoutMode(omanual.XMode) });
             hasContent = true;
         }
-        if (omanual.HasYMode && omanual.YMode != ManualLayoutMode.ManualLayoutModeUnspecified)
+        if (omanual.HasYMode && omanual.YMode != ManualLayout.Types.LayoutMode.Unspecified)
         {
             xmanual.Append(new DocumentFormat.OpenXml.Drawing.Charts.TopMode { Val = MapManualLayoutMode(omanual.YMode) });
             hasContent = true;
         }
-        if (omanual.HasWMode && omanual.WMode != ManualLayoutMode.ManualLayoutModeUnspecified)
+        if (omanual.HasWMode && omanual.WMode != ManualLayout.Types.LayoutMode.Unspecified)
         {
             xmanual.Append(new DocumentFormat.OpenXml.Drawing.Charts.WidthMode { Val = MapManualLayoutMode(omanual.WMode) });
             hasContent = true;
         }
-        if (omanual.HasHMode && omanual.HMode != ManualLayoutMode.ManualLayoutModeUnspecified)
+        if (omanual.HasHMode && omanual.HMode != ManualLayout.Types.LayoutMode.Unspecified)
         {
             xmanual.Append(new DocumentFormat.OpenXml.Drawing.Charts.HeightMode { Val = MapManualLayoutMode(omanual.HMode) });
             hasContent = true;

@@ -62,7 +62,7 @@ internal static partial class ExportCharts
         if (chartShapeProperties != null)
             dataLabel.Append(chartShapeProperties);
 
-        TextProperties? textProperties = BuildTextProperties(label.TextStyle, includeBodyStyles: true);
+        TextProperties? textProperties = BuildTextProperties(label.TextStyle, true);
         if (textProperties != null)
             dataLabel.Append(textProperties);
 
