@@ -11,6 +11,15 @@ using SVG = DocumentFormat.OpenXml.Office2019.Drawing.SVG;
 /// Image parts and a:blipFill for picture fills, shared by the pptx, xlsx and docx writers.
 internal static class ExportImagesPptx
 {
+    // PNG fallback blip written next to an SVG image.
+    private static readonly byte[] TransparentPng1x1 =
+    {
+        137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, 1,
+        0, 0, 0, 1, 8, 6, 0, 0, 0, 31, 21, 196, 137, 0, 0, 0, 10, 73, 68, 65, 84,
+        120, 156, 99, 96, 0, 0, 0, 2, 0, 1, 226, 33, 190, 167, 0, 0, 0, 0, 73, 69,
+        78, 68, 174, 66, 96, 130
+    };
+
     /// Image parts written so far in one package, and the relationship ids each host part holds to them.
     internal sealed class ImageExportContext
     {
@@ -44,7 +53,7 @@ internal static class ExportImagesPptx
             var contentType = (image.ContentType ?? string.Empty).Split(';')[0].Trim().ToLowerInvariant();
             if (contentType == "image/svg+xml")
             {
-                parts = (AddImagePart(hostPart, "image/png", ExportImages.TransparentPng1x1), AddImagePart(hostPart, contentType, image.Data.ToByteArray()));
+                parts = (AddImagePart(hostPart, "image/png", TransparentPng1x1), AddImagePart(hostPart, contentType, image.Data.ToByteArray()));
             }
             else
             {

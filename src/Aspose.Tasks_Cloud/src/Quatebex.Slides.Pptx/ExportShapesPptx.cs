@@ -15,6 +15,7 @@ using Point = DocumentFormat.OpenXml.Drawing.Point;
 using Shape = DocumentFormat.OpenXml.Presentation.Shape;
 using ShapeProperties = DocumentFormat.OpenXml.Presentation.ShapeProperties;
 using TextBody = DocumentFormat.OpenXml.Presentation.TextBody;
+using BodyProperties = DocumentFormat.OpenXml.Drawing.BodyProperties;
 
 internal static class ExportShapesPptx
 {
@@ -583,7 +584,7 @@ internal static class ExportShapesPptx
             return true;
         }
 
-        if (textStyle.AutoFit is not null && textStyle.AutoFit.KindCase != global::Bradavel.Coworker.Pptx.TextStyle.Types.AutoFit.KindOneofCase.None)
+        if (textStyle.AutoFit is not null && textStyle.AutoFit.KindCase != global::Bradavel.Coworker.Pptx.TextAutoFit.KindOneofCase.None)
         {
             return true;
         }
@@ -869,7 +870,7 @@ internal static class ExportShapesPptx
             if (hasLevelsStyles)
             {
                 var listStyle = new ListStyle();
-                foreach (var x in ExportLevelStyles.Build(element.LevelsStyles!, isTextBodyList: true))
+                foreach (var x in ExportLevelStyles.Build(element.LevelsStyles!, true))
                 {
                     listStyle.Append(x);
                 }
