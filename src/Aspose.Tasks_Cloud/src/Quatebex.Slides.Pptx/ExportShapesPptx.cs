@@ -15,6 +15,7 @@ using Point = DocumentFormat.OpenXml.Drawing.Point;
 using Shape = DocumentFormat.OpenXml.Presentation.Shape;
 using ShapeProperties = DocumentFormat.OpenXml.Presentation.ShapeProperties;
 using TextBody = DocumentFormat.OpenXml.Presentation.TextBody;
+using BodyProperties = DocumentFormat.OpenXml.Drawing.BodyProperties;
 
 internal static class ExportShapesPptx
 {
@@ -268,7 +269,7 @@ internal static class ExportShapesPptx
         var shouldEmitNoFill = !appendedChild
             && !hasStyleLineReference
             && !line.HasWidthEmu
-            && (line.Fill is null || line.Fill.Type == FillFormatTypes.Unspecified)
+            && (line.Fill is null || line.Fill.Type == FillType.Unspecified)
             && line.Style == global::Bradavel.Coworker.Pptx.Line.Types.LineStyle.Unspecified;
         if (shouldEmitNoFill)
         {
@@ -583,7 +584,7 @@ internal static class ExportShapesPptx
             return true;
         }
 
-        if (textStyle.AutoFit is not null && textStyle.AutoFit.KindCase != global::Bradavel.Coworker.Pptx.TextStyle.Types.AutoFit.KindOneofCase.None)
+        if (textStyle.AutoFit is not null && textStyle.AutoFit.KindCase != global::Bradavel.Coworker.Pptx.TextAutoFit.KindOneofCase.None)
         {
             return true;
         }
@@ -593,7 +594,7 @@ internal static class ExportShapesPptx
             return true;
         }
 
-        if (textStyle.Fill is not null && textStyle.Fill.Type != FillFormatTypes.Unspecified)
+        if (textStyle.Fill is not null && textStyle.Fill.Type != FillType.Unspecified)
         {
             return true;
         }
@@ -806,7 +807,7 @@ internal static class ExportShapesPptx
 
         if (fill?.ImageReference is { } pictureFillImageRef)
         {
-            var (relId, pptxPath) = ExportImagesPptx.EnsureImageRelsForRef(hostPart, pictureFillImageRef, images, imageExportContext);
+            var (relId, pptxPath) = ExportImagesPptx.CreateImageRelationshipsForRef(hostPart, pictureFillImageRef, images, imageExportContext);
             if (!string.IsNullOrEmpty(relId))
             {
                 var blipFill = ExportImagesPptx.BuildDrawingPictureBlipFill(relId, pptxPath, fill);
@@ -869,7 +870,7 @@ internal static class ExportShapesPptx
             if (hasLevelsStyles)
             {
                 var listStyle = new ListStyle();
-                foreach (var x in ExportLevelStyles.Build(element.LevelsStyles!, isTextBodyList: true))
+                foreach (var x in ExportLevelStyles.Build(element.LevelsStyles!, true))
                 {
                     listStyle.Append(x);
                 }
