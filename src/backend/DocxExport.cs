@@ -16,7 +16,7 @@ using Break = DocumentFormat.OpenXml.Wordprocessing.Break;
 using Image = Bradavel.Coworker.Pptx.Image;
 using Chart = Bradavel.Coworker.Pptx.Chart;
 
-public static class DocxExport
+public static partial class DocxExport
 {
     [JSExport]
     [SupportedOSPlatform("browser")]

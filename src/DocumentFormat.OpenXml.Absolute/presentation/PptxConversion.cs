@@ -15,7 +15,7 @@ using Colors = Bradavel.Coworker.Pptx.Colors;
 using Shape = Bradavel.Coworker.Pptx.Shape;
 using Thumbnail = Bradavel.Coworker.Pptx.Thumbnail;
 
-public class PptxReader
+public partial class PptxReader
 {
     private static Bradavel.Coworker.Pptx.SmartArtLayoutPresentationOf ParseSmartArtPresentationOf(DocumentFormat.OpenXml.Drawing.Diagrams.PresentationOf presentationElement)
     {
