@@ -6,7 +6,6 @@ using DocumentFormat.OpenXml.Drawing.Charts;
 using DocumentFormat.OpenXml.Packaging;
 using A = DocumentFormat.OpenXml.Drawing;
 using Bradavel.Coworker.Pptx;
-using AnchorPoint = Bradavel.Coworker.Pptx.AnchorPoint;
 using Chart = Bradavel.Coworker.Pptx.Chart;
 using Legend = Bradavel.Coworker.Pptx.Legend;
 using View3D = Bradavel.Coworker.Pptx.View3D;

@@ -11,7 +11,6 @@ using DocumentFormat.OpenXml.Math;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Presentation;
 using Bradavel.Coworker.Pptx;
-using CharacterSpacingValues = DocumentFormat.OpenXml.Drawing.CharacterSpacingValues;
 using TextAlignmentTypeValues = DocumentFormat.OpenXml.Drawing.TextAlignmentTypeValues;
 using TextCapsValues = DocumentFormat.OpenXml.Drawing.TextCapsValues;
 

@@ -8,15 +8,12 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using Google.Protobuf;
 using Bradavel.Coworker.Pptx;
 using Bradavel.Coworker.Xlsx;
-using static Bradavel.Coworker.Xlsx.SpreadsheetDocument.Types;
 using OfficeCell = DocumentFormat.OpenXml.Spreadsheet.Cell;
 using OfficeRow = DocumentFormat.OpenXml.Spreadsheet.Row;
 using OfficeSheet = DocumentFormat.OpenXml.Spreadsheet.Sheet;
 using ProtoCell = Bradavel.Coworker.Xlsx.Cell;
 using ProtoColor = Bradavel.Coworker.Pptx.Color;
 using ProtoColorType = Bradavel.Coworker.Pptx.ColorType;
-using ProtoRow = Bradavel.Coworker.Xlsx.Row;
-using ProtoSheet = Bradavel.Coworker.Xlsx.Sheet;
 
     public static partial class XlsxExport
     {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Bradavel.Coworker.V1;
 using Bradavel.Coworker.Xlsx;
 using A    = DocumentFormat.OpenXml.Drawing;
 using OXml = DocumentFormat.OpenXml;

@@ -8,7 +8,6 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml.Office2010.Excel;
-using XlsxColor = Bradavel.Coworker.Xlsx.Color;
 using GroupShape = DocumentFormat.OpenXml.Drawing.Spreadsheet.GroupShape;
 using NonVisualGroupShapeProperties = DocumentFormat.OpenXml.Drawing.Spreadsheet.NonVisualGroupShapeProperties;
 using NonVisualDrawingProperties = DocumentFormat.OpenXml.Drawing.Spreadsheet.NonVisualDrawingProperties;

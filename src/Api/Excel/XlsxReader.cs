@@ -10,13 +10,9 @@ using DrawingCt = DocumentFormat.OpenXml.Drawing;
 using SpreadsheetDrawingCt = DocumentFormat.OpenXml.Office2010.Excel.Drawing;
 using SpreadsheetDrawingApi = DocumentFormat.OpenXml.Drawing.Spreadsheet;
 using DocumentFormat.OpenXml.Spreadsheet;
-using ChartDrawing = DocumentFormat.OpenXml.Office2010.ExcelAc.ChartDrawing;
-using D15Chart = DocumentFormat.OpenXml.Office2016.Drawing.Chart;
 using CDR14 = DocumentFormat.OpenXml.Office2010.Drawing.ChartDrawing;
-using Chart2016 = DocumentFormat.OpenXml.Office2016.Excel.Chart;
 using A = DocumentFormat.OpenXml.Drawing;
 using C = DocumentFormat.OpenXml.Drawing.Charts;
-using C14 = DocumentFormat.OpenXml.Office2010.Excel.Chart;
 using Xlsx = Bradavel.Coworker.Xlsx;
 using Pptx = Bradavel.Coworker.Pptx;
 

@@ -4,7 +4,6 @@ using DocumentFormat.OpenXml.Office2013.Excel;
 using DocumentFormat.OpenXml;
 using Google.Protobuf.Collections;
 using System.Text.Json;
-using Bradavel.Coworker.Io;
 
 namespace Bradavel.Coworker.Xlsx;
 

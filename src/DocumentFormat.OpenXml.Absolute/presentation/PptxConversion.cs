@@ -11,9 +11,6 @@ using DocumentFormat.OpenXml.Packaging;
 using Bradavel.Coworker.Pptx;
 using DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml.Drawing.Diagrams;
-using Colors = Bradavel.Coworker.Pptx.Colors;
-using Shape = Bradavel.Coworker.Pptx.Shape;
-using Thumbnail = Bradavel.Coworker.Pptx.Thumbnail;
 
 public partial class PptxReader
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Bradavel.Coworker.Pptx;
-using Bradavel.Coworker.Resources;
 
 internal static partial class ExportCharts
 {

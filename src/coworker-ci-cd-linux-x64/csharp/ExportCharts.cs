@@ -3,17 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using A = DocumentFormat.OpenXml.Drawing;
 using Cx = DocumentFormat.OpenXml.Office2016.Drawing.ChartDrawing;
-using Cx2015 = DocumentFormat.OpenXml.Office2015.Drawing.Chart;
 using C = DocumentFormat.OpenXml.Drawing.Charts;
 using C15 = DocumentFormat.OpenXml.Office2013.Drawing.Chart;
-using C16 = DocumentFormat.OpenXml.Office2016.Drawing.Chart;
 using C15Style = DocumentFormat.OpenXml.Office2013.Drawing.ChartStyle;
 using Cs = DocumentFormat.OpenXml.Office2013.Drawing.ChartStyle;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using Bradavel.Coworker.Bundle;
 using Bradavel.Coworker.Pptx;
-using Bradavel.Coworker.Workbook;
 
 static partial class ExportCharts
 {

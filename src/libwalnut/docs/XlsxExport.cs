@@ -11,7 +11,6 @@ using Bradavel.Coworker.Xlsx;
 using OpenXmlColor = DocumentFormat.OpenXml.Spreadsheet.Color;
 using OpenXmlColors = DocumentFormat.OpenXml.Spreadsheet.Colors;
 using OpenXmlFont = DocumentFormat.OpenXml.Spreadsheet.Font;
-using XlsxFont = Bradavel.Coworker.Xlsx.Font;
 
 public static partial class XlsxExport {
     private static Stylesheet BuildStylesheetFromProto(Bradavel.Coworker.Xlsx.Styles styles) {

@@ -4,7 +4,6 @@ using Google.Protobuf;
 using A = DocumentFormat.OpenXml.Drawing;
 using C = DocumentFormat.OpenXml.Drawing.Charts;
 using Cdi = DocumentFormat.OpenXml.Drawing.ChartDrawing;
-using Bradavel.Coworker.Common;
 using Bradavel.Coworker.Pptx;
 
 public partial class PptxReader

@@ -2,7 +2,6 @@ using System.Globalization;
 using A = DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
-using LibreDraw;
 using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using M = DocumentFormat.OpenXml.Math;
 using Bradavel.Coworker.Pptx;

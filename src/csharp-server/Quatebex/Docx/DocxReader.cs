@@ -8,10 +8,8 @@ using DocumentFormat.OpenXml.Wordprocessing;
 using DocxDocument = DocumentFormat.OpenXml.Wordprocessing.Document;
 using DocxTableRow = DocumentFormat.OpenXml.Wordprocessing.TableRow;
 using Bradavel.Coworker.Pptx;
-using ProtoStrikeThrough = Bradavel.Coworker.Pptx.TextElementStrikeThrough;
 using ProtoTextAutoFit = Bradavel.Coworker.Pptx.TextAutoFit;
 using ProtoTextStyle = Bradavel.Coworker.Pptx.TextStyle;
-using ProtoParagraphStyle = Bradavel.Coworker.Pptx.TextParagraphStyle;
 
 public static partial class DocxReader
 {

@@ -14,9 +14,7 @@ using System.IO.Compression;
 using System.Text.Json;
 using BlipFill = DocumentFormat.OpenXml.Drawing.BlipFill;
 using Color = Bradavel.Coworker.Pptx.Color;
-using Dimension = Bradavel.Coworker.Pptx.Dimension;
 using Fill = Bradavel.Coworker.Pptx.Fill;
-using Run = Bradavel.Coworker.Pptx.Run;
 
 public partial class PptxReader
 {

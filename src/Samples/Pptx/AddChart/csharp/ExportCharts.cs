@@ -13,21 +13,14 @@ using c = DocumentFormat.OpenXml.Drawing.Charts;
 
 using C2013 = DocumentFormat.OpenXml.Office2013.Drawing.Chart;
 
-using C3DX = DocumentFormat.OpenXml.Office.Drawing.Charts3DEx;
 
-using CA = DocumentFormat.OpenXml.Office.Drawing.StyleChartArea;
 
-using CADX = DocumentFormat.OpenXml.Office.Drawing.StyleChartAreaDataPointEx;
 
-using CAX = DocumentFormat.OpenXml.Office.Drawing.StyleChartAreaEx;
 
-using CCSNV = DocumentFormat.OpenXml.Office2013.Drawing.ChartStyle.ChartColorStyleNonVisual;
 
-using CCX = DocumentFormat.OpenXml.Office.Drawing.ColorChart;
 
 using CS = DocumentFormat.OpenXml.Office2013.Drawing.ChartStyle;
 
-using CT = DocumentFormat.OpenXml.Office2016.Drawing.ChartDrawing.ChartText;
 
 using CXS = DocumentFormat.OpenXml.Office2016.Drawing.ChartDrawing.ChartSpace;
 

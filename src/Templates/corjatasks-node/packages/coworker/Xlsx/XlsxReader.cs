@@ -8,7 +8,6 @@ using C = DocumentFormat.OpenXml.Drawing.Charts;
 using A14 = DocumentFormat.OpenXml.Office2010.Drawing;
 using A16 = DocumentFormat.OpenXml.Office2016.Drawing;
 using A15 = DocumentFormat.OpenXml.Office2013.Drawing.Chart;
-using Sm = DocumentFormat.OpenXml.Office2013.CustomShowSlideMarkers;
 using X = Bradavel.Coworker.Xlsx;
 
 public static partial class XlsxReader {
