@@ -5,7 +5,7 @@ using DocumentFormat.OpenXml.Packaging;
 using System.Runtime.InteropServices.JavaScript;
 using Google.Protobuf;
 using Bradavel.Coworker.Pptx;
-using Bradavel.Coworker.Pptx.Line.Types;
+using static Bradavel.Coworker.Pptx.Line.Types;
 
 public partial class PptxReader
 {

@@ -6,7 +6,7 @@ using Ad = DocumentFormat.OpenXml.Drawing;
 using Adgm = DocumentFormat.OpenXml.Drawing.Diagrams;
 using Ap = DocumentFormat.OpenXml.Presentation;
 using DocumentFormat.OpenXml.Packaging;
-using ExportImagesPptx;
+using static ExportImagesPptx;
 using Bradavel.Coworker.Pptx;
 using Google.Protobuf.Collections;
 

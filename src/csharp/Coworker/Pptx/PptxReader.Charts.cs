@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using A = DocumentFormat.OpenXml.Drawing;
 using C = DocumentFormat.OpenXml.Drawing.Charts;
-using Bradavel.Coworker.Pptx.Chart.Types;
+using static Bradavel.Coworker.Pptx.Chart.Types;
 
 namespace Bradavel.Coworker.Pptx;
 

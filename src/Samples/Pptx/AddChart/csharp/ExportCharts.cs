@@ -22,7 +22,7 @@ using C2013 = DocumentFormat.OpenXml.Office2013.Drawing.Chart;
 using CS = DocumentFormat.OpenXml.Office2013.Drawing.ChartStyle;
 
 
-using CXS = DocumentFormat.OpenXml.Office2016.Drawing.ChartDrawing.ChartSpace;
+using CXS = DocumentFormat.OpenXml.Office2016.Drawing.ChartDrawing;
 
 using DRW = DocumentFormat.OpenXml.Office2016.Drawing;
 
