@@ -196,9 +196,9 @@ public partial class PptxReader
     {
         return grouping switch
         {
-            C.GroupingValues.Standard => LineGrouping.Standard,
-            C.GroupingValues.Stacked => LineGrouping.Stacked,
-            C.GroupingValues.PercentStacked => LineGrouping.PercentStacked,
+            var v when v == C.GroupingValues.Standard => LineGrouping.Standard,
+            var v when v == C.GroupingValues.Stacked => LineGrouping.Stacked,
+            var v when v == C.GroupingValues.PercentStacked => LineGrouping.PercentStacked,
             _ => LineGrouping.Unspecified,
         };
     }
