@@ -1,4 +1,3 @@
-namespace Bradavel.Coworker;
 
 using System.Collections.Generic;
 using System.Linq;
@@ -8,13 +7,16 @@ using DocumentFormat.OpenXml.Drawing.Charts;
 using DocumentFormat.OpenXml.Drawing.Diagrams;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Presentation;
-using Artifact;
+using Bradavel.Coworker.Artifact;
 using Bradavel.Coworker.Pptx;
 using M = DocumentFormat.OpenXml.Math;
 using O = DocumentFormat.OpenXml;
 using Ooxml = DocumentFormat.OpenXml;
 using P = DocumentFormat.OpenXml.Presentation;
 using W14Math = DocumentFormat.OpenXml.Office2010.Drawing;
+using Pptx = Bradavel.Coworker.Pptx;
+using Fill = Bradavel.Coworker.Pptx.Fill;
+using ChartReference = DocumentFormat.OpenXml.Drawing.Charts.ChartReference;
 
 public partial class PptxReader
 {

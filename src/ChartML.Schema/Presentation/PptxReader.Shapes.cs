@@ -9,7 +9,6 @@ using DocumentFormat.OpenXml.Presentation;
 using ConnectionShape = DocumentFormat.OpenXml.Presentation.ConnectionShape;
 using NonVisualConnectorShapeDrawingProperties = DocumentFormat.OpenXml.Presentation.NonVisualConnectorShapeDrawingProperties;
 
-namespace ChartML.OoxmlConverter;
 
 public partial class PptxReader
 {

@@ -8,7 +8,6 @@ using DocumentFormat.OpenXml.Office2016.Drawing.Command;
 using DocumentFormat.OpenXml.Office2016.Presentation.Command;
 using Bradavel.Coworker.Pptx;
 
-namespace OpenXmlExporter;
 
 public partial class PptxReader
 {

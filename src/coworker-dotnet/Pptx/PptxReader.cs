@@ -5,7 +5,7 @@ using DocumentFormat.OpenXml.Office2013.PowerPoint;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Presentation;
 
-namespace Bradavel.Coworker.Pptx;
+using Bradavel.Coworker.Pptx;
 
 public partial class PptxReader
 {

@@ -4,7 +4,7 @@ using A = DocumentFormat.OpenXml.Drawing;
 using C = DocumentFormat.OpenXml.Drawing.Charts;
 using static Bradavel.Coworker.Pptx.Chart.Types;
 
-namespace Bradavel.Coworker.Pptx;
+using Bradavel.Coworker.Pptx;
 
 public partial class PptxReader
 {
