@@ -4,7 +4,10 @@ using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Bradavel.Coworker.Pptx;
 
-namespace Bradavel.Coworker.Xlsx;
+using Bradavel.Coworker.Xlsx;
+using Pptx = Bradavel.Coworker.Pptx;
+using Sheet = Bradavel.Coworker.Xlsx.Sheet;
+using Workbook = Bradavel.Coworker.Xlsx.Workbook;
 
 public static partial class XlsxReader
 {

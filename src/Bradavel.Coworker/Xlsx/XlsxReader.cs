@@ -5,7 +5,13 @@ using DocumentFormat.OpenXml;
 using Google.Protobuf.Collections;
 using System.Text.Json;
 
-namespace Bradavel.Coworker.Xlsx;
+using Bradavel.Coworker.Xlsx;
+using PivotCache = Bradavel.Coworker.Xlsx.PivotCache;
+using CacheField = Bradavel.Coworker.Xlsx.CacheField;
+using SharedItems = Bradavel.Coworker.Xlsx.SharedItems;
+using FieldGroup = Bradavel.Coworker.Xlsx.FieldGroup;
+using CacheHierarchy = Bradavel.Coworker.Xlsx.CacheHierarchy;
+using PivotCacheRecord = Bradavel.Coworker.Xlsx.PivotCacheRecord;
 
 public static partial class XlsxReader
 {

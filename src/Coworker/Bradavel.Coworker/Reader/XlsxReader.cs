@@ -5,8 +5,6 @@ using DocumentFormat.OpenXml.Packaging; // Core package types
 using DocumentFormat.OpenXml.Spreadsheet; // Workbook, Worksheet, Cell, etc.
 using DocumentFormat.OpenXml; // Base classes like OpenXmlElement, DocumentFormat, etc.
 
-namespace Bradavel.Coworker.Xlsx
-{
     public static partial class XlsxReader
     {
         private static Bradavel.Coworker.Pptx.Element ParseSheetConnectionShape(
@@ -464,4 +462,3 @@ namespace Bradavel.Coworker.Xlsx
             }
         }
     }
-}
