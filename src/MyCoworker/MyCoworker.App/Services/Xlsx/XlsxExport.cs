@@ -6,7 +6,6 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using X15Ac = DocumentFormat.OpenXml.Office2013.ExcelAc;
 using Ooxml = Bradavel.Coworker.Xlsx;
 
-namespace Bradavel.Coworker;
 
 public static partial class XlsxExport
 {
