@@ -6,7 +6,7 @@ using DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml.Drawing.Charts;
 using Bradavel.Coworker.Pptx;
 
-namespace Bradavel.Coworker.Pptx.Backend.OpenXml;
+using Pptx = Bradavel.Coworker.Pptx;
 
 internal static partial class ExportCharts
 {

@@ -1,8 +1,12 @@
-namespace Bradavel.Coworker.Pptx;
+using Bradavel.Coworker.Pptx;
 
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing.Charts;
 using D = DocumentFormat.OpenXml.Drawing;
+using Chart = Bradavel.Coworker.Pptx.Chart;
+using AxisPosition = DocumentFormat.OpenXml.Drawing.Charts.AxisPosition;
+using TickLabelPosition = DocumentFormat.OpenXml.Drawing.Charts.TickLabelPosition;
+using Crosses = DocumentFormat.OpenXml.Drawing.Charts.Crosses;
 
 internal static partial class ExportCharts
 {
