@@ -2,7 +2,6 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing;
 using Bradavel.Coworker.Pptx;
 
-namespace Quatebex.Exporter.DocxOpenXml.Exporters;
 
 /// <summary>
 /// Maps <see cref="DocumentFormat.OpenXml.Drawing.Paragraph"/> paragraph properties: bullets, numbering,

@@ -2,7 +2,6 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing;
 using Bradavel.Coworker.Pptx;
 
-namespace Quatebex.Exporter.DocxOpenXml.Exporters;
 
 /// <summary>
 /// Builds OpenXml <see cref="Run"/> elements from protocol <see cref="TextRun"/> messages.

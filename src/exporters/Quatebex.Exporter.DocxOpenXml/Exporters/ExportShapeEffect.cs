@@ -2,7 +2,6 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing;
 using Bradavel.Coworker.Pptx;
 
-namespace Quatebex.Exporter.DocxOpenXml.Exporters;
 
 /// <summary>
 /// Builds OOXML soft-edge / glow / outer shadow / inner shadow elements from protocol shape effects.

@@ -1,4 +1,3 @@
-namespace BradaVel.Coworker.Api;
 
 using Bradavel.Coworker.Xlsx;
 using DocumentFormat.OpenXml.Drawing.Spreadsheet;
