@@ -90,7 +90,7 @@ internal static class ExportDocxCharts
     private static DocumentFormat.OpenXml.Drawing.Graphic BuildChartGraphic(string relationshipId) =>
         new(
             new GraphicData(
-                new ChartReference { Id = relationshipId }
+                new DocumentFormat.OpenXml.Drawing.Charts.ChartReference { Id = relationshipId }
             )
             {
                 Uri = "http://schemas.openxmlformats.org/drawingml/2006/chart",

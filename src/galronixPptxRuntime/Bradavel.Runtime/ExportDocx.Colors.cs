@@ -1,8 +1,10 @@
-namespace Bradavel.Coworker.Pptx;
+using Bradavel.Coworker.Pptx;
 
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 using ThemeColorValues = DocumentFormat.OpenXml.Wordprocessing.ThemeColorValues;
+using Color = Bradavel.Coworker.Pptx.Color;
+using Math = System.Math;
 
 internal static class ExportDocxColors
 {
