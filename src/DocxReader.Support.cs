@@ -7,6 +7,7 @@ using OpenXmlVml = DocumentFormat.OpenXml.Vml;
 using OpenXmlPackaging = DocumentFormat.OpenXml.Packaging;
 using OpenXmlWord = DocumentFormat.OpenXml.Wordprocessing;
 using O = DocumentFormat.OpenXml;
+using Math = System.Math;
 
 public static partial class DocxReader
 {

@@ -14,6 +14,7 @@ using DataLabels = DocumentFormat.OpenXml.Drawing.Charts.DataLabels;
 using Shape = DocumentFormat.OpenXml.Drawing.Charts.Shape;
 using Layout = DocumentFormat.OpenXml.Drawing.Charts.Layout;
 using Style = DocumentFormat.OpenXml.Drawing.Charts.Style;
+using Math = System.Math;
 
 public partial class PptxReader
 {

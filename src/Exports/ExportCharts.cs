@@ -5,6 +5,8 @@ using Bradavel.Coworker.Pptx;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using Chart = Bradavel.Coworker.Pptx.Chart;
+using BodyProperties = DocumentFormat.OpenXml.Drawing.BodyProperties;
 internal static partial class ExportCharts
 {
     private static Y.Text BuildChartExText(ChartText text)

@@ -12,6 +12,8 @@ using Table = DocumentFormat.OpenXml.Wordprocessing.Table;
 using TableCell = DocumentFormat.OpenXml.Wordprocessing.TableCell;
 using TableProperties = DocumentFormat.OpenXml.Wordprocessing.TableProperties;
 using TableRow = DocumentFormat.OpenXml.Wordprocessing.TableRow;
+using TableCellBorders = DocumentFormat.OpenXml.Wordprocessing.TableCellBorders;
+using Math = System.Math;
 
 internal static class ExportDocxTables {
     private const double EmuPerTwip = 635d;

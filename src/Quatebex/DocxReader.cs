@@ -15,6 +15,7 @@ using TableRow = Bradavel.Coworker.Pptx.TableRow;
 using Paragraph = Bradavel.Coworker.Pptx.Paragraph;
 using TabStop = Bradavel.Coworker.Pptx.TabStop;
 using ParagraphBorders = Bradavel.Coworker.Pptx.ParagraphBorders;
+using Math = System.Math;
 
 public static partial class DocxReader
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using A = DocumentFormat.OpenXml.Drawing;
 using C = DocumentFormat.OpenXml.Drawing.Charts;
 using Bradavel.Coworker.Pptx;
+using Math = System.Math;
 
 internal static partial class ExportCharts
 {

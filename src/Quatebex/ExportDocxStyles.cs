@@ -13,6 +13,7 @@ using TableCell = Bradavel.Coworker.Pptx.TableCell;
 using TableBorders = DocumentFormat.OpenXml.Wordprocessing.TableBorders;
 using TableCellBorders = DocumentFormat.OpenXml.Wordprocessing.TableCellBorders;
 using ParagraphBorders = DocumentFormat.OpenXml.Wordprocessing.ParagraphBorders;
+using Math = System.Math;
 
 internal static class ExportDocxStyles
 {

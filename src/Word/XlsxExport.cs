@@ -14,6 +14,7 @@ using OfficeSheet = DocumentFormat.OpenXml.Spreadsheet.Sheet;
 using ProtoCell = Bradavel.Coworker.Xlsx.Cell;
 using ProtoColor = Bradavel.Coworker.Pptx.Color;
 using ProtoColorType = Bradavel.Coworker.Pptx.ColorType;
+using Math = System.Math;
 
     public static partial class XlsxExport
     {

@@ -15,6 +15,8 @@ using Run = DocumentFormat.OpenXml.Wordprocessing.Run;
 using Break = DocumentFormat.OpenXml.Wordprocessing.Break;
 using Image = Bradavel.Coworker.Pptx.Image;
 using Chart = Bradavel.Coworker.Pptx.Chart;
+using Math = System.Math;
+using PageMargin = DocumentFormat.OpenXml.Wordprocessing.PageMargin;
 
 public static partial class DocxExport
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Bradavel.Coworker.Pptx;
 using PaExcel = DocumentFormat.OpenXml.Drawing.Charts;
 using Dml = DocumentFormat.OpenXml.Drawing;
+using Math = System.Math;
 
 public partial class PptxReader
 {

@@ -20,6 +20,7 @@ using NumericValue = DocumentFormat.OpenXml.Office2016.Drawing.ChartDrawing.Nume
 using PlotArea = DocumentFormat.OpenXml.Office2016.Drawing.ChartDrawing.PlotArea;
 using QuartileMethod = DocumentFormat.OpenXml.Office2016.Drawing.ChartDrawing.QuartileMethod;
 using StringLevel = DocumentFormat.OpenXml.Office2016.Drawing.ChartDrawing.StringLevel;
+using UnsignedIntegerType = DocumentFormat.OpenXml.Office2016.Drawing.ChartDrawing.UnsignedIntegerType;
 
 internal static partial class ExportCharts
 {

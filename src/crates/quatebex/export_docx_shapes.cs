@@ -9,6 +9,9 @@ using System.Globalization;
 using Office2010 = DocumentFormat.OpenXml.Office2010;
 using Paragraph = DocumentFormat.OpenXml.Wordprocessing.Paragraph;
 using Run = DocumentFormat.OpenXml.Wordprocessing.Run;
+using Math = System.Math;
+using MoveTo = DocumentFormat.OpenXml.Drawing.MoveTo;
+using LineTo = DocumentFormat.OpenXml.Drawing.LineTo;
 
 /// <summary>
 /// DOCX 侧 shape 渲染：把单个 <see cref="Element"/> 转换为 WordprocessingShape 形状绘制。

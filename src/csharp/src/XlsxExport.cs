@@ -4,6 +4,7 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using DocumentFormat.OpenXml.Office.Y2022.FeaturePropertyBag;
+using ExtensionList = DocumentFormat.OpenXml.Spreadsheet.ExtensionList;
 
 // Export engine for .xlsx workbooks. Reads a SpreadsheetDocument proto and
 // writes a real .xlsx; the helpers here turn cell formats and the string

@@ -5,6 +5,7 @@ using DocumentFormat.OpenXml.Math;
 using Bradavel.Coworker.Pptx;
 using Math = Bradavel.Coworker.Pptx.Math;
 using MathFunction = Bradavel.Coworker.Pptx.MathFunction;
+using Paragraph = DocumentFormat.OpenXml.Math.Paragraph;
 
 internal static class ExportDocxMath
 {

@@ -6,6 +6,7 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Google.Protobuf;
+using Extension = DocumentFormat.OpenXml.Spreadsheet.Extension;
 
 public static partial class XlsxReader
 {

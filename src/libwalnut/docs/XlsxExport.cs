@@ -11,6 +11,12 @@ using Bradavel.Coworker.Xlsx;
 using OpenXmlColor = DocumentFormat.OpenXml.Spreadsheet.Color;
 using OpenXmlColors = DocumentFormat.OpenXml.Spreadsheet.Colors;
 using OpenXmlFont = DocumentFormat.OpenXml.Spreadsheet.Font;
+using Math = System.Math;
+using Fill = DocumentFormat.OpenXml.Spreadsheet.Fill;
+using PatternFill = DocumentFormat.OpenXml.Spreadsheet.PatternFill;
+using Border = DocumentFormat.OpenXml.Spreadsheet.Border;
+using CellStyle = DocumentFormat.OpenXml.Spreadsheet.CellStyle;
+using DifferentialFormat = DocumentFormat.OpenXml.Spreadsheet.DifferentialFormat;
 
 public static partial class XlsxExport {
     private static Stylesheet BuildStylesheetFromProto(Bradavel.Coworker.Xlsx.Styles styles) {

@@ -7,6 +7,16 @@ using DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml.Drawing.Charts;
 using DocumentFormat.OpenXml.Office2013.Drawing.Chart;
 using DocumentFormat.OpenXml.Packaging;
+using Explosion = DocumentFormat.OpenXml.Drawing.Charts.Explosion;
+using LineChartSeries = DocumentFormat.OpenXml.Drawing.Charts.LineChartSeries;
+using RadarChartSeries = DocumentFormat.OpenXml.Drawing.Charts.RadarChartSeries;
+using ScatterChartSeries = DocumentFormat.OpenXml.Drawing.Charts.ScatterChartSeries;
+using DataLabel = DocumentFormat.OpenXml.Drawing.Charts.DataLabel;
+using AreaChartSeries = DocumentFormat.OpenXml.Drawing.Charts.AreaChartSeries;
+using BarChartSeries = DocumentFormat.OpenXml.Drawing.Charts.BarChartSeries;
+using BubbleChartSeries = DocumentFormat.OpenXml.Drawing.Charts.BubbleChartSeries;
+using PieChartSeries = DocumentFormat.OpenXml.Drawing.Charts.PieChartSeries;
+using SurfaceChartSeries = DocumentFormat.OpenXml.Drawing.Charts.SurfaceChartSeries;
 
 public partial class PptxReader
 {

@@ -15,6 +15,7 @@ using Point = DocumentFormat.OpenXml.Drawing.Point;
 using Shape = DocumentFormat.OpenXml.Presentation.Shape;
 using ShapeProperties = DocumentFormat.OpenXml.Presentation.ShapeProperties;
 using TextBody = DocumentFormat.OpenXml.Presentation.TextBody;
+using BodyProperties = DocumentFormat.OpenXml.Drawing.BodyProperties;
 
 internal static class ExportShapesPptx
 {

@@ -5,6 +5,7 @@ using DocumentFormat.OpenXml;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Path = DocumentFormat.OpenXml.Drawing.Path;
 
 public partial class PptxReader
 {

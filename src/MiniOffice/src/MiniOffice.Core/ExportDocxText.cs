@@ -8,6 +8,7 @@ using Bradavel.Coworker.Pptx;
 using Math = System.Math;
 using Paragraph = DocumentFormat.OpenXml.Wordprocessing.Paragraph;
 using TabStop = Bradavel.Coworker.Pptx.TabStop;
+using ParagraphBorders = DocumentFormat.OpenXml.Wordprocessing.ParagraphBorders;
 
 internal static class ExportDocxText
 {

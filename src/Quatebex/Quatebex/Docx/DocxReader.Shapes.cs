@@ -14,6 +14,7 @@ using w = DocumentFormat.OpenXml.Wordprocessing;
 using P = DocumentFormat.OpenXml.Presentation;
 using Vml = DocumentFormat.OpenXml.Vml;
 using Wp14 = DocumentFormat.OpenXml.Office2010.Word.Drawing;
+using Math = System.Math;
 
 public static partial class DocxReader
 {

@@ -12,6 +12,7 @@ using Diagrams = DocumentFormat.OpenXml.Drawing.Diagrams;
 using DiagramOffice = DocumentFormat.OpenXml.Office.Drawing;
 using DiagramOffice2016Drawing = DocumentFormat.OpenXml.Office2016.Drawing;
 using Packaging = DocumentFormat.OpenXml.Packaging;
+using Math = System.Math;
 
 public partial class PptxReader {
   // Parse a shape into an Element.

@@ -10,6 +10,7 @@ using DocxTableRow = DocumentFormat.OpenXml.Wordprocessing.TableRow;
 using Bradavel.Coworker.Pptx;
 using ProtoTextAutoFit = Bradavel.Coworker.Pptx.TextAutoFit;
 using ProtoTextStyle = Bradavel.Coworker.Pptx.TextStyle;
+using Math = System.Math;
 
 public static partial class DocxReader
 {

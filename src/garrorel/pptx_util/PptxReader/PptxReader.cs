@@ -15,6 +15,9 @@ using System.Text.Json;
 using BlipFill = DocumentFormat.OpenXml.Drawing.BlipFill;
 using Color = Bradavel.Coworker.Pptx.Color;
 using Fill = Bradavel.Coworker.Pptx.Fill;
+using Int32Value = DocumentFormat.OpenXml.Int32Value;
+using Math = System.Math;
+using ColorType = Bradavel.Coworker.Pptx.ColorType;
 
 public partial class PptxReader
 {

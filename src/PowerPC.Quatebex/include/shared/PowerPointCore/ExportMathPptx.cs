@@ -5,6 +5,7 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Math;
 using DocumentFormat.OpenXml.Packaging;
 using Bradavel.Coworker.Pptx;
+using Script = DocumentFormat.OpenXml.Math.Script;
 
 internal static class ExportMathPptx
 {

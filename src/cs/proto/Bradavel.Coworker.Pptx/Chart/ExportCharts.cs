@@ -4,6 +4,8 @@ using System.Globalization;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing.Charts;
 using Bradavel.Coworker.Pptx;
+using ManualLayout = Bradavel.Coworker.Pptx.ManualLayout;
+using TrendlineType = Bradavel.Coworker.Pptx.TrendlineType;
 
 internal static partial class ExportCharts
 {

@@ -23,6 +23,7 @@ using Fill = Bradavel.Coworker.Pptx.Fill;
 using Paragraph = Bradavel.Coworker.Pptx.Paragraph;
 using Sheet = Bradavel.Coworker.Xlsx.Sheet;
 using Workbook = Bradavel.Coworker.Xlsx.Workbook;
+using BodyProperties = DocumentFormat.OpenXml.Drawing.BodyProperties;
 
 static class ExportShapes
 {

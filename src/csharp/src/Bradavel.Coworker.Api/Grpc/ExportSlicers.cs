@@ -10,6 +10,8 @@ using Workbook = Bradavel.Coworker.Xlsx.Workbook;
 using Sheet = Bradavel.Coworker.Xlsx.Sheet;
 using Slicer = Bradavel.Coworker.Xlsx.Slicer;
 using SlicerCache = Bradavel.Coworker.Xlsx.SlicerCache;
+using FromMarker = DocumentFormat.OpenXml.Drawing.Spreadsheet.FromMarker;
+using ToMarker = DocumentFormat.OpenXml.Drawing.Spreadsheet.ToMarker;
 
 /// <summary>
 /// Writes slicer caches to the workbook, slicer presentations to worksheet drawings, and

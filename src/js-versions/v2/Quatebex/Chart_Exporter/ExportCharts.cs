@@ -4,6 +4,7 @@ using DocumentFormat.OpenXml.Drawing.Charts;
 using Bradavel.Coworker.Pptx;
 using Google.Protobuf.Collections;
 using Google.Protobuf;
+using Index = DocumentFormat.OpenXml.Drawing.Charts.Index;
 
 internal static partial class ExportCharts
 {

@@ -13,6 +13,7 @@ using Bradavel.Coworker.Pptx;
 using Charts = DocumentFormat.OpenXml.Drawing.Charts;
 using Drawing = DocumentFormat.OpenXml.Drawing;
 using Pptx = Bradavel.Coworker.Pptx;
+using Effect = Bradavel.Coworker.Pptx.Effect;
 
 public partial class PptxReader
 {
