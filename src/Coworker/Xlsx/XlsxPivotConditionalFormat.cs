@@ -5,14 +5,6 @@ using Google.Protobuf.Reflection;
 
 namespace Bradavel.Coworker.Xlsx;
 
-public enum PivotConditionalFormatScope
-{
-    Unspecified = 0,
-    Selection = 1,
-    Data = 2,
-    Field = 3
-}
-
 public sealed class PivotConditionalFormat : IMessage<PivotConditionalFormat>, IEquatable<PivotConditionalFormat>, IDeepCloneable<PivotConditionalFormat>, IBufferMessage
 {
     private static readonly MessageParser<PivotConditionalFormat> _parser = new(() => new PivotConditionalFormat());
