@@ -126,7 +126,7 @@ namespace Bradavel.Coworker.Xlsx {
 
     /// <summary>Field number for the "data_type" field.</summary>
     public const int DataTypeFieldNumber = 4;
-    private CellDataType dataType_ = CellDataType.Unknown;
+    private CellDataType dataType_ = CellDataType.Unspecified;
     /// <summary>
     /// Encodes what datatype the cell holds
     /// </summary>
@@ -502,7 +502,7 @@ namespace Bradavel.Coworker.Xlsx {
       if (Address.Length != 0) hash ^= Address.GetHashCode();
       if (HasValue) hash ^= Value.GetHashCode();
       if (HasFormula) hash ^= Formula.GetHashCode();
-      if (DataType != CellDataType.Unknown) hash ^= DataType.GetHashCode();
+      if (DataType != CellDataType.Unspecified) hash ^= DataType.GetHashCode();
       if (HasStyleIndex) hash ^= StyleIndex.GetHashCode();
       hash ^= paragraphs_.GetHashCode();
       if (textStyle_ != null) hash ^= TextStyle.GetHashCode();
@@ -548,7 +548,7 @@ namespace Bradavel.Coworker.Xlsx {
         output.WriteRawTag(26);
         output.WriteString(Formula);
       }
-      if (DataType != CellDataType.Unknown) {
+      if (DataType != CellDataType.Unspecified) {
         output.WriteRawTag(32);
         output.WriteEnum((int) DataType);
       }
@@ -626,7 +626,7 @@ namespace Bradavel.Coworker.Xlsx {
       if (HasFormula) {
         size += 1 + pb::CodedOutputStream.ComputeStringSize(Formula);
       }
-      if (DataType != CellDataType.Unknown) {
+      if (DataType != CellDataType.Unspecified) {
         size += 1 + pb::CodedOutputStream.ComputeEnumSize((int) DataType);
       }
       if (HasStyleIndex) {
@@ -692,7 +692,7 @@ namespace Bradavel.Coworker.Xlsx {
       if (other.HasFormula) {
         Formula = other.Formula;
       }
-      if (other.DataType != CellDataType.Unknown) {
+      if (other.DataType != CellDataType.Unspecified) {
         DataType = other.DataType;
       }
       if (other.HasStyleIndex) {
