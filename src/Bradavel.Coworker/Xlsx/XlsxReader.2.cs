@@ -65,7 +65,7 @@ public static partial class XlsxReader
             var thread = new Pptx.Thread
             {
                 Id          = root.Id,
-                Target      = new AnnotationTarget
+                Target      = new Pptx.AnnotationTarget
                 {
                     SpreadsheetCell = new SpreadsheetCellTarget
                     {
@@ -109,7 +109,7 @@ public static partial class XlsxReader
                     AuthorId  = m.PersonId,
                     CreatedAt = m.Date,
                     EditedAt  = string.Empty,
-                    Body      = new TextBody { PlainText = m.Text },
+                    Body      = new Pptx.TextBody { PlainText = m.Text },
                     IsDeleted = false,
                 };
                 if (!string.IsNullOrEmpty(m.ParentId))
