@@ -14,9 +14,10 @@ using System.IO.Compression;
 using System.Text.Json;
 using BlipFill = DocumentFormat.OpenXml.Drawing.BlipFill;
 using Color = Bradavel.Coworker.Pptx.Color;
-using Dimension = Bradavel.Coworker.Pptx.Dimension;
 using Fill = Bradavel.Coworker.Pptx.Fill;
-using Run = Bradavel.Coworker.Pptx.Run;
+using Int32Value = DocumentFormat.OpenXml.Int32Value;
+using Math = System.Math;
+using ColorType = Bradavel.Coworker.Pptx.ColorType;
 
 public partial class PptxReader
 {
