@@ -11,11 +11,8 @@ using DocumentFormat.OpenXml.Packaging;
 using Bradavel.Coworker.Pptx;
 using DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml.Drawing.Diagrams;
-using Colors = Bradavel.Coworker.Pptx.Colors;
-using Shape = Bradavel.Coworker.Pptx.Shape;
-using Thumbnail = Bradavel.Coworker.Pptx.Thumbnail;
 
-public class PptxReader
+public partial class PptxReader
 {
     private static Bradavel.Coworker.Pptx.SmartArtLayoutPresentationOf ParseSmartArtPresentationOf(DocumentFormat.OpenXml.Drawing.Diagrams.PresentationOf presentationElement)
     {
