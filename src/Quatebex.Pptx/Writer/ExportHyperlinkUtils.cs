@@ -1,37 +1,29 @@
 using System;
-using System.Linq;
+using DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml.Packaging;
-using A = DocumentFormat.OpenXml.Drawing;
-using P = Bradavel.Coworker.Pptx;
 
-/// a:hlinkClick for shapes, frames and runs: the inverse of the pptx reader's hyperlink parsing.
+/// a:hlinkClick for the pptx writers: the inverse of the readers' hyperlink parsing, which take
+/// Uri and IsExternal from the part's hyperlink relationship and Action from the attribute.
 internal static class ExportHyperlinkUtils
 {
-    /// A link to a part of the package (e.g. a slide jump) relates to that part;
-    /// any other URI gets a hyperlink relationship on hostPart.
-    internal static A.HyperlinkOnClick? CreateHyperlinkOnClick(OpenXmlPart hostPart, P.Hyperlink? hyperlink)
+    internal static HyperlinkOnClick? CreateHyperlinkOnClick(OpenXmlPart part, Bradavel.Coworker.Pptx.Hyperlink? hyperlink)
     {
         if (hyperlink is null)
         {
             return null;
         }
 
-        var result = new A.HyperlinkOnClick { Id = string.Empty };
-        if (!string.IsNullOrEmpty(hyperlink.Action))
-        {
-            result.Action = hyperlink.Action;
-        }
-
+        var hyperlinkOnClick = new HyperlinkOnClick { Id = string.Empty };
         if (!string.IsNullOrEmpty(hyperlink.Uri))
         {
-            var target = hyperlink.IsExternal
-                ? null
-                : hostPart.OpenXmlPackage.GetAllParts().FirstOrDefault(part => part.Uri.ToString() == hyperlink.Uri);
-            result.Id = target is not null
-                ? hostPart.CreateRelationshipToPart(target)
-                : hostPart.AddHyperlinkRelationship(new Uri(hyperlink.Uri, UriKind.RelativeOrAbsolute), hyperlink.IsExternal).Id;
+            hyperlinkOnClick.Id = part.AddHyperlinkRelationship(new Uri(hyperlink.Uri, UriKind.RelativeOrAbsolute), hyperlink.IsExternal).Id;
         }
 
-        return result;
+        if (!string.IsNullOrEmpty(hyperlink.Action))
+        {
+            hyperlinkOnClick.Action = hyperlink.Action;
+        }
+
+        return hyperlinkOnClick;
     }
 }

@@ -870,7 +870,7 @@ internal static class ExportShapesPptx
             if (hasLevelsStyles)
             {
                 var listStyle = new ListStyle();
-                foreach (var x in ExportLevelStyles.Build(element.LevelsStyles!, true))
+                foreach (var x in ExportLevelStyles.Build(element.LevelsStyles!, includeEmptyDefaultRunProperties: true))
                 {
                     listStyle.Append(x);
                 }

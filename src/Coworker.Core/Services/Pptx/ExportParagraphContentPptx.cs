@@ -341,7 +341,7 @@ internal static class ExportParagraphContentPptx
             return true;
         }
 
-        if (value.Fill is not null && value.Fill.Type != GalronixPptx.FillType.FillNone)
+        if (value.Fill is not null && value.Fill.Type != GalronixPptx.FillType.Unspecified)
         {
             return true;
         }

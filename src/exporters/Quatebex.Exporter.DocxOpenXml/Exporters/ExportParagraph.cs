@@ -253,7 +253,7 @@ internal static class ExportParagraph
                 {
                     // Recognized scheme values go through the SDK enum; others are written verbatim.
                     var autoNumberSchemeValue = new TextAutoNumberSchemeValues(style.AutoNumberType);
-                    if (autoNumberSchemeValue.IsValid)
+                    if (((IEnumValue)autoNumberSchemeValue).IsValid)
                         anb.Type = autoNumberSchemeValue;
                     else
                         anb.SetAttribute(new OpenXmlAttribute(
