@@ -68,7 +68,7 @@ public static partial class XlsxReader
             var thread = new Pptx.Thread
             {
                 Id          = root.Id,
-                Target      = new AnnotationTarget
+                Target      = new Pptx.AnnotationTarget
                 {
                     SpreadsheetCell = new SpreadsheetCellTarget
                     {
@@ -112,7 +112,7 @@ public static partial class XlsxReader
                     AuthorId  = m.PersonId,
                     CreatedAt = m.Date,
                     EditedAt  = string.Empty,
-                    Body      = new TextBody { PlainText = m.Text },
+                    Body      = new Pptx.TextBody { PlainText = m.Text },
                     IsDeleted = false,
                 };
                 if (!string.IsNullOrEmpty(m.ParentId))
