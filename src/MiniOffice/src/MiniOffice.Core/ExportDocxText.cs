@@ -344,10 +344,10 @@ internal static class ExportDocxText
                 Id = numericId.ToString(CultureInfo.InvariantCulture)
             });
 
-            paragraph.Append(new CommentReference
+            paragraph.Append(new Run(new CommentReference
             {
                 Id = numericId.ToString(CultureInfo.InvariantCulture)
-            });
+            }));
         }
     }
 
