@@ -784,7 +784,7 @@ internal static partial class ExportCharts
                 throw new InvalidOperationException("Chart legend presence requires legend data.");
             }
             Legend legend = new Legend();
-            if (exportedLegend.Position != Pptx.Legend.Types.LegendPosition.None)
+            if (exportedLegend.Position != Pptx.LegendPosition.Unspecified)
             {
                 legend.Append(new LegendPosition() { Val = MapLegendPosition(exportedLegend.Position) });
             }
@@ -819,7 +819,7 @@ internal static partial class ExportCharts
         }
 
         exportedChart.Append(new PlotVisibleOnly() { Val = true });
-        if (chart.HasDisplayBlanksAs && chart.DisplayBlanksAs != Pptx.Chart.Types.ChartBlanksAs.Unspecified)
+        if (chart.HasDisplayBlanksAs && chart.DisplayBlanksAs != Pptx.DisplayBlanksAs.Unspecified)
         {
             exportedChart.Append(new DisplayBlanksAs()
             {

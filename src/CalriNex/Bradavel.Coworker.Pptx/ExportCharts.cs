@@ -161,7 +161,7 @@ internal static partial class ExportCharts
             chart.XAxis,
             secondaryAxisId);
         if (chart.XAxis != null &&
-            chart.XAxis.CrossBetween != Axis.Types.CrossBetween.Unspecified)
+            chart.XAxis.CrossBetween != Bradavel.Coworker.Pptx.CrossBetween.Unspecified)
         {
             valueAxis.Append(new CrossBetween
             {
@@ -173,7 +173,7 @@ internal static partial class ExportCharts
             chart.YAxis,
             primaryAxisId);
         if (chart.YAxis != null &&
-            chart.YAxis.CrossBetween != Axis.Types.CrossBetween.Unspecified)
+            chart.YAxis.CrossBetween != Bradavel.Coworker.Pptx.CrossBetween.Unspecified)
         {
             valueAxis2.Append(new CrossBetween
             {

@@ -124,7 +124,7 @@ internal static partial class ExportCharts
 
   private static void PopulateRadarChart(DC.RadarChart dst, Chart src, List<string> defaultCategories, string chartValuesFmt, string axisFormulaRef, uint axID1, uint axID2, int seriesIndexBase = 0)
   {
-    var styleVal = src.RadarOptions == null || src.RadarOptions.Style == RadarOptions.Types.Style.NotSpecified
+    var styleVal = src.RadarOptions == null || src.RadarOptions.Style == RadarStyle.Unspecified
         ? DC.RadarStyleValues.Standard
         : MapRadarStyle(src.RadarOptions.Style);
     dst.Append(new DC.RadarStyle { Val = styleVal });

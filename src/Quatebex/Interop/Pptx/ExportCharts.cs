@@ -30,12 +30,12 @@ internal static partial class ExportCharts
                 new Delete { Val = categoryAxis?.Deleted ?? false });
 
             var categoryAxisPosition = categoryAxis is not null
-                && categoryAxis.Position != Axis.Types.AxisPosition.Unspecified
+                && categoryAxis.Position != Pptx.AxisPosition.Unspecified
                     ? MapAxisPosition(categoryAxis.Position)
                     : AxisPositionValues.Bottom;
 
             var valueAxisPosition = valueAxis is not null
-                && valueAxis.Position != Axis.Types.AxisPosition.Unspecified
+                && valueAxis.Position != Pptx.AxisPosition.Unspecified
                     ? MapAxisPosition(valueAxis.Position)
                     : AxisPositionValues.Left;
 

@@ -40,7 +40,7 @@ internal static partial class ExportCharts
             && position != DataLabelPosition.Center)
         {
             if (context == DataLabelPositionContext.Scatter
-                && scope == DataLabelPositionScope.Series)
+                && scope == DataLabelPositionScope.SeriesOrPoint)
             {
                 if (position == DataLabelPosition.OutEnd)
                 {

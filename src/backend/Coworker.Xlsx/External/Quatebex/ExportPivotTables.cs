@@ -233,7 +233,7 @@ internal static class ExportPivotTables
 
                         var axisStr = !string.IsNullOrEmpty(fieldProto.Axis)
                             ? fieldProto.Axis
-                            : (fieldProto.AxisEnum != Bradavel.Coworker.Xlsx.PivotAxis.Unknown ? FromProtoAxis(fieldProto.AxisEnum) : null);
+                            : (fieldProto.AxisEnum != Bradavel.Coworker.Xlsx.PivotAxis.Unspecified ? FromProtoAxis(fieldProto.AxisEnum) : null);
                         var mappedAxis = MapAxis(axisStr);
 
                         if (mappedAxis != null && mappedAxis.HasValue)

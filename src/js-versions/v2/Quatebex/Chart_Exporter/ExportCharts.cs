@@ -100,7 +100,7 @@ internal static partial class ExportCharts
         uint yAxisId,
         int seriesIndexOffset = 0)
     {
-        if (chart.ScatterOptions is { HasStyle: true } && chart.ScatterOptions.Style != Bradavel.Coworker.Pptx.ScatterStyle.None)
+        if (chart.ScatterOptions is { HasStyle: true } && chart.ScatterOptions.Style != Bradavel.Coworker.Pptx.ScatterStyle.Unspecified)
         {
             scatterChart.Append(
                 new DocumentFormat.OpenXml.Drawing.Charts.ScatterStyle

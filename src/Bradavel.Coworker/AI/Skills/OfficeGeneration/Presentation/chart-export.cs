@@ -20,7 +20,7 @@ internal static partial class ExportCharts
                 Val = axisSpec.Deleted
             },
             new DocumentFormat.OpenXml.Drawing.Charts.AxisPosition() {
-                Val = (axisSpec.Position == Bradavel.Coworker.Pptx.Axis.Types.Position.Unspecified ? DocumentFormat.OpenXml.Drawing.Charts.AxisPositionValues.Bottom : MapAxisPosition(axisSpec.Position))
+                Val = (axisSpec.Position == Bradavel.Coworker.Pptx.AxisPosition.Unspecified ? DocumentFormat.OpenXml.Drawing.Charts.AxisPositionValues.Bottom : MapAxisPosition(axisSpec.Position))
             },
         });
 
@@ -38,7 +38,7 @@ internal static partial class ExportCharts
         axis.Append(new DocumentFormat.OpenXml.Drawing.Charts.MajorTickMark() { Val = MapTickMark(axisSpec.MajorTickMark) });
         axis.Append(new DocumentFormat.OpenXml.Drawing.Charts.MinorTickMark() { Val = MapTickMark(axisSpec.MinorTickMark) });
 
-        if (axisSpec.TickLabelPosition != Bradavel.Coworker.Pptx.Axis.Types.TickLabelPosition.Unspecified)
+        if (axisSpec.TickLabelPosition != Bradavel.Coworker.Pptx.TickLabelPosition.Unspecified)
         {
             axis.Append(new DocumentFormat.OpenXml.Drawing.Charts.TickLabelPosition()
             {
@@ -96,7 +96,7 @@ internal static partial class ExportCharts
 
         dateAxis.Append(new DocumentFormat.OpenXml.Drawing.Charts.AxisPosition()
         {
-            Val = (axisSpec.Position == Bradavel.Coworker.Pptx.Axis.Types.Position.Unspecified
+            Val = (axisSpec.Position == Bradavel.Coworker.Pptx.AxisPosition.Unspecified
                 ? DocumentFormat.OpenXml.Drawing.Charts.AxisPositionValues.Bottom
                 : MapAxisPosition(axisSpec.Position))
         });
@@ -125,7 +125,7 @@ internal static partial class ExportCharts
             Val = MapTickMark(axisSpec.MinorTickMark)
         });
 
-        if (axisSpec.TickLabelPosition != Bradavel.Coworker.Pptx.Axis.Types.TickLabelPosition.Unspecified)
+        if (axisSpec.TickLabelPosition != Bradavel.Coworker.Pptx.TickLabelPosition.Unspecified)
         {
             dateAxis.Append(new DocumentFormat.OpenXml.Drawing.Charts.TickLabelPosition()
             {
