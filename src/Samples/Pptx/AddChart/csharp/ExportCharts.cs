@@ -367,7 +367,7 @@ internal static partial class ExportCharts
         {
             return A::FontCollectionIndexValues.Major;
         }
-        if (a == Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex.Unknown)
+        if (a == Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex.Unspecified)
         {
             return null;
         }
