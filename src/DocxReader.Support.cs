@@ -233,7 +233,7 @@ public static partial class DocxReader
             case OpenXmlWord.Paragraph paragraph:
             {
                 var handledParagraphElements = new List<Element>();
-                var paragraphContent = ExtractParagraph(paragraph, part, relationships, activeReviewers, null, handledParagraphElements, null, reviewCollector, themeSchemeMap: themeSchemeMap, chartCollector: chartCollector);
+                var paragraphContent = ExtractParagraph(paragraph, part, relationships, activeReviewers, null, handledParagraphElements, null, reviewCollector, fieldValues: themeSchemeMap, chartCollector: chartCollector);
                 if (paragraphContent != null)
                     content.Elements.Add(new Element { Type = ElementType.Text, Paragraphs = { paragraphContent } });
 

@@ -74,7 +74,7 @@ public static partial class DocxReader
             Type = FillType.Solid,
             Color = background,
         };
-        var pattern = shading.Val?.Value?.Value;
+        var pattern = shading.Val?.Value.Value;
         if (!string.IsNullOrEmpty(pattern))
         {
             fill.Pattern = new PatternFill { Preset = pattern };

@@ -504,7 +504,7 @@ public static partial class DocxReader
 
         foreach (var fnRef in run.Elements<FootnoteReference>())
         {
-            var id = fnRef.Id?.Value?.ToString();
+            var id = fnRef.Id?.Value.ToString();
             if (!string.IsNullOrEmpty(id))
             {
                 if (!footnoteRunMap.TryGetValue(id, out var list))
@@ -520,7 +520,7 @@ public static partial class DocxReader
         if (endnoteRunMap != null)
             foreach (var edRef in run.Elements<EndnoteReference>())
             {
-                var id = edRef.Id?.Value?.ToString();
+                var id = edRef.Id?.Value.ToString();
                 if (!string.IsNullOrEmpty(id))
                 {
                     if (!endnoteRunMap.TryGetValue(id, out var list))

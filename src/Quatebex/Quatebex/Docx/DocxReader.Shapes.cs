@@ -134,7 +134,7 @@ public static partial class DocxReader
         var placement = new ElementPlacement
         {
             Type = IsVmlAbsolute(styleValues)
-                ? ElementPlacementType.Anchor
+                ? ElementPlacementType.Anchored
                 : ElementPlacementType.Inline,
         };
 
@@ -664,7 +664,7 @@ public static partial class DocxReader
         {
             Type = anchor == null
                 ? ElementPlacementType.Inline
-                : ElementPlacementType.Anchor
+                : ElementPlacementType.Anchored
         };
 
         if (!string.IsNullOrEmpty(hintParagraphId))

@@ -191,14 +191,14 @@ public static partial class DocxReader {
 
     tableElement.Bbox ??= new BoundingBox();
     if (tableElement.Bbox.WidthEmu <= 0) {
-      tableElement.Bbox.WidthEmu = tableWidthEmu > 0 ? tableWidthEmu : sectionBounds.WidthEmu;
+      tableElement.Bbox.WidthEmu = tableWidthEmu > 0 ? tableWidthEmu : sectionBounds.SafeWidthEmu;
     }
 
     if (tableElement.Bbox.XEmu == 0) {
       tableElement.Bbox.XEmu = tableAlign switch {
-        "center" => sectionBounds.XEmu + Math.Max(0, (sectionBounds.WidthEmu - tableElement.Bbox.WidthEmu) / 2),
-        "right" => sectionBounds.XEmu + Math.Max(0, sectionBounds.WidthEmu - tableElement.Bbox.WidthEmu),
-        _ => sectionBounds.XEmu
+        "center" => sectionBounds.MarginLeftEmu + Math.Max(0, (sectionBounds.SafeWidthEmu - tableElement.Bbox.WidthEmu) / 2),
+        "right" => sectionBounds.MarginLeftEmu + Math.Max(0, sectionBounds.SafeWidthEmu - tableElement.Bbox.WidthEmu),
+        _ => sectionBounds.MarginLeftEmu
       };
     }
   }
@@ -348,19 +348,19 @@ public static partial class DocxReader {
     var cellMargins = new TableCellMargins();
 
     var left = ReadMarginWidth(defaults.TableCellLeftMargin?.Width) ?? ReadMarginWidth(defaults.StartMargin?.Width);
-    ApplyCellMargin(left, value => cellMargins.MarginLeft = value);
+    ApplyCellMargin(left, value => cellMargins.Left = value);
     var hasLeft = cellMargins.HasLeft;
 
     var right = ReadMarginWidth(defaults.TableCellRightMargin?.Width) ?? ReadMarginWidth(defaults.EndMargin?.Width);
-    ApplyCellMargin(right, value => cellMargins.MarginRight = value);
+    ApplyCellMargin(right, value => cellMargins.Right = value);
     var hasRight = hasLeft || cellMargins.HasRight;
 
     var top = ReadMarginWidth(defaults.TopMargin?.Width);
-    ApplyCellMargin(top, value => cellMargins.MarginTop = value);
+    ApplyCellMargin(top, value => cellMargins.Top = value);
     var hasTop = hasRight || cellMargins.HasTop;
 
     var bottom = ReadMarginWidth(defaults.BottomMargin?.Width);
-    ApplyCellMargin(bottom, value => cellMargins.MarginBottom = value);
+    ApplyCellMargin(bottom, value => cellMargins.Bottom = value);
     var hasBottom = hasTop || cellMargins.HasBottom;
 
     return hasBottom ? cellMargins : null;
