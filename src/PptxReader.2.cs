@@ -89,27 +89,27 @@ public partial class PptxReader
     return null;
   }
 
-  public static (List<LevelStyle>, List<Bradavel.Coworker.Pptx.Paragraph>, TextStyle) ParseTextBody(DocumentFormat.OpenXml.Presentation.TextBody body, bool flag, OpenXmlPart part)
+  public static (List<LevelStyle> LevelStyles, List<Bradavel.Coworker.Pptx.Paragraph> Paragraphs, TextStyle TextStyle) ParseTextBody(DocumentFormat.OpenXml.Presentation.TextBody body, bool flag, OpenXmlPart part)
   {
     return body == null ? default : ParseTextBodyCore(body.BodyProperties, body.ListStyle, body.Elements<DocumentFormat.OpenXml.Drawing.Paragraph>(), flag, part);
   }
 
-  public static (List<LevelStyle>, List<Bradavel.Coworker.Pptx.Paragraph>, TextStyle) ParseTextBody(DocumentFormat.OpenXml.Drawing.TextBody body, bool flag, OpenXmlPart part)
+  public static (List<LevelStyle> LevelStyles, List<Bradavel.Coworker.Pptx.Paragraph> Paragraphs, TextStyle TextStyle) ParseTextBody(DocumentFormat.OpenXml.Drawing.TextBody body, bool flag, OpenXmlPart part)
   {
     return body == null ? default : ParseTextBodyCore(body.BodyProperties, body.ListStyle, body.Elements<DocumentFormat.OpenXml.Drawing.Paragraph>(), flag, part);
   }
 
-  public static (List<LevelStyle>, List<Bradavel.Coworker.Pptx.Paragraph>, TextStyle) ParseTextBody(DocumentFormat.OpenXml.Drawing.Diagrams.TextBody body, bool flag, OpenXmlPart part)
+  public static (List<LevelStyle> LevelStyles, List<Bradavel.Coworker.Pptx.Paragraph> Paragraphs, TextStyle TextStyle) ParseTextBody(DocumentFormat.OpenXml.Drawing.Diagrams.TextBody body, bool flag, OpenXmlPart part)
   {
     return body == null ? default : ParseTextBodyCore(body.BodyProperties, body.ListStyle, body.Elements<DocumentFormat.OpenXml.Drawing.Paragraph>(), flag, part);
   }
 
-  public static (List<LevelStyle>, List<Bradavel.Coworker.Pptx.Paragraph>, TextStyle) ParseTextBody(DocumentFormat.OpenXml.Drawing.Spreadsheet.TextBody body, bool flag, OpenXmlPart part)
+  public static (List<LevelStyle> LevelStyles, List<Bradavel.Coworker.Pptx.Paragraph> Paragraphs, TextStyle TextStyle) ParseTextBody(DocumentFormat.OpenXml.Drawing.Spreadsheet.TextBody body, bool flag, OpenXmlPart part)
   {
     return body == null ? default : ParseTextBodyCore(body.BodyProperties, body.ListStyle, body.Elements<DocumentFormat.OpenXml.Drawing.Paragraph>(), flag, part);
   }
 
-  public static (List<LevelStyle>, List<Bradavel.Coworker.Pptx.Paragraph>, TextStyle) ParseTextBody(DocumentFormat.OpenXml.Office.Drawing.TextBody body, bool flag, OpenXmlPart part)
+  public static (List<LevelStyle> LevelStyles, List<Bradavel.Coworker.Pptx.Paragraph> Paragraphs, TextStyle TextStyle) ParseTextBody(DocumentFormat.OpenXml.Office.Drawing.TextBody body, bool flag, OpenXmlPart part)
   {
     return body == null ? default : ParseTextBodyCore(body.BodyProperties, body.ListStyle, body.Elements<DocumentFormat.OpenXml.Drawing.Paragraph>(), flag, part);
   }

@@ -609,7 +609,7 @@ public partial class PptxReader
                 protoChart.BarDirection =
                     ofPieType == OfPieValues.Bar
                         ? Bradavel.Coworker.Pptx.BarDirection.Bar
-                        : Bradavel.Coworker.Pptx.BarDirection.Col;
+                        : Bradavel.Coworker.Pptx.BarDirection.Column;
                 ofPieOptions ??= new();
                 ofPieOptions.OfPieType = MapOfPieType(ofPieType.Value);
             }

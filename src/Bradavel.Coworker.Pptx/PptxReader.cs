@@ -158,7 +158,7 @@ public partial class PptxReader
         return proto;
     }
 
-    private static bool PopulateTextStyleFromRunProperties(TextStyle proto, PowerPointA.TextCharacterPropertiesType openXmlProperties, OpenXmlPart? openXmlPart)
+    private static bool PopulateTextStyleFromRunProperties(TextStyle proto, PowerPointA.TextCharacterPropertiesType openXmlProperties, OpenXmlPart? openXmlPart = null)
     {
         if (proto == null || openXmlProperties == null)
         {
@@ -455,7 +455,7 @@ public partial class PptxReader
 
             // If we didn't already flag this as a reference above (e.g. ImageReference),
             // mark it as a placeholder.
-            if (proto.Type == ElementType.Unknown)
+            if (proto.Type == ElementType.Unspecified)
             {
                 proto.Type = PlaceholderTypeToElementType(phType);
             }

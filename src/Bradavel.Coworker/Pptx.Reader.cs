@@ -187,7 +187,16 @@ public partial class PptxReader
             }
         }
 
-        return node.Type == ElementType.Invalid ? null : node;
+        return node.Type == ElementType.Unspecified ? null : node;
+
+        OpenXmlPart? ResolveRelatedPart(string? relationshipId) =>
+            !string.IsNullOrEmpty(relationshipId) && partContainer!.TryGetPartById(relationshipId, out var relatedPart) ? relatedPart : null;
+
+        void ParseChart(OpenXmlPart chartPart)
+        {
+            node.Type = ElementType.ChartReference;
+            node.ChartReference = new Bradavel.Coworker.Pptx.ChartReference { Id = chartPart.Uri.ToString() };
+        }
     }
 
     internal static bool IsWorkbookPackagePart(OpenXmlPart part)

@@ -530,7 +530,7 @@ public class PptxReader
 
         // Fill
         var fill = ToProtoFill(tableProperties, part);
-        if (fill != null && fill.Type != Bradavel.Coworker.Pptx.Fill.Types.Type.Unspecified)
+        if (fill != null && fill.Type != Bradavel.Coworker.Pptx.FillType.Unspecified)
         {
             props.Fill = fill;
         }

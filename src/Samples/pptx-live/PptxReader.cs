@@ -14,7 +14,7 @@ using P = DocumentFormat.OpenXml.Presentation;
 
 public partial class PptxReader
 {
-    private static List<Element> ParseElements(IEnumerable<OpenXmlElement> elements, ref (bool isLayout, long? inheritedGroupFill, OpenXmlPart partCtx) context)
+    private static List<Element> ParseElements(IEnumerable<OpenXmlElement> elements, ref ShapeWalkContext context)
     {
         var result = new List<Element>();
 

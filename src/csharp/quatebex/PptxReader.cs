@@ -332,7 +332,7 @@ public partial class PptxReader
         }
 
         var elements = new List<Element>();
-        var groupFill = ResolveGroupFill(st.GroupShapeProperties, partCtx);
+        var groupFill = ResolveGroupFill(st.GroupShapeProperties, partCtx, null);
 
         // Flatten group shapes and recurse into nested group shapes. Grouping is
         // a UI convenience in PowerPoint; the interchange proto just needs a

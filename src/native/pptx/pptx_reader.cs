@@ -154,7 +154,7 @@ public partial class PptxReader
             e is A.NoFill    || e is A.BlipFill     || e is A.GroupFill);
     }
 
-    internal static Fill? ToProtoFill(DocumentFormat.OpenXml.OpenXmlElement? fillProps, DocumentFormat.OpenXml.Packaging.OpenXmlPart? parentPart)
+    internal static Fill? ToProtoFill(DocumentFormat.OpenXml.OpenXmlElement? fillProps, DocumentFormat.OpenXml.Packaging.OpenXmlPart? parentPart = null)
     {
         var pf = new Fill();
         if (fillProps is null) return null;

@@ -9,8 +9,8 @@ using System.Linq;
 public partial class PptxReader
 {
     internal static (
-        Bradavel.Coworker.Pptx.Line? line,
-        bool noFillEncountered
+        Bradavel.Coworker.Pptx.Line? Line,
+        bool NoFill
     ) ParseOutline(Outline? outline, OpenXmlPart? part)
     {
         if (outline is null)

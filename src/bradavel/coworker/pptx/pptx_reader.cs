@@ -315,7 +315,7 @@ public partial class PptxReader {
 
     ShapeElement? shapeElement = ParseShapeProperties(
         persistedShape.ShapeProperties, persistedPart, element,
-        parseTextStyle: true);
+        allowBoundingBox: true);
     bool hasVisibleShape = shapeElement != null;
 
     if (hasVisibleShape) {
@@ -329,7 +329,7 @@ public partial class PptxReader {
         transform?.Rotation, transform?.HorizontalFlip, transform?.VerticalFlip);
 
     var parsedText = ParseTextBody(
-        persistedShape.TextBody, parseTextStyle: false, part: persistedPart);
+        persistedShape.TextBody, flag: false, part: persistedPart);
     List<LevelStyle>? levelStyles = parsedText.LevelStyles;
     List<Paragraph>? paragraphs = parsedText.Paragraphs;
     TextStyle? textStyle = parsedText.TextStyle;
@@ -374,7 +374,7 @@ public partial class PptxReader {
     }
     element.TextStyle = textStyle;
 
-    if (element.Type == ElementType.Invalid && element.Paragraphs.Count == 0) return null;
+    if (element.Type == ElementType.Unspecified && element.Paragraphs.Count == 0) return null;
 
     return new List<Element> { element };
   }
@@ -413,7 +413,7 @@ public partial class PptxReader {
       smartArtPoint.ConnectionId = connectionId;
     }
     var parsedText = ParseTextBody(
-        point.TextBody, parseTextStyle: false, part: dataPart);
+        point.TextBody, flag: false, part: dataPart);
     List<Paragraph>? paragraphs = parsedText.Paragraphs;
     if (paragraphs != null) {
       smartArtPoint.Paragraphs.AddRange(paragraphs);
