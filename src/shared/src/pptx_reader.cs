@@ -72,11 +72,11 @@ public partial class PptxReader
         {
             result.LabelAlignment = labelAlignment switch
             {
-                _ when labelAlignment == DocumentFormat.OpenXml.Drawing.Charts.LabelAlignmentValues.Center =>
+                DocumentFormat.OpenXml.Drawing.Charts.LabelAlignmentValues.Center =>
                     Bradavel.Coworker.Pptx.Axis.Types.LabelAlignment.Center,
-                _ when labelAlignment == DocumentFormat.OpenXml.Drawing.Charts.LabelAlignmentValues.Left =>
+                DocumentFormat.OpenXml.Drawing.Charts.LabelAlignmentValues.Left =>
                     Bradavel.Coworker.Pptx.Axis.Types.LabelAlignment.Left,
-                _ when labelAlignment == DocumentFormat.OpenXml.Drawing.Charts.LabelAlignmentValues.Right =>
+                DocumentFormat.OpenXml.Drawing.Charts.LabelAlignmentValues.Right =>
                     Bradavel.Coworker.Pptx.Axis.Types.LabelAlignment.Right,
                 _ => Bradavel.Coworker.Pptx.Axis.Types.LabelAlignment.Unspecified,
             };

@@ -196,9 +196,9 @@ public partial class PptxReader
     {
         return grouping switch
         {
-            _ when grouping == C.GroupingValues.Standard => LineGrouping.Standard,
-            _ when grouping == C.GroupingValues.Stacked => LineGrouping.Stacked,
-            _ when grouping == C.GroupingValues.PercentStacked => LineGrouping.PercentStacked,
+            C.GroupingValues.Standard => LineGrouping.Standard,
+            C.GroupingValues.Stacked => LineGrouping.Stacked,
+            C.GroupingValues.PercentStacked => LineGrouping.PercentStacked,
             _ => LineGrouping.Unspecified,
         };
     }
