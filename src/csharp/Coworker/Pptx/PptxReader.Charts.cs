@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using A = DocumentFormat.OpenXml.Drawing;
 using C = DocumentFormat.OpenXml.Drawing.Charts;
-using Bradavel.Coworker.Pptx.Chart.Types;
+using static Bradavel.Coworker.Pptx.Chart.Types;
 
-namespace Bradavel.Coworker.Pptx;
+using Bradavel.Coworker.Pptx;
 
 public partial class PptxReader
 {
@@ -196,9 +196,9 @@ public partial class PptxReader
     {
         return grouping switch
         {
-            C.GroupingValues.Standard => LineGrouping.Standard,
-            C.GroupingValues.Stacked => LineGrouping.Stacked,
-            C.GroupingValues.PercentStacked => LineGrouping.PercentStacked,
+            var v when v == C.GroupingValues.Standard => LineGrouping.Standard,
+            var v when v == C.GroupingValues.Stacked => LineGrouping.Stacked,
+            var v when v == C.GroupingValues.PercentStacked => LineGrouping.PercentStacked,
             _ => LineGrouping.Unspecified,
         };
     }
