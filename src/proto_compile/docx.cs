@@ -75,7 +75,7 @@ public static partial class DocxReader
             Type = FillType.Solid,
             Color = background,
         };
-        var pattern = shading.Val?.Value.Value;
+        var pattern = GetOpenXmlEnumToken(shading.Val);
         if (!string.IsNullOrEmpty(pattern))
         {
             fill.Pattern = new PatternFill { Preset = pattern };
