@@ -190,7 +190,7 @@ public static partial class DocxReader
         }
 
         if (TryParseVmlBoolean(
-                shape.GetAttribute("allowincell", "urn:schemas-microsoft-com:office:office").Value,
+                shape.AllowInCell?.InnerText,
                 out var layoutInCell))
         {
             placement.LayoutInCell = layoutInCell;
