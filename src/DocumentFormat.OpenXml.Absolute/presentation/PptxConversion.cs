@@ -527,7 +527,7 @@ public partial class PptxReader
 
         // Fill
         var fill = ToProtoFill(tableProperties, part);
-        if (fill != null && fill.Type != Bradavel.Coworker.Pptx.Fill.Types.Type.Unspecified)
+        if (fill != null && fill.Type != Bradavel.Coworker.Pptx.FillType.Unspecified)
         {
             props.Fill = fill;
         }

@@ -10,8 +10,8 @@ using Path = DocumentFormat.OpenXml.Drawing.Path;
 public partial class PptxReader
 {
     internal static (
-        Bradavel.Coworker.Pptx.Line? line,
-        bool noFillEncountered
+        Bradavel.Coworker.Pptx.Line? Line,
+        bool NoFill
     ) ParseOutline(Outline? outline, OpenXmlPart? part)
     {
         if (outline is null)
