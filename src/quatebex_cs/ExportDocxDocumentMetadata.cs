@@ -36,14 +36,6 @@ internal static class ExportDocxDocumentMetadata
             main.Document.RemoveAllChildren<DocumentBackground>();
         }
 
-        element.Append(new Compatibility(
-            new CompatibilitySetting
-            {
-                Name = CompatSettingNameValues.CompatibilityMode,
-                Uri = "http://schemas.microsoft.com/office/word",
-                Val = "15"
-            }));
-
         if (settings?.HasDisplayBackgroundShape == true)
         {
             element.Append(new DisplayBackgroundShape { Val = settings.DisplayBackgroundShape });
@@ -80,6 +72,14 @@ internal static class ExportDocxDocumentMetadata
         {
             element.Append(endnotes);
         }
+
+        element.Append(new Compatibility(
+            new CompatibilitySetting
+            {
+                Name = CompatSettingNameValues.CompatibilityMode,
+                Uri = "http://schemas.microsoft.com/office/word",
+                Val = "15"
+            }));
 
         DocumentBackground? background = ExportDocxColors.ToDocumentBackground(settings?.BackgroundFill);
         if (background is not null && main.Document is not null)
