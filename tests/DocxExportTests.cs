@@ -56,7 +56,7 @@ public class DocxExportTests
 
         using var word = Export(doc, out _);
 
-        Assert.Empty(new OpenXmlValidator().Validate(word).Select(e => e.Path!.XPath + " " + e.Description));
+        Assert.Empty(new OpenXmlValidator(DocumentFormat.OpenXml.FileFormatVersions.Microsoft365).Validate(word).Select(e => e.Path!.XPath + " " + e.Description));
         var main = word.MainDocumentPart!;
         var paragraphs = main.Document.Body!.Elements<W.Paragraph>().ToList();
         Assert.Equal("Heading1", paragraphs[0].ParagraphProperties!.ParagraphStyleId!.Val!.Value);
@@ -75,6 +75,30 @@ public class DocxExportTests
         Assert.Equal("Plan footer", main.FooterParts.Single().Footer!.InnerText);
     }
 
+    [Fact]
+    public void DocumentReadByTheDocxReaderComesBackWithItsContent()
+    {
+        var proto = DocxReader.ExtractDocxProto(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "data", "review.docx")), false);
+
+        using var word = WordprocessingDocument.Open(new MemoryStream(DocxExport.ExportProtoToDocx(proto)), false);
+
+        Assert.Empty(new OpenXmlValidator(DocumentFormat.OpenXml.FileFormatVersions.Microsoft365).Validate(word).Select(e => e.Path!.XPath + " " + e.Description));
+        var main = word.MainDocumentPart!;
+        var body = main.Document.Body!;
+        Assert.Equal("Heading1", body.Elements<W.Paragraph>().First().ParagraphProperties!.ParagraphStyleId!.Val!.Value);
+        Assert.Contains(body.Descendants<W.Run>(), r => r.InnerText == "three" && r.RunProperties?.Bold is not null);
+        Assert.Equal(2, body.Descendants<W.NumberingProperties>().Count());
+        Assert.Single(body.Elements<W.Table>());
+        Assert.Single(main.ImageParts);
+        Assert.Single(body.Descendants<W.FootnoteReference>());
+        Assert.Contains("Estimated from last year.", main.FootnotesPart!.Footnotes!.InnerText);
+        Assert.Equal("Plan header", main.HeaderParts.Single().Header!.InnerText);
+        Assert.Equal("Plan footer", main.FooterParts.Single().Footer!.InnerText);
+        Assert.Single(main.WordprocessingCommentsPart!.Comments!.Elements<W.Comment>());
+        Assert.Single(body.Descendants<W.CommentRangeStart>());
+        Assert.NotEmpty(body.Descendants<W.InsertedRun>());
+    }
+
     static byte[] ReadAll(OpenXmlPart part)
     {
         using var stream = part.GetStream();
@@ -88,7 +112,7 @@ public class DocxExportTests
     {
         using var word = Export(new Document(), out _);
 
-        Assert.Empty(new OpenXmlValidator().Validate(word));
+        Assert.Empty(new OpenXmlValidator(DocumentFormat.OpenXml.FileFormatVersions.Microsoft365).Validate(word));
         Assert.Single(word.MainDocumentPart!.Document.Body!.Elements<W.SectionProperties>());
         Assert.Equal("Normal", word.MainDocumentPart.StyleDefinitionsPart!.Styles!.Elements<W.Style>().Single().StyleId!.Value);
     }
