@@ -33,10 +33,12 @@ public class DocxExportTests
         var list = new Element { Type = ElementType.Text, Paragraphs = { new Paragraph { Id = "p3", BulletCharacter = "•", Runs = { Run("r6", "Design") } } } };
         var table = new Element { Type = ElementType.Table, Table = new TableElement { ColumnWidths = { 1828800, 1828800 }, Rows = { new TableRow { Cells = { new TableCell { Text = "Phase" }, new TableCell { Text = "Weeks" } } } } } };
         var picture = new Element { Type = ElementType.ImageReference, ImageReference = new ImageReference { Id = "img1" }, Bbox = new BoundingBox { WidthEmu = 914400, HeightEmu = 914400 } };
+        var chart = new Element { Type = ElementType.ChartReference, ChartReference = new ChartReference { Id = "chart1" }, Bbox = new BoundingBox { WidthEmu = 2743200, HeightEmu = 1828800 } };
         var doc = new Document
         {
             TextStyles = { new TextStyleDefinition { Id = "Heading1", Name = "heading 1", BasedOn = "Normal", TextStyle = new TextStyle { Bold = true } } },
             Images = { new Image { Id = "img1", ContentType = "image/png", Data = ByteString.CopyFrom(Png) } },
+            Charts = { new Chart { Id = "chart1", Type = Chart.Types.ChartType.Bar, Title = "Weeks", Series = { new Series { Name = "Weeks", Categories = { "Design", "Build" }, Values = { 4, 6 } } } } },
             Footnotes = { new Footnote { Id = "1", ReferenceRunIds = { "r4" }, Paragraphs = { new Paragraph { Runs = { Run("f1", "Estimated.") } } } } },
             Sections =
             {
@@ -46,7 +48,7 @@ public class DocxExportTests
                     {
                         heading,
                         Para("p2", Run("r2", "The plan has "), Run("r3", "three", new TextStyle { Bold = true }), Run("r4", " phases.", new TextStyle { Italic = true })),
-                        list, table, picture,
+                        list, table, picture, chart,
                     },
                     Header = new HeaderFooterContent { Elements = { Para("h1", Run("hr", "Plan header")) } },
                     Footer = new HeaderFooterContent { Elements = { Para("ft", Run("fr", "Plan footer")) } },
@@ -71,6 +73,7 @@ public class DocxExportTests
         Assert.Single(main.NumberingDefinitionsPart!.Numbering!.Elements<W.NumberingInstance>());
         Assert.Equal("PhaseWeeks", main.Document.Body!.Elements<W.Table>().Single().InnerText);
         Assert.Equal(Png, ReadAll(main.ImageParts.Single()));
+        Assert.Equal("Weeks", main.ChartParts.Single().ChartSpace!.Descendants<DocumentFormat.OpenXml.Drawing.Charts.SeriesText>().Single().InnerText);
         Assert.Equal("Plan header", main.HeaderParts.Single().Header!.InnerText);
         Assert.Equal("Plan footer", main.FooterParts.Single().Footer!.InnerText);
     }
