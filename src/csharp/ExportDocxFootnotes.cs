@@ -134,6 +134,7 @@ internal static class ExportDocxFootnotes {
         where TWordNote : DocumentFormat.OpenXml.OpenXmlCompositeElement {
         List<TNote> normalized = notes.Where(shouldInclude).ToList();
         if (normalized.Count == 0) {
+            mainDocumentPart.DeletePart(part);
             return;
         }
 
