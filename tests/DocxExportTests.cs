@@ -117,6 +117,8 @@ public class DocxExportTests
 
         Assert.Empty(new OpenXmlValidator(DocumentFormat.OpenXml.FileFormatVersions.Microsoft365).Validate(word));
         Assert.Single(word.MainDocumentPart!.Document.Body!.Elements<W.SectionProperties>());
+        Assert.Null(word.MainDocumentPart.FootnotesPart);
+        Assert.Null(word.MainDocumentPart.EndnotesPart);
         Assert.Equal("Normal", word.MainDocumentPart.StyleDefinitionsPart!.Styles!.Elements<W.Style>().Single().StyleId!.Value);
     }
 
