@@ -81,7 +81,7 @@ public static partial class XlsxReader
                 if (src?.Type != null && src.Type.HasValue)
                 {
                     var st = MapCacheSourceTypeToProto(src.Type.Value);
-                    if (st != PivotCacheSourceType.None)
+                    if (st != PivotCacheSourceType.Unspecified)
                     {
                         pc.SourceType = st;
                     }

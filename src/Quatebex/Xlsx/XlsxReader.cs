@@ -7,12 +7,12 @@ using Xdr = DocumentFormat.OpenXml.Drawing.Spreadsheet;
 
 public static partial class XlsxReader
 {
-    private static Timeline? TryCreateTimelineFromGraphicFrame(
-        GraphicFrame gf,
+    private static Timeline? TryReadTimelineFrame(
+        GraphicFrame? gf,
         OpenXmlPartContainer container,
         AnchorMarker? fromAnchor,
         AnchorMarker? toAnchor,
-        ref TimelinePartData state)
+        ref Dictionary<string, (string? Caption, string? Cache)> timelineByName)
     {
         if (gf?.Graphic?.GraphicData is { } gd)
         {
@@ -47,7 +47,7 @@ public static partial class XlsxReader
                     if (toAnchor is not null)
                         timeline.ToAnchor = toAnchor;
 
-                    if (state.timelineByName.TryGetValue(slicerName!, out var info))
+                    if (timelineByName.TryGetValue(slicerName!, out var info))
                     {
                         if (!string.IsNullOrEmpty(info.Caption))
                             timeline.Caption = info.Caption;

@@ -379,7 +379,7 @@ namespace Bradavel.Coworker.Xlsx
 						Type = Bradavel.Coworker.Pptx.FillType.Solid,
 						Color = new Bradavel.Coworker.Pptx.Color
 						{
-							Type = !string.IsNullOrEmpty(mappedScheme) ? Bradavel.Coworker.Pptx.ColorType.Theme : Bradavel.Coworker.Pptx.ColorType.Rgb,
+							Type = !string.IsNullOrEmpty(mappedScheme) ? Bradavel.Coworker.Pptx.ColorType.Scheme : Bradavel.Coworker.Pptx.ColorType.Rgb,
 							Value = !string.IsNullOrEmpty(mappedScheme) ? mappedScheme! : rgbVal!
 						}
 					};
@@ -389,7 +389,7 @@ namespace Bradavel.Coworker.Xlsx
 			var txBody = sp.TextBody;
 			if (txBody != null)
 			{
-				var (lvlStyles, paragraphs, textStyle) = PptxReader.ParseTextBody(txBody, autoFit: false, drawingPart);
+				var (lvlStyles, paragraphs, textStyle) = PptxReader.ParseTextBody(txBody, false, drawingPart);
 
 				if (lvlStyles != null)
 				{
@@ -406,7 +406,7 @@ namespace Bradavel.Coworker.Xlsx
 					if (containerStyle?.Fill != null)
 					{
 						// If textStyle has no Fill (or NoFill) propagate from container
-						if (textStyle.Fill == null || textStyle.Fill.Type == Bradavel.Coworker.Pptx.FillType.Unspecific)
+						if (textStyle.Fill == null || textStyle.Fill.Type == Bradavel.Coworker.Pptx.FillType.Unspecified)
 						{
 							textStyle.Fill = containerStyle.Fill;
 						}
