@@ -6,7 +6,6 @@ using DocumentFormat.OpenXml.Drawing.Charts;
 using DocumentFormat.OpenXml.Packaging;
 using A = DocumentFormat.OpenXml.Drawing;
 using Bradavel.Coworker.Pptx;
-using AnchorPoint = Bradavel.Coworker.Pptx.AnchorPoint;
 using Chart = Bradavel.Coworker.Pptx.Chart;
 using Legend = Bradavel.Coworker.Pptx.Legend;
 using View3D = Bradavel.Coworker.Pptx.View3D;
@@ -15,6 +14,7 @@ using DataLabels = DocumentFormat.OpenXml.Drawing.Charts.DataLabels;
 using Shape = DocumentFormat.OpenXml.Drawing.Charts.Shape;
 using Layout = DocumentFormat.OpenXml.Drawing.Charts.Layout;
 using Style = DocumentFormat.OpenXml.Drawing.Charts.Style;
+using Math = System.Math;
 
 public partial class PptxReader
 {

@@ -4,7 +4,10 @@ using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using Bradavel.Coworker.Pptx;
 
-namespace Bradavel.Coworker.Xlsx;
+using Bradavel.Coworker.Xlsx;
+using Pptx = Bradavel.Coworker.Pptx;
+using Sheet = Bradavel.Coworker.Xlsx.Sheet;
+using Workbook = Bradavel.Coworker.Xlsx.Workbook;
 
 public static partial class XlsxReader
 {
@@ -65,7 +68,7 @@ public static partial class XlsxReader
             var thread = new Pptx.Thread
             {
                 Id          = root.Id,
-                Target      = new AnnotationTarget
+                Target      = new Pptx.AnnotationTarget
                 {
                     SpreadsheetCell = new SpreadsheetCellTarget
                     {
@@ -109,7 +112,7 @@ public static partial class XlsxReader
                     AuthorId  = m.PersonId,
                     CreatedAt = m.Date,
                     EditedAt  = string.Empty,
-                    Body      = new TextBody { PlainText = m.Text },
+                    Body      = new Pptx.TextBody { PlainText = m.Text },
                     IsDeleted = false,
                 };
                 if (!string.IsNullOrEmpty(m.ParentId))
