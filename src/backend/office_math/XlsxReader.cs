@@ -211,9 +211,9 @@ public static partial class XlsxReader
             var note = new Bradavel.Coworker.Xlsx.Note
             {
                 Id = sheet.Name + ":" + cellRef,
-                Target = new Bradavel.Coworker.Pptx.AnnotationTarget
+                Target = new Bradavel.Coworker.Xlsx.AnnotationTarget
                 {
-                    SpreadsheetCell = new Bradavel.Coworker.Pptx.SpreadsheetCellTarget
+                    Cell = new Bradavel.Coworker.Xlsx.CellTarget
                     {
                         SheetName = sheet.Name,
                         SheetId = sheet.Id ?? string.Empty,
@@ -222,7 +222,7 @@ public static partial class XlsxReader
                 },
                 AuthorId = authorId,
                 CreatedAt = string.Empty,
-                Body = new Bradavel.Coworker.Pptx.TextBody { PlainText = text },
+                Body = new Bradavel.Coworker.Xlsx.TextBody { PlainText = text },
             };
             workbook.Notes.Add(note);
         }
