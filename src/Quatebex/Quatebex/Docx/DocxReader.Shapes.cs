@@ -134,7 +134,7 @@ public static partial class DocxReader
         var placement = new ElementPlacement
         {
             Type = IsVmlAbsolute(styleValues)
-                ? ElementPlacementType.Anchor
+                ? ElementPlacementType.Anchored
                 : ElementPlacementType.Inline,
         };
 
@@ -190,7 +190,7 @@ public static partial class DocxReader
         }
 
         if (TryParseVmlBoolean(
-                shape.GetAttribute("allowincell", "urn:schemas-microsoft-com:office:office").Value,
+                shape.AllowInCell?.InnerText,
                 out var layoutInCell))
         {
             placement.LayoutInCell = layoutInCell;
@@ -664,7 +664,7 @@ public static partial class DocxReader
         {
             Type = anchor == null
                 ? ElementPlacementType.Inline
-                : ElementPlacementType.Anchor
+                : ElementPlacementType.Anchored
         };
 
         if (!string.IsNullOrEmpty(hintParagraphId))
