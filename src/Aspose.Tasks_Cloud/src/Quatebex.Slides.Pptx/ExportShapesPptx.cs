@@ -268,7 +268,7 @@ internal static class ExportShapesPptx
         var shouldEmitNoFill = !appendedChild
             && !hasStyleLineReference
             && !line.HasWidthEmu
-            && (line.Fill is null || line.Fill.Type == FillFormatTypes.Unspecified)
+            && (line.Fill is null || line.Fill.Type == FillType.Unspecified)
             && line.Style == global::Bradavel.Coworker.Pptx.Line.Types.LineStyle.Unspecified;
         if (shouldEmitNoFill)
         {
@@ -593,7 +593,7 @@ internal static class ExportShapesPptx
             return true;
         }
 
-        if (textStyle.Fill is not null && textStyle.Fill.Type != FillFormatTypes.Unspecified)
+        if (textStyle.Fill is not null && textStyle.Fill.Type != FillType.Unspecified)
         {
             return true;
         }
@@ -806,7 +806,7 @@ internal static class ExportShapesPptx
 
         if (fill?.ImageReference is { } pictureFillImageRef)
         {
-            var (relId, pptxPath) = ExportImagesPptx.EnsureImageRelsForRef(hostPart, pictureFillImageRef, images, imageExportContext);
+            var (relId, pptxPath) = ExportImagesPptx.CreateImageRelationshipsForRef(hostPart, pictureFillImageRef, images, imageExportContext);
             if (!string.IsNullOrEmpty(relId))
             {
                 var blipFill = ExportImagesPptx.BuildDrawingPictureBlipFill(relId, pptxPath, fill);
