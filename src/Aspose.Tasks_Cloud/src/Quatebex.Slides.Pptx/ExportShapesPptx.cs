@@ -869,7 +869,7 @@ internal static class ExportShapesPptx
             if (hasLevelsStyles)
             {
                 var listStyle = new ListStyle();
-                foreach (var x in ExportLevelStyles.Build(element.LevelsStyles!, isTextBodyList: true))
+                foreach (var x in ExportLevelStyles.Build(element.LevelsStyles!, includeEmptyDefaultRunProperties: true))
                 {
                     listStyle.Append(x);
                 }
