@@ -10,13 +10,12 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using Color = Bradavel.Coworker.Pptx.Color;
-using Table = Bradavel.Coworker.Pptx.Table;
 using TableCell = Bradavel.Coworker.Pptx.TableCell;
 using TableRow = Bradavel.Coworker.Pptx.TableRow;
-using Orientation = Bradavel.Coworker.Pptx.Orientation;
 using Paragraph = Bradavel.Coworker.Pptx.Paragraph;
 using TabStop = Bradavel.Coworker.Pptx.TabStop;
 using ParagraphBorders = Bradavel.Coworker.Pptx.ParagraphBorders;
+using Math = System.Math;
 
 public static partial class DocxReader
 {

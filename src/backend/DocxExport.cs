@@ -15,8 +15,10 @@ using Run = DocumentFormat.OpenXml.Wordprocessing.Run;
 using Break = DocumentFormat.OpenXml.Wordprocessing.Break;
 using Image = Bradavel.Coworker.Pptx.Image;
 using Chart = Bradavel.Coworker.Pptx.Chart;
+using Math = System.Math;
+using PageMargin = DocumentFormat.OpenXml.Wordprocessing.PageMargin;
 
-public static class DocxExport
+public static partial class DocxExport
 {
     [JSExport]
     [SupportedOSPlatform("browser")]

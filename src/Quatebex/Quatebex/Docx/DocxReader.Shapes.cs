@@ -2,7 +2,6 @@ using System.Globalization;
 using A = DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
-using LibreDraw;
 using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using M = DocumentFormat.OpenXml.Math;
 using Bradavel.Coworker.Pptx;
@@ -15,6 +14,7 @@ using w = DocumentFormat.OpenXml.Wordprocessing;
 using P = DocumentFormat.OpenXml.Presentation;
 using Vml = DocumentFormat.OpenXml.Vml;
 using Wp14 = DocumentFormat.OpenXml.Office2010.Word.Drawing;
+using Math = System.Math;
 
 public static partial class DocxReader
 {
