@@ -584,7 +584,7 @@ internal static class ExportShapesPptx
             return true;
         }
 
-        if (textStyle.AutoFit is not null && textStyle.AutoFit.KindCase != global::Bradavel.Coworker.Pptx.TextStyle.Types.AutoFit.KindOneofCase.None)
+        if (textStyle.AutoFit is not null && textStyle.AutoFit.KindCase != global::Bradavel.Coworker.Pptx.TextAutoFit.KindOneofCase.None)
         {
             return true;
         }
