@@ -508,7 +508,7 @@ internal static class ExportTablesPptx
         }
 
         var dash = ExportDrawingUtils.MapLineStyleToPresetDash(line.Style);
-        if (dash is not null && line.Style != Bradavel.Coworker.Pptx.Line.Types.LineStyle.None)
+        if (dash is not null && line.Style != Bradavel.Coworker.Pptx.Line.Types.LineStyle.Unspecified)
         {
             target.Append(new A.PresetDash
             {

@@ -180,7 +180,7 @@ internal static class ExportSmartArtPptx
         if (specParagraph.ParagraphStyle != null)
         {
             paragraphProperties = new Ad::ParagraphProperties();
-            ExportParagraph.ParagraphStyleOutcome paragraphStyle = ExportParagraph.ApplyParagraphStyle(
+            ExportParagraph.ParagraphStyleResult paragraphStyle = ExportParagraph.ApplyParagraphStyle(
                 paragraphProperties,
                 specParagraph.ParagraphStyle,
                 ExportParagraph.RawAutoNumbering);

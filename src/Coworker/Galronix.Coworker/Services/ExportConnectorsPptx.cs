@@ -53,7 +53,7 @@ internal static class ExportConnectorsPptx
         prstGeom.Append(avl);
         shapeProps.Append(prstGeom);
 
-        var line = ExportShapesPptx.BuildOutlineFromProtoLine(el.Shape?.Line, suppress: el.LineReference is not null);
+        var line = ExportShapesPptx.BuildOutlineFromProtoLine(el.Shape?.Line, hasStyleLineReference: el.LineReference is not null);
         if (el.Connector?.LineStyle is { } cm)
         {
             line ??= new DocumentFormat.OpenXml.Drawing.Outline();
