@@ -1,0 +1,147 @@
+using Bradavel.Coworker.Bundle;
+using Bradavel.Coworker.Pptx;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Validation;
+using Google.Protobuf;
+using Xunit;
+using P = DocumentFormat.OpenXml.Presentation;
+
+public class PptxExportTests
+{
+    static readonly byte[] Sample = File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "data", "sample.pptx"));
+
+    static string Text(Element element) => string.Concat(element.Paragraphs.SelectMany(p => p.Runs).Select(r => r.Text));
+
+    static Presentation Read(byte[] pptx) => ArtifactBundle.Parser.ParseFrom(PptxReader.ExtractPresentationArtifactBundle(pptx, false)).Artifacts[0].Presentation;
+
+    static PresentationDocument Export(Presentation presentation, params Artifact[] others)
+    {
+        var bundle = new ArtifactBundle { RootArtifactId = "deck", Artifacts = { new Artifact { Id = "deck", Presentation = presentation } } };
+        bundle.Artifacts.Add(others);
+        return PresentationDocument.Open(new MemoryStream(PptxExport.ExportProtoToPptx(bundle.ToByteArray())), false);
+    }
+
+    static Presentation Deck(params Slide[] slides) => new()
+    {
+        Layouts = { new Layout { Id = "m1", Type = "master" }, new Layout { Id = "l1", ParentLayoutId = "m1", Type = "title" } },
+        Slides = { slides },
+    };
+
+    [Fact]
+    public void WritesTheReadDeckBackAsAValidPackageThatReadsTheSame()
+    {
+        var pptx = PptxExport.ExportProtoToPptx(PptxReader.ExtractPresentationArtifactBundle(Sample, false));
+
+        using (var document = PresentationDocument.Open(new MemoryStream(pptx), false))
+        {
+            Assert.Empty(new OpenXmlValidator(FileFormatVersions.Microsoft365).Validate(document));
+        }
+
+        var before = Read(Sample);
+        var after = Read(pptx);
+        Assert.Equal(before.Slides.Select(s => s.Elements.Select(Text)), after.Slides.Select(s => s.Elements.Select(Text)));
+        Assert.Equal(before.Slides[0].Elements[2].Shape, after.Slides[0].Elements[2].Shape);
+        var picture = after.Slides[0].Elements.Single(e => e.Type == ElementType.ImageReference);
+        Assert.Equal(before.Images.Single().Data, after.Images.Single(i => i.Id == picture.ImageReference.Id).Data);
+        Assert.Equal(before.Slides[1].Elements[0].Table, after.Slides[1].Elements[0].Table);
+        var chartId = after.Slides[1].Elements.Single(e => e.Type == ElementType.ChartReference).ChartReference.Id;
+        Assert.Equal(before.Charts.Single().Series, after.Charts.Single(c => c.Id == chartId).Series);
+        Assert.Equal(before.Slides.Select(s => s.NotesSlide.Elements.Select(Text)), after.Slides.Select(s => s.NotesSlide.Elements.Select(Text)));
+    }
+
+    [Fact]
+    public void EachLayoutGoesUnderItsMasterAndEachSlideUnderItsLayout()
+    {
+        var deck = Deck(new Slide { UseLayoutId = "l2" }, new Slide { UseLayoutId = "l1" });
+        deck.Layouts.Add(new Layout { Id = "m2", Type = "master", Theme = new Theme { Name = "Second" } });
+        deck.Layouts.Add(new Layout { Id = "l2", ParentLayoutId = "m2" });
+
+        using var document = Export(deck);
+
+        var presentationPart = document.PresentationPart!;
+        var masters = presentationPart.Presentation.SlideMasterIdList!.Elements<P.SlideMasterId>()
+            .Select(id => (SlideMasterPart)presentationPart.GetPartById(id.RelationshipId!)).ToList();
+        Assert.Same(presentationPart.ThemePart, masters[0].ThemePart);
+        Assert.Equal("Second", masters[1].ThemePart!.Theme.Name);
+        var firstSlide = (SlidePart)presentationPart.GetPartById(presentationPart.Presentation.SlideIdList!.Elements<P.SlideId>().First().RelationshipId!);
+        Assert.Same(masters[1], firstSlide.SlideLayoutPart!.SlideMasterPart);
+        Assert.Equal(P.SlideLayoutValues.Title, masters[0].SlideLayoutParts.Single().SlideLayout.Type!.Value);
+        var ids = presentationPart.Presentation.SlideMasterIdList.Elements<P.SlideMasterId>().Select(i => i.Id!.Value)
+            .Concat(masters.SelectMany(m => m.SlideMaster.SlideLayoutIdList!.Elements<P.SlideLayoutId>().Select(i => i.Id!.Value)));
+        Assert.Equal(4, ids.Distinct().Count());
+        Assert.Throws<KeyNotFoundException>(() => Export(Deck(new Slide { UseLayoutId = "missing" })));
+    }
+
+    [Fact]
+    public void SendsEachElementToTheBuilderOfItsKind()
+    {
+        var image = new Image { Id = "/ppt/media/a.png", ContentType = "image/png", Data = ByteString.CopyFrom(1, 2, 3) };
+        var group = new Element
+        {
+            Type = ElementType.Group,
+            Bbox = new BoundingBox { XEmu = 10, YEmu = 10, WidthEmu = 100, HeightEmu = 100 },
+            Children =
+            {
+                new Element { Type = ElementType.Shape, Shape = new ShapeElement { Geometry = ShapeGeometry.Ellipse } },
+                new Element { Type = ElementType.Shape, Shape = new ShapeElement { Geometry = ShapeGeometry.StraightConnector1 } },
+                new Element { Type = ElementType.ImageReference, ImageReference = new ImageReference { Id = image.Id } },
+            },
+        };
+        var deck = Deck(new Slide { UseLayoutId = "l1", Elements = { group } });
+        deck.Images.Add(image);
+
+        using var document = Export(deck);
+
+        var slidePart = document.PresentationPart!.SlideParts.Single();
+        var written = slidePart.Slide.CommonSlideData!.ShapeTree!.Elements<P.GroupShape>().Single();
+        Assert.Equal(new[] { typeof(P.Shape), typeof(P.ConnectionShape), typeof(P.Picture) }, written.ChildElements.Skip(2).Select(e => e.GetType()));
+        var embed = written.GetFirstChild<P.Picture>()!.BlipFill!.Blip!.Embed!.Value!;
+        Assert.Equal(3, ((ImagePart)slidePart.GetPartById(embed)).GetStream().Length);
+    }
+
+    [Fact]
+    public void WritesAChartExFrameWithTheWorkbookOfTheBundle()
+    {
+        var chart = new Chart
+        {
+            Id = "/ppt/charts/chartEx1.xml",
+            Type = Chart.Types.ChartType.Funnel,
+            Series = { new Series { Name = "S", Categories = { "a", "b" }, Values = { 2, 1 } } },
+            ExternalData = new ChartExternalData { ArtifactId = "/book.xlsx" },
+        };
+        var frame = new Element { Type = ElementType.ChartReference, ChartReference = new ChartReference { Id = chart.Id } };
+        var deck = Deck(new Slide { UseLayoutId = "l1", Elements = { frame } });
+        deck.Charts.Add(chart);
+
+        using var document = Export(deck, new Artifact { Id = "/book.xlsx", Workbook = new Bradavel.Coworker.Xlsx.Workbook() });
+
+        var chartPart = document.PresentationPart!.SlideParts.Single().ExtendedChartParts.Single();
+        Assert.Single(chartPart.EmbeddedPackageParts);
+        Assert.Throws<InvalidOperationException>(() => Export(deck));
+    }
+
+    [Fact]
+    public void NotesShareOneNotesMasterAndCommentsGoToTheirSlide()
+    {
+        var notes = new Slide { Elements = { new Element { Type = ElementType.Text, PlaceholderType = "body", Paragraphs = { new Paragraph { Runs = { new TextRun { Text = "Say it" } } } } } } };
+        var deck = Deck(new Slide { Id = "s1", UseLayoutId = "l1", NotesSlide = notes }, new Slide { Id = "s2", UseLayoutId = "l1", NotesSlide = notes });
+        deck.People.Add(new Person { Id = "p1", DisplayName = "Ann" });
+        deck.Threads.Add(new Bradavel.Coworker.Pptx.Thread
+        {
+            Id = "c1",
+            Target = new AnnotationTarget { Slide = new SlideTarget { SlideId = "s2" } },
+            Comments = { new Comment { Id = "c1", AuthorId = "p1" } },
+        });
+
+        using var document = Export(deck);
+
+        var slides = document.PresentationPart!.SlideParts.OrderBy(p => p.Uri.ToString()).ToList();
+        Assert.Single(document.PresentationPart.Presentation.NotesMasterIdList!.ChildElements);
+        Assert.Same(slides[0].NotesSlidePart!.NotesMasterPart, slides[1].NotesSlidePart!.NotesMasterPart);
+        Assert.Equal("Say it", slides[1].NotesSlidePart!.NotesSlide.InnerText);
+        Assert.Empty(slides[0].commentParts);
+        Assert.Single(slides[1].commentParts);
+        Assert.Equal("Ann", document.PresentationPart.authorsPart!.AuthorList.Elements<DocumentFormat.OpenXml.Office2021.PowerPoint.Comment.Author>().Single().Name);
+    }
+}
