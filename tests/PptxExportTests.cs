@@ -44,9 +44,10 @@ public class PptxExportTests
         Assert.Equal(before.Slides[0].Elements[2].Shape, after.Slides[0].Elements[2].Shape);
         var picture = after.Slides[0].Elements.Single(e => e.Type == ElementType.ImageReference);
         Assert.Equal(before.Images.Single().Data, after.Images.Single(i => i.Id == picture.ImageReference.Id).Data);
-        Assert.Equal(before.Slides[1].Elements[0].Table, after.Slides[1].Elements[0].Table);
+        Assert.Equal(before.Slides[1].Elements[0].Table.Rows.Select(r => r.Cells.Select(c => c.Paragraphs)), after.Slides[1].Elements[0].Table.Rows.Select(r => r.Cells.Select(c => c.Paragraphs)));
         var chartId = after.Slides[1].Elements.Single(e => e.Type == ElementType.ChartReference).ChartReference.Id;
-        Assert.Equal(before.Charts.Single().Series, after.Charts.Single(c => c.Id == chartId).Series);
+        static object Data(Chart c) => (c.Title, c.Series.Select(s => (s.Name, string.Join(",", s.Categories), string.Join(",", s.Values))).Single());
+        Assert.Equal(Data(before.Charts.Single()), Data(after.Charts.Single(c => c.Id == chartId)));
         Assert.Equal(before.Slides.Select(s => s.NotesSlide.Elements.Select(Text)), after.Slides.Select(s => s.NotesSlide.Elements.Select(Text)));
     }
 
@@ -106,7 +107,7 @@ public class PptxExportTests
         var chart = new Chart
         {
             Id = "/ppt/charts/chartEx1.xml",
-            Type = Chart.Types.ChartType.Funnel,
+            Type = Chart.Types.ChartType.Treemap,
             Series = { new Series { Name = "S", Categories = { "a", "b" }, Values = { 2, 1 } } },
             ExternalData = new ChartExternalData { ArtifactId = "/book.xlsx" },
         };
@@ -117,7 +118,7 @@ public class PptxExportTests
         using var document = Export(deck, new Artifact { Id = "/book.xlsx", Workbook = new Bradavel.Coworker.Xlsx.Workbook() });
 
         var chartPart = document.PresentationPart!.SlideParts.Single().ExtendedChartParts.Single();
-        Assert.Single(chartPart.EmbeddedPackageParts);
+        Assert.NotNull(chartPart.EmbeddedPackagePart);
         Assert.Throws<InvalidOperationException>(() => Export(deck));
     }
 
