@@ -377,7 +377,7 @@ using DocumentFormat.OpenXml; // Base classes like OpenXmlElement, DocumentForma
 						Type = Bradavel.Coworker.Pptx.FillType.Solid,
 						Color = new Bradavel.Coworker.Pptx.Color
 						{
-							Type = !string.IsNullOrEmpty(mappedScheme) ? Bradavel.Coworker.Pptx.ColorType.Theme : Bradavel.Coworker.Pptx.ColorType.Rgb,
+							Type = !string.IsNullOrEmpty(mappedScheme) ? Bradavel.Coworker.Pptx.ColorType.Scheme : Bradavel.Coworker.Pptx.ColorType.Rgb,
 							Value = !string.IsNullOrEmpty(mappedScheme) ? mappedScheme! : rgbVal!
 						}
 					};
@@ -387,7 +387,7 @@ using DocumentFormat.OpenXml; // Base classes like OpenXmlElement, DocumentForma
 			var txBody = sp.TextBody;
 			if (txBody != null)
 			{
-				var (lvlStyles, paragraphs, textStyle) = PptxReader.ParseTextBody(txBody, autoFit: false, drawingPart);
+				var (lvlStyles, paragraphs, textStyle) = PptxReader.ParseTextBody(txBody, false, drawingPart);
 
 				if (lvlStyles != null)
 				{
@@ -404,7 +404,7 @@ using DocumentFormat.OpenXml; // Base classes like OpenXmlElement, DocumentForma
 					if (containerStyle?.Fill != null)
 					{
 						// If textStyle has no Fill (or NoFill) propagate from container
-						if (textStyle.Fill == null || textStyle.Fill.Type == Bradavel.Coworker.Pptx.FillType.Unspecific)
+						if (textStyle.Fill == null || textStyle.Fill.Type == Bradavel.Coworker.Pptx.FillType.Unspecified)
 						{
 							textStyle.Fill = containerStyle.Fill;
 						}
