@@ -12,110 +12,45 @@ public class XlsxExportTests
     static readonly byte[] Png = Convert.FromBase64String(
         "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8DwHwAFBQIAX8jx0gAAAABJRU5ErkJggg==");
 
-    static P.Color Scheme(string name) => new() { Type = P.ColorType.Scheme, Value = name };
-
-    static X.Cell Cell(string address, string value, X.CellDataType type, string? formula = null, int? style = null)
-    {
-        var cell = new X.Cell { Address = address, Value = value, DataType = type };
-        if (formula is not null) cell.Formula = formula;
-        if (style is not null) cell.StyleIndex = style.Value;
-        return cell;
-    }
-
-    // A small budget sheet: strings, numbers, a formula, a merged range, a bold accent font,
-    // a note, a validation, a conditional format, a picture, a defined name and a theme.
-    static X.Workbook Budget()
-    {
-        var wb = new X.Workbook
-        {
-            Theme = new P.Theme
-            {
-                Name = "Office Theme",
-                ColorScheme = new P.ColorScheme { Name = "Office" },
-                FontScheme = new P.ThemeFontScheme
-                {
-                    Name = "Office",
-                    MajorFont = new P.ThemeFontCollection { LatinTypeface = "Calibri Light" },
-                    MinorFont = new P.ThemeFontCollection { LatinTypeface = "Calibri" },
-                },
-            },
-            Styles = new X.Styles(),
-            DefinedNames = new X.DefinedNames(),
-        };
-        foreach (var name in new[] { "accent1", "lt1", "dk1", "dk2", "lt2", "accent2", "accent3", "accent4", "accent5", "accent6", "hlink", "folHlink" })
-            wb.Theme.ColorScheme.Colors.Add(new P.ThemeColor { Name = name, Color = new P.Color { Type = P.ColorType.Rgb, Value = "4472C4" } });
-        for (var i = 0; i < 3; i++)
-        {
-            wb.Theme.FillStyleList.Add(new P.Fill { Type = P.FillType.Solid, Color = Scheme("phClr") });
-            wb.Theme.BackgroundFillStyleList.Add(new P.Fill { Type = P.FillType.Solid, Color = Scheme("phClr") });
-            wb.Theme.LineStyleList.Add(new P.Line { WidthEmu = 6350, Fill = new P.Fill { Type = P.FillType.Solid, Color = Scheme("phClr") } });
-            wb.Theme.EffectStyleList.Add(new P.EffectStyle());
-        }
-
-        wb.Styles.Fonts.Add(new P.TextStyle { Typeface = "Calibri", FontSize = 11 });
-        wb.Styles.Fonts.Add(new P.TextStyle { Typeface = "Calibri", FontSize = 11, Bold = true, Fill = new P.Fill { Type = P.FillType.Solid, Color = Scheme("accent1") } });
-        wb.Styles.Fills.Add(new P.Fill { Pattern = new P.PatternFill { PatternType = P.PatternFill.Types.PatternType.None } });
-        wb.Styles.Borders.Add(new X.Border());
-        wb.Styles.CellXfs.Add(new X.CellFormat { FontId = 0 });
-        wb.Styles.CellXfs.Add(new X.CellFormat { FontId = 1, ApplyFont = true });
-        wb.Styles.Dxfs.Add(new X.DifferentialFormat { Font = new P.TextStyle { Bold = true } });
-
-        var sheet = new X.Sheet { Name = "Budget" };
-        sheet.Rows.Add(new X.Row { Index = 1, Cells = { Cell("A1", "Item", X.CellDataType.SharedString, style: 1), Cell("D1", "Total", X.CellDataType.SharedString) } });
-        sheet.Rows.Add(new X.Row { Index = 2, Cells = { Cell("B2", "4.5", X.CellDataType.Number), Cell("C2", "10", X.CellDataType.Number), Cell("D2", "45", X.CellDataType.Number, "B2*C2") } });
-        sheet.MergedCells.Add(new X.RangeTarget { StartAddress = "A5", EndAddress = "D5" });
-        sheet.ConditionalFormattings.Add(new X.ConditionalFormatting
-        {
-            Ranges = { new X.RangeTarget { StartAddress = "D2", EndAddress = "D3" } },
-            Rules = { new X.CfRule { Type = "cellIs", Operator = "greaterThan", Priority = 1, DxfId = 0, Formula = { "50" } } },
-        });
-        sheet.DataValidations = new X.DataValidations
-        {
-            Items = { new X.DataValidation { Sqref = "C2", Type = X.DataValidationType.Whole, Operator = X.DataValidationOperator.Between, Formula1 = "1", Formula2 = "100" } },
-        };
-        sheet.Drawings.Add(new X.Drawing
-        {
-            FromAnchor = new X.AnchorMarker { ColId = "5", ColOffset = "0", RowId = "1", RowOffset = "0" },
-            ToAnchor = new X.AnchorMarker { ColId = "7", ColOffset = "0", RowId = "5", RowOffset = "0" },
-            ImageReference = new P.ImageReference { Id = "/xl/media/image1.png" },
-        });
-        wb.Sheets.Add(sheet);
-        wb.Images.Add(new P.Image { Id = "/xl/media/image1.png", ContentType = "image/png", Data = ByteString.CopyFrom(Png) });
-        wb.Notes.Add(new X.Note { Id = "n1", Target = new X.AnnotationTarget { Cell = new X.CellTarget { SheetName = "Budget", Address = "A1" } }, Body = new X.TextBody { PlainText = "Check prices" } });
-        wb.DefinedNames.Names.Add(new X.DefineName { Name = "Totals", Text = "Budget!$D$2:$D$3" });
-        return wb;
-    }
-
     static SpreadsheetDocument Open(byte[] xlsx) => SpreadsheetDocument.Open(new MemoryStream(xlsx), false);
 
-    static string CellText(WorkbookPart wbPart, DocumentFormat.OpenXml.Spreadsheet.Cell cell) =>
-        cell.DataType?.Value == CellValues.SharedString
-            ? wbPart.SharedStringTablePart!.SharedStringTable.ElementAt(int.Parse(cell.CellValue!.Text)).InnerText
-            : cell.CellValue?.Text ?? string.Empty;
+    static X.Workbook Read(byte[] xlsx) => X.Workbook.Parser.ParseFrom(XlsxReader.ExtractXlsxProto(xlsx, false));
+
+    // One sheet and one picture; the tests below add what they look at.
+    static X.Workbook Small() => new()
+    {
+        Sheets = { new X.Sheet { Name = "Data" } },
+        Images = { new P.Image { Id = "/xl/media/image1.png", ContentType = "image/png", Data = ByteString.CopyFrom(Png) } },
+    };
 
     [Fact]
-    public void ExportsWorkbookMessageToValidXlsx()
+    public void RoundTripsTheSampleWorkbook()
     {
-        var bytes = XlsxExport.ExportProtoToXlsx(Budget().ToByteArray());
+        var proto = XlsxReader.ExtractXlsxProto(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "data", "sample.xlsx")), false);
 
-        using var doc = Open(bytes);
-        var wbPart = doc.WorkbookPart!;
-        var sheet = wbPart.Workbook.Sheets!.Elements<Sheet>().Single();
-        Assert.Equal("Budget", sheet.Name!.Value);
-        var wsPart = (WorksheetPart)wbPart.GetPartById(sheet.Id!);
-        var cells = wsPart.Worksheet.Descendants<DocumentFormat.OpenXml.Spreadsheet.Cell>().ToDictionary(c => c.CellReference!.Value!);
-        Assert.Equal("Item", CellText(wbPart, cells["A1"]));
-        Assert.Equal("4.5", CellText(wbPart, cells["B2"]));
-        Assert.Equal("B2*C2", cells["D2"].CellFormula!.Text);
-        Assert.Equal(1u, cells["A1"].StyleIndex!.Value);
-        Assert.Equal("A5:D5", wsPart.Worksheet.Descendants<MergeCell>().Single().Reference!.Value);
-        Assert.Equal("C2", wsPart.Worksheet.Descendants<DataValidation>().Single().SequenceOfReferences!.InnerText);
-        Assert.Equal("50", wsPart.Worksheet.Descendants<ConditionalFormattingRule>().Single().GetFirstChild<Formula>()!.Text);
-        Assert.Equal("Check prices", wsPart.WorksheetCommentsPart!.Comments.Descendants<Comment>().Single().InnerText);
-        Assert.Equal(Png, ReadAll(wsPart.DrawingsPart!.ImageParts.Single()));
-        Assert.Equal("Budget!$D$2:$D$3", wbPart.Workbook.DefinedNames!.Elements<DefinedName>().Single().Text);
-        Assert.Equal("Calibri Light", wbPart.ThemePart!.Theme.ThemeElements!.FontScheme!.MajorFont!.LatinFont!.Typeface!.Value);
-        Assert.Empty(new OpenXmlValidator().Validate(doc));
+        var xlsx = XlsxExport.ExportProtoToXlsx(proto);
+
+        using (var doc = Open(xlsx))
+        {
+            Assert.Empty(new OpenXmlValidator(DocumentFormat.OpenXml.FileFormatVersions.Microsoft365).Validate(doc));
+        }
+
+        // Read back, the workbook is the one written: sheets (values, formulas, merged range, validation,
+        // conditional format, picture), styles, theme, note and names. Only the image part's name differs.
+        var before = X.Workbook.Parser.ParseFrom(proto);
+        var after = Read(xlsx);
+        Assert.Equal("/xl/media/image1.png", before.Sheets[0].Drawings.Single().ImageReference.Id);
+        Assert.Equal(before.Images.Single().Data, after.Images.Single().Data);
+        foreach (var drawing in after.Sheets.SelectMany(sheet => sheet.Drawings))
+        {
+            drawing.ImageReference.Id = before.Sheets[0].Drawings[0].ImageReference.Id;
+        }
+
+        Assert.Equal(before.Sheets, after.Sheets);
+        Assert.Equal(before.Styles, after.Styles);
+        Assert.Equal(before.Theme, after.Theme);
+        Assert.Equal(before.Notes, after.Notes);
+        Assert.Equal(before.DefinedNames, after.DefinedNames);
     }
 
     static byte[] ReadAll(OpenXmlPart part)
@@ -139,23 +74,23 @@ public class XlsxExportTests
     }
 
     [Fact]
-    public void ThemeColorsKeepSchemaOrderAndSchemeNamesMapToThemeIndices()
+    public void SchemeColourNamesBecomeThemeIndices()
     {
-        using var doc = Open(XlsxExport.ExportProtoToXlsx(Budget().ToByteArray()));
-        var wbPart = doc.WorkbookPart!;
+        var wb = Small();
+        wb.Styles = new X.Styles();
+        foreach (var name in new[] { "accent1", "tx1", "bg2", "folHlink", "theme:7" })
+            wb.Styles.Fonts.Add(new P.TextStyle { Fill = new P.Fill { Type = P.FillType.Solid, Color = new P.Color { Type = P.ColorType.Scheme, Value = name } } });
 
-        var slots = wbPart.ThemePart!.Theme.ThemeElements!.ColorScheme!.ChildElements.Select(e => e.LocalName);
-        Assert.Equal(new[] { "dk1", "lt1", "dk2", "lt2", "accent1", "accent2", "accent3", "accent4", "accent5", "accent6", "hlink", "folHlink" }, slots);
+        using var doc = Open(XlsxExport.ExportProtoToXlsx(wb.ToByteArray()));
 
-        // The bold font's colour is scheme colour "accent1": SpreadsheetML theme index 4.
-        var font = wbPart.WorkbookStylesPart!.Stylesheet.Fonts!.Elements<Font>().ElementAt(1);
-        Assert.Equal(4u, font.Color!.Theme!.Value);
+        var fonts = doc.WorkbookPart!.WorkbookStylesPart!.Stylesheet.Fonts!.Elements<Font>();
+        Assert.Equal(new uint[] { 4, 1, 2, 11, 7 }, fonts.Select(f => f.Color!.Theme!.Value));
     }
 
     [Fact]
     public void RichDataPartsCarryValuesAndTypes()
     {
-        var wb = Budget();
+        var wb = Small();
         var richData = new X.RichData
         {
             Structures = { new X.RichValueStructure { Type = "_localImage", Keys = { new X.RichValueKey { Name = "_rvRel:LocalImageIdentifier", Type = "i" } } } },
@@ -188,7 +123,7 @@ public class XlsxExportTests
     [Fact]
     public void PictureFilledShapeGetsBlipFillOrFailsWithoutItsImage()
     {
-        var wb = Budget();
+        var wb = Small();
         var shape = new P.Element
         {
             Type = P.ElementType.Shape,
