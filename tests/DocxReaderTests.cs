@@ -161,6 +161,20 @@ public class DocxReaderTests
     }
 
     [Fact]
+    public void ReadsAHeaderWatermarkWhoseVmlWrapHasNoType()
+    {
+        var docx = Docx(P("body") + "<w:sectPr><w:headerReference w:type='default' r:id='rIdH'/></w:sectPr>", main =>
+            main.AddNewPart<HeaderPart>("rIdH").Header = new W.Header($"<w:hdr {Ns} xmlns:w10='urn:schemas-microsoft-com:office:word'>{P("Plan header")}" +
+                "<w:p><w:r><w:pict><v:shape id='PowerPlusWaterMarkObject1' style='position:absolute;width:400pt;height:100pt'>" +
+                "<w10:wrap anchorx='margin' anchory='margin'/></v:shape></w:pict></w:r></w:p></w:hdr>"));
+
+        var header = Read(docx).Sections.Single().Header;
+
+        Assert.Equal("Plan header", Text(header.Elements[0].Paragraphs[0]));
+        Assert.Equal("vml-PowerPlusWaterMarkObject1", header.Elements.Single(e => e.Type == ElementType.Shape).Id);
+    }
+
+    [Fact]
     public void ReadsEachChartPartOnceForAllItsDrawings()
     {
         const string drawing = "<w:p><w:r><w:drawing><wp:inline xmlns:wp='http://schemas.openxmlformats.org/drawingml/2006/wordprocessingDrawing'>" +

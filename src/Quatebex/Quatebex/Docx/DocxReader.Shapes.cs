@@ -288,7 +288,8 @@ public static partial class DocxReader
         IReadOnlyDictionary<string, string> styleValues)
     {
         var wrapElement = shape.ChildElements.FirstOrDefault(child => child.LocalName == "wrap");
-        var wrapType = wrapElement?.GetAttribute("type", string.Empty).Value?.Trim().ToLowerInvariant();
+        var wrapType = wrapElement?.GetAttributes().FirstOrDefault(attribute =>
+            attribute.LocalName == "type" && attribute.NamespaceUri == string.Empty).Value?.Trim().ToLowerInvariant();
         if (!string.IsNullOrEmpty(wrapType))
         {
             return wrapType switch
