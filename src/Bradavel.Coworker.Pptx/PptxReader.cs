@@ -392,7 +392,7 @@ public partial class PptxReader
             if (embedId != null)
             {
                 var referencedPart = openXmlPart.GetPartById(embedId);
-                proto.Type = ElementType.ImageReference;
+                proto.Type = proto.Type == ElementType.VideoReference ? ElementType.VideoReference : ElementType.ImageReference;
                 proto.ImageReference = new ImageReference { Id = referencedPart?.Uri.ToString() ?? "" };
             }
         }
