@@ -403,8 +403,9 @@ public static partial class DocxReader
     private static string? ResolveBlipRelationshipId(DocumentFormat.OpenXml.Drawing.Blip? blip)
     {
         var svgId = blip?.GetFirstChild<DocumentFormat.OpenXml.Drawing.BlipExtensionList>()
-            ?.GetFirstChild<DocumentFormat.OpenXml.Drawing.BlipExtension>()
-            ?.GetFirstChild<DocumentFormat.OpenXml.Office2019.Drawing.SVG.SVGBlip>()?.Embed?.Value;
+            ?.Elements<DocumentFormat.OpenXml.Drawing.BlipExtension>()
+            .Select(extension => extension.GetFirstChild<DocumentFormat.OpenXml.Office2019.Drawing.SVG.SVGBlip>()?.Embed?.Value)
+            .FirstOrDefault(id => id is not null);
 
         return svgId ?? blip?.Embed?.Value;
     }
