@@ -353,7 +353,7 @@ public static partial class XlsxReader
                                     {
                                         item.Unused = numItem.Unused.Value;
                                     }
-                                    si.Values.Add(val?.ToString() ?? string.Empty);
+                                    si.Values.Add(val?.ToString(System.Globalization.CultureInfo.InvariantCulture) ?? string.Empty);
                                     si.Items.Add(item);
                                 }
                                 else if (child is DocumentFormat.OpenXml.Spreadsheet.ErrorItem errItem)
