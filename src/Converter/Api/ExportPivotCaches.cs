@@ -74,7 +74,7 @@ internal static class ExportPivotCaches
             else if (!workbookExtensionCache && installedSpecCaches == null)
             {
                 installedSpecCaches = new DocumentFormat.OpenXml.Spreadsheet.PivotCaches();
-                ooxmlWorkbook.Append(installedSpecCaches);
+                ooxmlWorkbook.PivotCaches = installedSpecCaches;
             }
 
             // Skip if cache id already installed.
