@@ -26,6 +26,26 @@ using DocumentFormat.OpenXml; // Base classes like OpenXmlElement, DocumentForma
                 element.Id = id.ToString();
             }
 
+            var connector = new Bradavel.Coworker.Pptx.Connector();
+            bool connHasData = false;
+
+            var cxnDp = nvCxnSpPr?.NonVisualConnectorShapeDrawingProperties;
+            var startConn = cxnDp?.StartConnection;
+            var endConn = cxnDp?.EndConnection;
+
+            if (startConn != null)
+            {
+                if (startConn.Id != null) connector.FromElementId = startConn.Id.Value.ToString();
+                if (startConn.Index != null) connector.FromIdx = (int)startConn.Index.Value;
+                connHasData = true;
+            }
+            if (endConn != null)
+            {
+                if (endConn.Id != null) connector.ToElementId = endConn.Id.Value.ToString();
+                if (endConn.Index != null) connector.ToIdx = (int)endConn.Index.Value;
+                connHasData = true;
+            }
+
             var spPr = connSp.ShapeProperties;
             if (spPr != null)
             {
@@ -68,26 +88,6 @@ using DocumentFormat.OpenXml; // Base classes like OpenXmlElement, DocumentForma
                             shapeEl.Line = line;
                         }
 
-                        var connector = new Bradavel.Coworker.Pptx.Connector();
-                        bool connHasData = false;
-
-                        var cxnDp = nvCxnSpPr?.NonVisualConnectorShapeDrawingProperties;
-                        var startConn = cxnDp?.StartConnection;
-                        var endConn = cxnDp?.EndConnection;
-
-                        if (startConn != null)
-                        {
-                            if (startConn.Id != null) connector.FromElementId = startConn.Id.Value.ToString();
-                            if (startConn.Index != null) connector.FromIdx = (int)startConn.Index.Value;
-                            connHasData = true;
-                        }
-                        if (endConn != null)
-                        {
-                            if (endConn.Id != null) connector.ToElementId = endConn.Id.Value.ToString();
-                            if (endConn.Index != null) connector.ToIdx = (int)endConn.Index.Value;
-                            connHasData = true;
-                        }
-
                         var cls = ConnectorLineStyleUtils.BuildFromOutline(outline);
                         if (cls != null)
                         {
@@ -127,6 +127,11 @@ using DocumentFormat.OpenXml; // Base classes like OpenXmlElement, DocumentForma
                 {
                     element.Effects.AddRange(effects);
                 }
+            }
+
+            if (connHasData)
+            {
+                element.Connector = connector;
             }
 
             // Style references inside the shape
