@@ -129,12 +129,6 @@ internal static class ExportDocxTables {
             }]);
         }
 
-        if (element.Table.ColumnWidths.Count > 0) {
-            tableProperties.Append(new TableLayout {
-                Type = TableLayoutValues.Fixed
-            });
-        }
-
         if (properties.HasAlignment) {
             var alignment = MapTableAlignment(properties.Alignment);
             if (alignment is TableRowAlignmentValues justification) {
@@ -144,14 +138,20 @@ internal static class ExportDocxTables {
             }
         }
 
-        var tableLook = BuildTableLook(properties);
-        if (null != tableLook) {
-            tableProperties.Append([tableLook]);
+        if (element.Table.ColumnWidths.Count > 0) {
+            tableProperties.Append(new TableLayout {
+                Type = TableLayoutValues.Fixed
+            });
         }
 
         var cellMarginDefault = BuildTableCellMarginDefault(properties.CellMargins);
         if (null != cellMarginDefault) {
             tableProperties.Append([cellMarginDefault]);
+        }
+
+        var tableLook = BuildTableLook(properties);
+        if (null != tableLook) {
+            tableProperties.Append([tableLook]);
         }
 
         if ((0 < tableProperties.ChildElements.Count)) {
@@ -384,7 +384,8 @@ internal static class ExportDocxTables {
         }
 
         var preset = cell.Fill.Pattern?.Preset;
-        shading.Val = string.IsNullOrEmpty(preset) ? ShadingPatternValues.Clear : new ShadingPatternValues(preset);
+        var pattern = string.IsNullOrEmpty(preset) ? ShadingPatternValues.Clear : new ShadingPatternValues(preset);
+        shading.Val = ((IEnumValue)pattern).IsValid ? pattern : ShadingPatternValues.Clear;
         if (cell.Fill.Pattern?.Color is not null) {
             ApplyShadingForeground(shading, cell.Fill.Pattern.Color);
         }
