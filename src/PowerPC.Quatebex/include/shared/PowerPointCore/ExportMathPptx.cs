@@ -650,7 +650,7 @@ internal static class ExportMathPptx
                         hasColumnProperties = true;
                     }
 
-                    if (matrix.HasColumnCount)
+                    if (matrix.HasColumnCount && matrix.Columns.Count == 1)
                     {
                         columnProperties.MatrixColumnCount = new MatrixColumnCount
                         {
