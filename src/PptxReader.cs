@@ -734,7 +734,7 @@ public partial class PptxReader
             if (surface3DChart.Wireframe is not null)
             {
                 protoChart.SurfaceOptions ??= new();
-                protoChart.SurfaceOptions.Wireframe = true;
+                protoChart.SurfaceOptions.Wireframe = surface3DChart.Wireframe.Val?.Value ?? true;
             }
             linearSeries = surface3DChart.Elements<SurfaceChartSeries>();
             if (ParseDataLabels(surface3DChart.GetFirstChild<DataLabels>()) is {} dataLabels)
@@ -748,7 +748,7 @@ public partial class PptxReader
             if (surfaceChart.Wireframe is not null)
             {
                 protoChart.SurfaceOptions ??= new();
-                protoChart.SurfaceOptions.Wireframe = true;
+                protoChart.SurfaceOptions.Wireframe = surfaceChart.Wireframe.Val?.Value ?? true;
             }
             linearSeries = surfaceChart.Elements<SurfaceChartSeries>();
             if (ParseDataLabels(surfaceChart.GetFirstChild<DataLabels>()) is {} dataLabels)
