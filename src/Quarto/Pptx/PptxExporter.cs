@@ -226,13 +226,13 @@ public partial class PptxReader
         {
             if (string.Equals(child.LocalName, "txMk", StringComparison.Ordinal))
             {
-                var cpAttribute = child.GetAttribute("cp", string.Empty);
+                var cpAttribute = child.GetAttributes().FirstOrDefault(a => a.LocalName == "cp" && a.NamespaceUri == string.Empty);
                 if (uint.TryParse(cpAttribute.Value, out var cp))
                 {
                     startCp = cp;
                 }
 
-                var lenAttribute = child.GetAttribute("len", string.Empty);
+                var lenAttribute = child.GetAttributes().FirstOrDefault(a => a.LocalName == "len" && a.NamespaceUri == string.Empty);
                 if (uint.TryParse(lenAttribute.Value, out var len))
                 {
                     length = len;
@@ -242,13 +242,13 @@ public partial class PptxReader
                 {
                     if (string.Equals(context.LocalName, "context", StringComparison.Ordinal))
                     {
-                        var lenContext = context.GetAttribute("len", string.Empty);
+                        var lenContext = context.GetAttributes().FirstOrDefault(a => a.LocalName == "len" && a.NamespaceUri == string.Empty);
                         if (uint.TryParse(lenContext.Value, out var parsedContextLength))
                         {
                             contextLength = parsedContextLength;
                         }
 
-                        var hashContext = context.GetAttribute("hash", string.Empty);
+                        var hashContext = context.GetAttributes().FirstOrDefault(a => a.LocalName == "hash" && a.NamespaceUri == string.Empty);
                         if (uint.TryParse(hashContext.Value, out var parsedContextHash))
                         {
                             contextHash = parsedContextHash;
