@@ -348,6 +348,8 @@ internal static class ExportTablesPptx
             "top" or "t" => A.TextAnchoringTypeValues.Top,
             "ctr" or "middle" or "center" => A.TextAnchoringTypeValues.Center,
             "bottom" or "b" => A.TextAnchoringTypeValues.Bottom,
+            "just" => new A.TextAnchoringTypeValues("just"),
+            "dist" => new A.TextAnchoringTypeValues("dist"),
             _ => throw new InvalidOperationException($"Unsupported table cell anchor '{anchor}'."),
         };
     }
