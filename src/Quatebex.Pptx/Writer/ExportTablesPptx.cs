@@ -348,8 +348,7 @@ internal static class ExportTablesPptx
             "top" or "t" => A.TextAnchoringTypeValues.Top,
             "ctr" or "middle" or "center" => A.TextAnchoringTypeValues.Center,
             "bottom" or "b" => A.TextAnchoringTypeValues.Bottom,
-            "just" => new A.TextAnchoringTypeValues("just"),
-            "dist" => new A.TextAnchoringTypeValues("dist"),
+            "just" or "dist" => null, // ECMA values SDK 3 and PowerPoint lack: the default (top)
             _ => throw new InvalidOperationException($"Unsupported table cell anchor '{anchor}'."),
         };
     }
@@ -562,6 +561,11 @@ internal static class ExportTablesPptx
             case SlideMasterPart masterPart:
                 ExportParagraphContentPptx.AppendParagraphContent(
                     masterPart, paragraph, protoParagraph, images, imageCtx,
+                    cascadeOuterDefaults, cascadeParagraph, (string?)null);
+                break;
+            case NotesSlidePart notesPart:
+                ExportParagraphContentPptx.AppendParagraphContent(
+                    notesPart, paragraph, protoParagraph, images, imageCtx,
                     cascadeOuterDefaults, cascadeParagraph, (string?)null);
                 break;
             default:

@@ -235,8 +235,8 @@ public static partial class PptxExport
         FollowedHyperlink = new EnumValue<A.ColorSchemeIndexValues> { InnerText = colorMap.FolHlink },
     };
 
-    /// Inverse of ExtractSpeakerNotes, which reads the notes' shape tree against the slide part: the
-    /// elements are built the same way. A notes slide needs a notes master; one (empty) serves all.
+    /// Inverse of ExtractSpeakerNotes, which reads the notes' shape tree against the notes part: the
+    /// elements are built against the notes part. A notes slide needs a notes master; one (empty) serves all.
     private static void WriteNotesSlide(PresentationPart presentationPart, SlidePart slidePart, Slide notes, PackageContext context)
     {
         if (context.NotesMaster is null)
@@ -255,7 +255,7 @@ public static partial class PptxExport
         notesPart.AddPart(context.NotesMaster);
         notesPart.AddPart(slidePart);
         notesPart.NotesSlide = new P.NotesSlide(
-            BuildCommonSlideData(slidePart, null, notes.Background, notes.Elements, context),
+            BuildCommonSlideData(notesPart, null, notes.Background, notes.Elements, context),
             new P.ColorMapOverride(new A.MasterColorMapping()));
     }
 

@@ -1055,6 +1055,9 @@ internal static class ExportShapesPptx
             case SlideMasterPart masterPart:
                 ExportParagraphContentPptx.AppendParagraphContent(masterPart, paragraph, source, images, imageExportContext, null, null, altTextFromOuterGraphicFrame);
                 break;
+            case NotesSlidePart notesPart:
+                ExportParagraphContentPptx.AppendParagraphContent(notesPart, paragraph, source, images, imageExportContext, null, null, altTextFromOuterGraphicFrame);
+                break;
             default:
                 throw new NotSupportedException($"PPTX paragraph export is not supported for part type '{hostPart.GetType().Name}'.");
         }

@@ -95,6 +95,34 @@ internal static class ExportParagraphContentPptx
                 imageContext));
     }
 
+    public static void AppendParagraphContent(
+        NotesSlidePart notesSlidePart,
+        Paragraph paragraph,
+        GalronixPptx.Paragraph sourceParagraph,
+        IList<GalronixPptx.Image> allImages,
+        ImageExportContext imageContext,
+        GalronixPptx.TextStyle? inheritedTextStyle = null,
+        GalronixPptx.TextStyle? paragraphTextStyle = null,
+        string? fieldType = null)
+    {
+        AppendParagraphContentCore(
+            paragraph,
+            sourceParagraph,
+            run => BuildTextRunElement(
+                notesSlidePart,
+                run,
+                allImages,
+                imageContext,
+                inheritedTextStyle,
+                paragraphTextStyle,
+                fieldType),
+            math => ExportMathPptx.BuildTextMath(
+                notesSlidePart,
+                math,
+                allImages,
+                imageContext));
+    }
+
     private static void AppendParagraphContentCore(
         Paragraph paragraph,
         GalronixPptx.Paragraph sourceParagraph,
@@ -183,6 +211,25 @@ internal static class ExportParagraphContentPptx
     {
         return BuildTextRunElementCore(
             slideMasterPart,
+            textRun,
+            allImages,
+            imageContext,
+            inheritedTextStyle,
+            paragraphTextStyle,
+            fallbackFieldType);
+    }
+
+    private static OpenXmlElement BuildTextRunElement(
+        NotesSlidePart notesSlidePart,
+        GalronixPptx.TextRun textRun,
+        IList<GalronixPptx.Image> allImages,
+        ImageExportContext imageContext,
+        GalronixPptx.TextStyle? inheritedTextStyle,
+        GalronixPptx.TextStyle? paragraphTextStyle,
+        string? fallbackFieldType)
+    {
+        return BuildTextRunElementCore(
+            notesSlidePart,
             textRun,
             allImages,
             imageContext,

@@ -36,6 +36,15 @@ internal static class ExportMathPptx
         return BuildTextMathCore(slideMasterPart, source, images, imageContext);
     }
 
+    public static OpenXmlElement BuildTextMath(
+        NotesSlidePart notesSlidePart,
+        Bradavel.Coworker.Pptx.Math source,
+        IList<Bradavel.Coworker.Pptx.Image> images,
+        ExportImagesPptx.ImageExportContext imageContext)
+    {
+        return BuildTextMathCore(notesSlidePart, source, images, imageContext);
+    }
+
     private static OpenXmlElement BuildTextMathCore(
         OpenXmlPart openXmlPart,
         Bradavel.Coworker.Pptx.Math source,
