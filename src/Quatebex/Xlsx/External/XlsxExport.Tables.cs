@@ -18,11 +18,12 @@ internal static class ExportTables
 
         foreach (var t in sheet.Tables)
         {
+            var fallbackTableId = t.Id > 0 ? 0u : NextTableId(worksheetPart);
             var tablePart = worksheetPart.AddNewPart<TableDefinitionPart>();
 
             var table = new DocumentFormat.OpenXml.Spreadsheet.Table
             {
-                Id = (uint)(t.Id > 0 ? t.Id : 1),
+                Id = t.Id > 0 ? (uint)t.Id : fallbackTableId,
                 Name = t.Name ?? string.Empty,
                 DisplayName = t.DisplayName ?? string.Empty,
                 Reference = t.Ref ?? string.Empty
@@ -208,6 +209,21 @@ internal static class ExportTables
         }
 
         return null;
+    }
+
+    private static uint NextTableId(WorksheetPart worksheetPart)
+    {
+        uint max = 0;
+        foreach (var parent in worksheetPart.GetParentParts())
+        {
+            if (parent is not WorkbookPart wb)
+                continue;
+            foreach (var wsp in wb.WorksheetParts)
+                foreach (var tdp in wsp.TableDefinitionParts)
+                    if (tdp.Table?.Id?.Value is uint id && id > max)
+                        max = id;
+        }
+        return max + 1;
     }
 
     private static bool HasTableStylePayload(GalronixCoworkerFormat.TableStyleInfo? style)
