@@ -12,7 +12,8 @@ using X = Bradavel.Coworker.Xlsx;
 
 public static partial class XlsxReader {
     private static List<X.Drawing> ExtractChartsFromChartsheet(ChartsheetPart chartsheetPart, X.Workbook workbook) {
-        var chartPart = chartsheetPart.GetPartsOfType<ChartPart>().FirstOrDefault();
+        var chartPart = chartsheetPart.DrawingsPart?.GetPartsOfType<ChartPart>().FirstOrDefault()
+            ?? chartsheetPart.GetPartsOfType<ChartPart>().FirstOrDefault();
         if (chartPart == null) {
             return null;
         }
