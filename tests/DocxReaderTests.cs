@@ -43,7 +43,7 @@ public class DocxReaderTests
         Assert.Equal(("Project Plan", "Heading1"), (Text(paragraphs[0]), paragraphs[0].StyleId));
         var three = paragraphs[1].Runs.Single(r => r.Text == "three");
         Assert.True(three.TextStyle.Bold);
-        Assert.Equal(new[] { "Design", "Build and test" }, paragraphs.Where(p => p.StyleId == "ListParagraph").Select(Text));
+        Assert.Equal(new[] { "Design", "Build and test later" }, paragraphs.Where(p => p.StyleId == "ListParagraph").Select(Text));
         Assert.Equal(document.ParagraphNumberings.Select(n => n.ParagraphId), paragraphs.Where(p => p.StyleId == "ListParagraph").Select(p => p.Id));
         Assert.Equal("bullet", document.NumberingDefinitions.Single().Levels[0].NumberFormat);
         var table = section.Elements.Single(e => e.Type == ElementType.Table).Table;
@@ -60,6 +60,7 @@ public class DocxReaderTests
         var insertion = document.ReviewMarks.Single(m => m.Type == ReviewMarkType.Insertion);
         Assert.Equal(("11", "Ann"), (insertion.Id, insertion.Author));
         Assert.Equal(" and test", paragraphs.SelectMany(p => p.Runs).Single(r => r.ReviewMarkIds.Contains("11")).Text);
+        Assert.Equal(" later", paragraphs.SelectMany(p => p.Runs).Single(r => r.ReviewMarkIds.Contains("12")).Text);
         Assert.Contains(document.TextStyles, s => s.Id == "Heading1" && s.Type == TextStyleDefinitionType.Paragraph && s.TextStyle.FontSize == 1600);
         Assert.Contains(document.TextStyles, s => s.Id == "Hyperlink" && s.Type == TextStyleDefinitionType.Character);
         Assert.Equal(section.Elements, document.Elements);

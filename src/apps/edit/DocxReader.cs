@@ -422,7 +422,8 @@ public static partial class DocxReader
         if (string.IsNullOrWhiteSpace(instruction)) return DocxDynamicFieldKind.None;
 
         var normalized = instruction.Trim();
-        if (normalized.StartsWith("PAGE", StringComparison.OrdinalIgnoreCase)) return DocxDynamicFieldKind.Page;
+        if (normalized.StartsWith("PAGE", StringComparison.OrdinalIgnoreCase) &&
+            !normalized.StartsWith("PAGEREF", StringComparison.OrdinalIgnoreCase)) return DocxDynamicFieldKind.Page;
         if (normalized.StartsWith("NUMPAGES", StringComparison.OrdinalIgnoreCase)) return DocxDynamicFieldKind.NumPages;
         return DocxDynamicFieldKind.None;
     }
@@ -587,6 +588,13 @@ public static partial class DocxReader
             case Text text:
             {
                 var value = text.Text ?? string.Empty;
+                builder.Append(value);
+                if (!string.IsNullOrEmpty(value)) hasVisibleContent = true;
+                break;
+            }
+            case DeletedText deletedText:
+            {
+                var value = deletedText.Text ?? string.Empty;
                 builder.Append(value);
                 if (!string.IsNullOrEmpty(value)) hasVisibleContent = true;
                 break;
