@@ -17,12 +17,11 @@ internal static partial class ExportCharts
         axis.Append(new Scaling(new Orientation { Val = OrientationValues.MinMax }));
         axis.Append(new Delete { Val = false });
         axis.Append(new AxisPosition { Val = AxisPositionValues.Top });
+        axis.Append(new MajorTickMark { Val = TickMarkValues.None });
+        axis.Append(new MinorTickMark { Val = TickMarkValues.None });
         axis.Append(new TickLabelPosition { Val = TickLabelPositionValues.NextTo });
         axis.Append(new CrossingAxis { Val = crossingId });
         axis.Append(new Crosses { Val = CrossesValues.AutoZero });
-        axis.Append(new LabelAlignment { Val = LabelAlignmentValues.Center });
-        axis.Append(new MajorTickMark { Val = TickMarkValues.None });
-        axis.Append(new MinorTickMark { Val = TickMarkValues.None });
         plotArea.Append(axis);
     }
 
