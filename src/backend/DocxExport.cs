@@ -627,16 +627,6 @@ public static partial class DocxExport
             ApplyPageSetup(sectionProperties, section.PageSetup);
         }
 
-        if (section.Columns is not null)
-        {
-            ApplyColumns(sectionProperties, section.Columns);
-        }
-
-        if (section.DocumentGrid is not null)
-        {
-            ApplyDocumentGrid(sectionProperties, section.DocumentGrid);
-        }
-
         if (hasPageNumberProperties)
         {
             var pageNumberType = new PageNumberType();
@@ -653,9 +643,19 @@ public static partial class DocxExport
             sectionProperties.Append(pageNumberType);
         }
 
+        if (section.Columns is not null)
+        {
+            ApplyColumns(sectionProperties, section.Columns);
+        }
+
         if (section.DifferentFirstPage)
         {
             sectionProperties.Append(new TitlePage());
+        }
+
+        if (section.DocumentGrid is not null)
+        {
+            ApplyDocumentGrid(sectionProperties, section.DocumentGrid);
         }
 
         return sectionProperties;
@@ -751,6 +751,12 @@ public static partial class DocxExport
         {
             if (element is null)
             {
+                continue;
+            }
+
+            if (element.Type == ElementType.Group && element.Children.Count > 0)
+            {
+                AppendElement(parent, element, documentPartContainer, textContext, imageLookup, chartLookup, insertedRunIds, ref nextDocPrId);
                 continue;
             }
 
