@@ -8,39 +8,6 @@ internal static partial class ExportCharts
 {
   private static void PopulateBubbleChart(DC.BubbleChart dst, Chart src, string chartXDefaultFmt, string chartYDefaultFmt, uint axID1, uint axID2, int seriesIndexBase = 0)
   {
-    if (src.BubbleOptions != null)
-    {
-      if (src.BubbleOptions.HasIs3D)
-      {
-        dst.Append(new DC.Bubble3D { Val = src.BubbleOptions.Is3D });
-      }
-      if (src.BubbleOptions.HasScale && src.BubbleOptions.Scale > 0)
-      {
-        dst.Append(new DC.BubbleScale { Val = new UInt32Value(src.BubbleOptions.Scale) });
-      }
-      if (src.BubbleOptions.HasShowNegative)
-      {
-        dst.Append(new DC.ShowNegativeBubbles { Val = src.BubbleOptions.ShowNegative });
-      }
-      if (src.BubbleOptions.HasVaryColors)
-      {
-        dst.Append(new DC.VaryColors { Val = src.BubbleOptions.VaryColors });
-      }
-      if (src.BubbleOptions.HasSizeRepresents)
-      {
-        switch (src.BubbleOptions.SizeRepresents)
-        {
-          case BubbleOptions.Types.SizeRepresents.Area:
-            dst.Append(new DC.SizeRepresents { Val = DC.SizeRepresentsValues.Area });
-            break;
-          case BubbleOptions.Types.SizeRepresents.Width:
-            dst.Append(new DC.SizeRepresents { Val = DC.SizeRepresentsValues.Width });
-            break;
-          default:
-            throw new InvalidOperationException($"Unsupported bubble size representation {src.BubbleOptions.SizeRepresents}.");
-        }
-      }
-    }
     var plotLabels = BuildDataLabels(
         src.DataLabels,
         DataLabelPositionContext.General,
@@ -69,13 +36,13 @@ internal static partial class ExportCharts
         {
           ser.Append(serShapeProperties);
         }
-        foreach (var pt in BuildDataPoints(s))
-        {
-          ser.Append(pt);
-        }
         if (s.HasInvertIfNegative)
         {
           ser.Append(new DC.InvertIfNegative { Val = s.InvertIfNegative });
+        }
+        foreach (var pt in BuildDataPoints(s))
+        {
+          ser.Append(pt);
         }
         var serLabels = BuildDataLabels(
             s.DataLabels,
@@ -118,6 +85,39 @@ internal static partial class ExportCharts
       }
     }
     if (plotLabels != null) { dst.Append(plotLabels); }
+    if (src.BubbleOptions != null)
+    {
+      if (src.BubbleOptions.HasVaryColors)
+      {
+        dst.PrependChild(new DC.VaryColors { Val = src.BubbleOptions.VaryColors });
+      }
+      if (src.BubbleOptions.HasIs3D)
+      {
+        dst.Append(new DC.Bubble3D { Val = src.BubbleOptions.Is3D });
+      }
+      if (src.BubbleOptions.HasScale && src.BubbleOptions.Scale > 0)
+      {
+        dst.Append(new DC.BubbleScale { Val = new UInt32Value(src.BubbleOptions.Scale) });
+      }
+      if (src.BubbleOptions.HasShowNegative)
+      {
+        dst.Append(new DC.ShowNegativeBubbles { Val = src.BubbleOptions.ShowNegative });
+      }
+      if (src.BubbleOptions.HasSizeRepresents)
+      {
+        switch (src.BubbleOptions.SizeRepresents)
+        {
+          case BubbleOptions.Types.SizeRepresents.Area:
+            dst.Append(new DC.SizeRepresents { Val = DC.SizeRepresentsValues.Area });
+            break;
+          case BubbleOptions.Types.SizeRepresents.Width:
+            dst.Append(new DC.SizeRepresents { Val = DC.SizeRepresentsValues.Width });
+            break;
+          default:
+            throw new InvalidOperationException($"Unsupported bubble size representation {src.BubbleOptions.SizeRepresents}.");
+        }
+      }
+    }
     dst.Append(new DC.AxisId { Val = axID1 });
     dst.Append(new DC.AxisId { Val = axID2 });
   }
