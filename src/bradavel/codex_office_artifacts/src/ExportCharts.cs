@@ -42,7 +42,10 @@ internal static partial class ExportCharts
             if (context == DataLabelPositionContext.Scatter
                 && scope == DataLabelPositionScope.SeriesOrPoint)
             {
-                if (position == DataLabelPosition.OutEnd)
+                if (position == DataLabelPosition.OutEnd
+                    || position == DataLabelPosition.InEnd
+                    || position == DataLabelPosition.InsideBase
+                    || position == DataLabelPosition.BestFit)
                 {
                     return null;
                 }
