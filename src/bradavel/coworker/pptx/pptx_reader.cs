@@ -253,8 +253,16 @@ public partial class PptxReader {
       offY -= (long)(scaleY * (transform.ChildOffset.Y?.Value ?? 0));
     }
 
-    if (transform.HorizontalFlip?.Value ?? false) scaleX = -scaleX;
-    if (transform.VerticalFlip?.Value ?? false) scaleY = -scaleY;
+    if (transform.HorizontalFlip?.Value ?? false) {
+      offX += (transform.Extents?.Cx?.Value ?? 0) +
+          2 * (long)(scaleX * (transform.ChildOffset?.X?.Value ?? 0));
+      scaleX = -scaleX;
+    }
+    if (transform.VerticalFlip?.Value ?? false) {
+      offY += (transform.Extents?.Cy?.Value ?? 0) +
+          2 * (long)(scaleY * (transform.ChildOffset?.Y?.Value ?? 0));
+      scaleY = -scaleY;
+    }
 
     return new SmartArtGroupTransform {
       OffX = offX,
@@ -278,8 +286,10 @@ public partial class PptxReader {
       verticalFlip = !verticalFlip;
 
     element.Bbox = new BoundingBox {
-      XEmu = (long)(transform.ScaleX * bbox.XEmu) + transform.OffX,
-      YEmu = (long)(transform.ScaleY * bbox.YEmu) + transform.OffY,
+      XEmu = (long)(transform.ScaleX * bbox.XEmu) + transform.OffX -
+          (transform.ScaleX < 0 ? (long)(-transform.ScaleX * bbox.WidthEmu) : 0),
+      YEmu = (long)(transform.ScaleY * bbox.YEmu) + transform.OffY -
+          (transform.ScaleY < 0 ? (long)(-transform.ScaleY * bbox.HeightEmu) : 0),
       WidthEmu = (long)(Math.Abs(transform.ScaleX) * bbox.WidthEmu),
       HeightEmu = (long)(Math.Abs(transform.ScaleY) * bbox.HeightEmu),
       Rotation = bbox.Rotation,
