@@ -88,7 +88,7 @@ static class ExportShapes
                 }
 
                 var value = props.Id?.Value;
-                if (value > candidate)
+                if (value >= candidate)
                 {
                     candidate = props.Id!.Value + 1;
                 }
@@ -437,7 +437,10 @@ static class ExportShapes
 
         var shapeStyle = new ShapeStyle
         {
-            LineReference = hasLine ? BuildLineReference(element.LineReference!) : CreateDefaultLineReference()
+            LineReference = hasLine ? BuildLineReference(element.LineReference!) : CreateDefaultLineReference(),
+            FillReference = new FillReference(new SchemeColor { Val = SchemeColorValues.PhColor }) { Index = 0 },
+            EffectReference = new EffectReference(new SchemeColor { Val = SchemeColorValues.PhColor }) { Index = 0 },
+            FontReference = new FontReference { Index = FontCollectionIndexValues.Minor }
         };
 
         if (hasFill)
