@@ -52,11 +52,11 @@ internal static class ExportDocxDrawingPlacement {
                     WrapText = BuildEnum(placement.Wrap.Side, DocumentFormat.OpenXml.Drawing.Wordprocessing.WrapTextValues.BothSides)
                 };
             case Bradavel.Coworker.Pptx.ElementWrapType.Tight:
-                return new DocumentFormat.OpenXml.Drawing.Wordprocessing.WrapTight {
+                return new DocumentFormat.OpenXml.Drawing.Wordprocessing.WrapTight(BuildDefaultWrapPolygon()) {
                     WrapText = BuildEnum(placement.Wrap.Side, DocumentFormat.OpenXml.Drawing.Wordprocessing.WrapTextValues.BothSides)
                 };
             case Bradavel.Coworker.Pptx.ElementWrapType.Through:
-                return new DocumentFormat.OpenXml.Drawing.Wordprocessing.WrapThrough {
+                return new DocumentFormat.OpenXml.Drawing.Wordprocessing.WrapThrough(BuildDefaultWrapPolygon()) {
                     WrapText = BuildEnum(placement.Wrap.Side, DocumentFormat.OpenXml.Drawing.Wordprocessing.WrapTextValues.BothSides)
                 };
             case Bradavel.Coworker.Pptx.ElementWrapType.TopAndBottom:
@@ -102,6 +102,15 @@ internal static class ExportDocxDrawingPlacement {
                     new DocumentFormat.OpenXml.Wordprocessing.Justification { Val = justification.Value }));
         }
         return paragraph;
+    }
+
+    private static DocumentFormat.OpenXml.Drawing.Wordprocessing.WrapPolygon BuildDefaultWrapPolygon() {
+        return new DocumentFormat.OpenXml.Drawing.Wordprocessing.WrapPolygon(
+            new DocumentFormat.OpenXml.Drawing.Wordprocessing.StartPoint { X = 0L, Y = 0L },
+            new DocumentFormat.OpenXml.Drawing.Wordprocessing.LineTo { X = 0L, Y = 21600L },
+            new DocumentFormat.OpenXml.Drawing.Wordprocessing.LineTo { X = 21600L, Y = 21600L },
+            new DocumentFormat.OpenXml.Drawing.Wordprocessing.LineTo { X = 21600L, Y = 0L },
+            new DocumentFormat.OpenXml.Drawing.Wordprocessing.LineTo { X = 0L, Y = 0L });
     }
 
     private static long ResolveOffset(long? explicitOffset, long? fallback) {
