@@ -469,7 +469,7 @@ internal static class ExportDocxMath
                         hasColumnProperties = true;
                     }
 
-                    if (matrix.HasColumnCount)
+                    if (matrix.HasColumnCount && matrix.Columns.Count == 1)
                     {
                         columnProperties.MatrixColumnCount = new MatrixColumnCount
                         {
