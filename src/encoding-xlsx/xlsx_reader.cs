@@ -17,6 +17,14 @@ public static partial class XlsxReader
 			return null;
 		}
 
+		var rangeHyperlinks = new System.Collections.Generic.List<(
+			int FirstColumn,
+			int FirstRow,
+			int LastColumn,
+			int LastRow,
+			Bradavel.Coworker.Pptx.Hyperlink Hyperlink
+		)>();
+
 		foreach (
 			var hyperlinkElement in hyperlinksElement.Elements<DocumentFormat
 				.OpenXml
@@ -25,24 +33,53 @@ public static partial class XlsxReader
 		)
 		{
 			var cellReference = hyperlinkElement.Reference?.Value;
-			if (cellReference == null || !TryGetCellAddress(cellReference, out var cellAddress))
+			if (cellReference == null)
 			{
 				continue;
 			}
 
 			var hyperlink = ResolveCellHyperlink(worksheetPart, hyperlinkElement);
-			if (hyperlink != null)
+			if (hyperlink == null)
+			{
+				continue;
+			}
+
+			// A ref is one cell or a range "A1:B3"; ranges are matched per cell, not expanded.
+			var parts = cellReference.Split(':');
+			if (parts.Length == 1 && TryGetCellAddress(parts[0], out var cellAddress))
 			{
 				cellHyperlinks[cellAddress] = hyperlink;
 			}
+			else if (
+				parts.Length == 2
+				&& Quatebex.Xlsx.Utils.AddressHelpers.TryParseCellAddress(parts[0].Trim(), out var startColumn, out var startRow)
+				&& Quatebex.Xlsx.Utils.AddressHelpers.TryParseCellAddress(parts[1].Trim(), out var endColumn, out var endRow)
+			)
+			{
+				rangeHyperlinks.Add((
+					System.Math.Min(startColumn, endColumn),
+					System.Math.Min(startRow, endRow),
+					System.Math.Max(startColumn, endColumn),
+					System.Math.Max(startRow, endRow),
+					hyperlink
+				));
+			}
 		}
 
-		if (cellHyperlinks.Count == 0)
+		if (cellHyperlinks.Count == 0 && rangeHyperlinks.Count == 0)
 		{
 			return null;
 		}
 
-		return cellAddress => ResolveHyperlinkForCell(cellAddress, cellHyperlinks);
+		return cellAddress =>
+			ResolveHyperlinkForCell(cellAddress, cellHyperlinks)
+			?? (
+				Quatebex.Xlsx.Utils.AddressHelpers.TryParseCellAddress(cellAddress.Trim(), out var column, out var row)
+					? rangeHyperlinks.FindLast(r =>
+						column >= r.FirstColumn && column <= r.LastColumn && row >= r.FirstRow && row <= r.LastRow
+					).Hyperlink
+					: null
+			);
 	}
 
 	private static Bradavel.Coworker.Pptx.Hyperlink? ResolveCellHyperlink(
