@@ -396,12 +396,15 @@ internal static partial class ExportCharts
                 lineChart.Append(new GapDepth() { Val = (ushort)chart.LineOptions.GapDepth });
             }
 
+            uint seriesAxisId = yAxisId + 1U;
             lineChart.Append(new AxisId() { Val = xAxisId });
             lineChart.Append(new AxisId() { Val = yAxisId });
+            lineChart.Append(new AxisId() { Val = seriesAxisId });
 
             exportedPlotArea.Append(lineChart);
 
             AppendCategoryValueAxes(exportedPlotArea, chart, xAxisId, yAxisId);
+            AppendSeriesAxis(exportedPlotArea, seriesAxisId, yAxisId);
         }
         else if (chart.Type == Pptx.Chart.Types.ChartType.Area || chart.Type == Pptx.Chart.Types.ChartType.Area3D)
         {
