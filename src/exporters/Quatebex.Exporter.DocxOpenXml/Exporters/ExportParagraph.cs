@@ -226,14 +226,15 @@ internal static class ExportParagraph
                     break;
             }
 
-            if (style.BulletCharacter == string.Empty && !hasAutoNumberMarker)
+            if (style.HasBulletCharacter && style.BulletCharacter == string.Empty && !hasAutoNumberMarker)
             {
                 // An explicitly empty bullet character without auto-numbering means "no bullet".
                 pPr.Append(new NoBullet());
                 wrote = true;
                 emittedMeaningfulBullet = true;
             }
-            else if (!string.IsNullOrEmpty(style.BulletCharacter))
+            else if (!string.IsNullOrEmpty(style.BulletCharacter) &&
+                     !(options.IncludeAutoNumbering && hasAutoNumberMarker))
             {
                 pPr.Append(new CharacterBullet { Char = (StringValue)style.BulletCharacter });
                 wrote = true;
