@@ -271,11 +271,15 @@ public static partial class XlsxReader
             // Per-sheet hyperlink resolver, built once and probed per cell.
             var hyperlinkCache = BuildCellHyperlinkResolver(sheetPart);
 
+            uint lastRowIndex = 0;
             foreach (var row in sheetPart.Worksheet.Descendants<Row>())
             {
+                // r is optional on rows and cells: each one follows the previous.
+                row.RowIndex ??= lastRowIndex + 1;
+                lastRowIndex = row.RowIndex.Value;
                 var rowProto = new Bradavel.Coworker.Xlsx.Row
                 {
-                    Index = (int)row.RowIndex!.Value,
+                    Index = (int)(row.RowIndex?.Value ?? 0),
                     Height = (float)(row.Height?.Value ?? 0),
                     CustomHeight = row.CustomHeight?.Value ?? false,
                 };
@@ -287,8 +291,11 @@ public static partial class XlsxReader
                 {
                     rowProto.StyleIndex = (int)rowStyleIdx.Value;
                 }
+                var lastColumn = 0;
                 foreach (var cell in row.Elements<Cell>())
                 {
+                    cell.CellReference ??= Quatebex.Xlsx.Utils.AddressHelpers.BuildCellReference(lastColumn + 1, (int)lastRowIndex);
+                    Quatebex.Xlsx.Utils.AddressHelpers.TryParseCellAddress(cell.CellReference.Value!, out lastColumn, out _);
                     var cellProto = BuildProtoFromOpenXmlCell(cell, sharedStringTable, sharedFormulas, RunPropertiesToTextStyle, hyperlinkCache);
                     rowProto.Cells.Add(cellProto);
                 }
@@ -392,7 +399,7 @@ public static partial class XlsxReader
 
         var protoCell = new Bradavel.Coworker.Xlsx.Cell
         {
-            Address = cell.CellReference,
+            Address = cell.CellReference?.Value ?? string.Empty,
             DataType = dt,
             StyleIndex = (int)(cell.StyleIndex?.Value ?? 0u),
         };
