@@ -399,10 +399,12 @@ public partial class PptxReader
 
         if (xfrm.HorizontalFlip?.Value ?? false)
         {
+            tx = 2 * (xfrm.Offset?.X?.Value ?? 0) + (xfrm.Extents?.Cx?.Value ?? 0) - tx;
             sx = -sx;
         }
         if (xfrm.VerticalFlip?.Value ?? false)
         {
+            ty = 2 * (xfrm.Offset?.Y?.Value ?? 0) + (xfrm.Extents?.Cy?.Value ?? 0) - ty;
             sy = -sy;
         }
 
