@@ -200,6 +200,7 @@ public static partial class XlsxExport {
         }
 
         // Optional palettes
+        OpenXmlColors paletteColors = null;
         if ((styles?.IndexedColors?.Count > 0) || (styles?.MruColors?.Count > 0)) {
             var colors = new OpenXmlColors();
 
@@ -230,7 +231,7 @@ public static partial class XlsxExport {
             }
 
             if (colors.ChildElements.Count > 0) {
-                stylesheet.Append(colors);
+                paletteColors = colors;
             }
         }
 
@@ -414,6 +415,10 @@ public static partial class XlsxExport {
                 dxfs.Append(dxf);
             }
             stylesheet.Append(dxfs);
+        }
+
+        if (paletteColors != null) {
+            stylesheet.Append(paletteColors);
         }
 
         EnsureStylesheetMinimums(stylesheet, maxXfIndex);
