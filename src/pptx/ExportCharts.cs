@@ -115,11 +115,6 @@ internal static partial class ExportCharts {
         }
         AppendAxisCrossing(
             seriesAx, axis, RequiredCrossingAxisId(axis));
-        seriesAx.Append(
-            new LabelAlignment {
-                Val = A.Charts.LabelAlignmentValues.Center
-            }
-        );
         plotArea.Append(seriesAx);
     }
     private static Scaling BuildAxisScaling(Bradavel.Coworker.Pptx.Axis axis) {
