@@ -372,7 +372,7 @@ public partial class PptxReader
     static MathNode ExtractMathGroupCharacter(M.GroupChar groupChar, OpenXmlPart part)
     {
         var position = GetEnumToken(groupChar.GroupCharProperties?.Position?.Val?.Value) ??
-                       GetEnumToken(groupChar.GroupCharProperties?.VerticalJustification?.Val?.Value);
+                       "bot";
         return new MathNode
         {
             Accent = new MathAccent
