@@ -352,6 +352,8 @@ public static partial class DocxReader
             foreach (var element in section.Elements) CollectImageReferences(element, referenced);
             foreach (var element in section.Header?.Elements ?? Enumerable.Empty<Element>()) CollectImageReferences(element, referenced);
             foreach (var element in section.Footer?.Elements ?? Enumerable.Empty<Element>()) CollectImageReferences(element, referenced);
+            foreach (var element in section.FirstHeader?.Elements ?? Enumerable.Empty<Element>()) CollectImageReferences(element, referenced);
+            foreach (var element in section.FirstFooter?.Elements ?? Enumerable.Empty<Element>()) CollectImageReferences(element, referenced);
         }
         for (var i = document.Images.Count - 1; i >= 0; i--)
         {
