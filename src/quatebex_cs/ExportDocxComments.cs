@@ -67,6 +67,11 @@ internal static class ExportDocxComments
             }
 
             string key = comment.Id ?? string.Empty;
+            if (commentIds.ContainsKey(key))
+            {
+                continue;
+            }
+
             if (!string.IsNullOrEmpty(comment.Id) && int.TryParse(comment.Id, out int parsedId) && usedIds.Add(parsedId))
             {
                 commentIds[key] = parsedId;
@@ -142,6 +147,7 @@ internal static class ExportDocxComments
             emitCommentReferences: false,
             emitReviewMarks: false);
 
+        HashSet<int> writtenIds = new();
         foreach (Comment comment in mappedComments)
         {
             if (comment is null)
@@ -153,6 +159,12 @@ internal static class ExportDocxComments
             if (!commentIdMap.TryGetValue(sourceId, out int wordId))
             {
                 continue;
+            }
+
+            if (!writtenIds.Add(wordId))
+            {
+                wordId = commentIdMap.Values.Concat(writtenIds).Max() + 1;
+                writtenIds.Add(wordId);
             }
 
             var wordComment = new WpComment
