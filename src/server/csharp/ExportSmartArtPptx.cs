@@ -34,6 +34,16 @@ internal static class ExportSmartArtPptx
         layoutPart.LayoutDefinition = layoutDefinition;
         layoutDefinition.Save(layoutPart);
 
+        DiagramStylePart stylePart = slidePart.AddNewPart<DiagramStylePart>();
+        Adgm.StyleDefinition styleDefinition = new Adgm.StyleDefinition(new Adgm.StyleLabel { Name = "node0" });
+        stylePart.StyleDefinition = styleDefinition;
+        styleDefinition.Save(stylePart);
+
+        DiagramColorsPart colorsPart = slidePart.AddNewPart<DiagramColorsPart>();
+        Adgm.ColorsDefinition colorsDefinition = new Adgm.ColorsDefinition();
+        colorsPart.ColorsDefinition = colorsDefinition;
+        colorsDefinition.Save(colorsPart);
+
         var frame = new Ap::GraphicFrame
         {
             NonVisualGraphicFrameProperties = BuildNonVisualGraphicFrameProperties(element, ref nextShapeId),
@@ -44,6 +54,8 @@ internal static class ExportSmartArtPptx
                     {
                         DataPart = slidePart.GetIdOfPart(dataPart)!,
                         LayoutPart = slidePart.GetIdOfPart(layoutPart)!,
+                        StylePart = slidePart.GetIdOfPart(stylePart)!,
+                        ColorPart = slidePart.GetIdOfPart(colorsPart)!,
                     })
                 {
                     Uri = "http://schemas.openxmlformats.org/drawingml/2006/diagram",
