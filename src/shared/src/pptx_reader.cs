@@ -14,8 +14,8 @@ public partial class PptxReader
         if (transform.ScaleY < 0) vFlip = !vFlip;
         element.Bbox = new Bradavel.Coworker.Pptx.BoundingBox
         {
-            XEmu = (long)(transform.ScaleX * original.XEmu) + transform.OffsetX,
-            YEmu = (long)(transform.ScaleY * original.YEmu) + transform.OffsetY,
+            XEmu = (long)(transform.ScaleX * (original.XEmu + (transform.ScaleX < 0 ? original.WidthEmu : 0))) + transform.OffsetX,
+            YEmu = (long)(transform.ScaleY * (original.YEmu + (transform.ScaleY < 0 ? original.HeightEmu : 0))) + transform.OffsetY,
             WidthEmu = (long)(Math.Abs(transform.ScaleX) * original.WidthEmu),
             HeightEmu = (long)(Math.Abs(transform.ScaleY) * original.HeightEmu),
             Rotation = original.Rotation,
