@@ -112,7 +112,7 @@ public partial class PptxReader
         if (slidePart.NotesSlidePart == null)
             return null;
 
-        var (id, background, elements) = ParseCommonSlideData(slidePart.NotesSlidePart.NotesSlide.CommonSlideData, false, slidePart);
+        var (id, background, elements) = ParseCommonSlideData(slidePart.NotesSlidePart.NotesSlide.CommonSlideData, false, slidePart.NotesSlidePart);
 
         var masterPart = slidePart.SlideLayoutPart!;
 
