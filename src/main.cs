@@ -534,7 +534,7 @@ public static partial class XlsxReader
         }
         if (element is NumberItem numberItem)
         {
-            return numberItem.Val?.Value.ToString() ?? string.Empty;
+            return numberItem.Val?.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) ?? string.Empty;
         }
         if (element is DateTimeItem dateTimeItem)
         {
