@@ -74,6 +74,23 @@ public class XlsxExportTests
     }
 
     [Fact]
+    public void PaletteExtensionPivotCacheAndTablesWithoutIdsStayValid()
+    {
+        var wb = Small();
+        wb.Styles = new X.Styles { IndexedColors = { new P.Color { Type = P.ColorType.Rgb, Value = "FF0000" } },
+            CellXfs = { new X.CellFormat() }, CellStyleXfs = { new X.CellStyleFormat { Format = new X.CellFormat() } } };
+        foreach (var (id, inExtension) in new[] { (1, true), (2, false) })
+            wb.PivotCaches.Add(new X.PivotCache { Id = id, WorkbookExtensionCache = inExtension, SourceType = X.PivotCacheSourceType.Worksheet,
+                WorksheetSourceReference = "A1:A2", WorksheetSourceSheet = "Data", Fields = { new X.CacheField { Name = "A" } } });
+        foreach (var name in new[] { "T", "U" })
+            wb.Sheets[0].Tables.Add(new X.Table { Name = name, DisplayName = name, Ref = name == "T" ? "A1:A2" : "C1:C2", Columns = { new X.TableColumn { Name = "H" } } });
+
+        using var doc = Open(XlsxExport.ExportProtoToXlsx(wb.ToByteArray()));
+        Assert.Empty(new OpenXmlValidator(DocumentFormat.OpenXml.FileFormatVersions.Microsoft365).Validate(doc));
+        Assert.Equal(new uint[] { 1, 2 }, doc.WorkbookPart!.WorksheetParts.Single().TableDefinitionParts.Select(t => t.Table.Id!.Value).Order());
+    }
+
+    [Fact]
     public void SchemeColourNamesBecomeThemeIndices()
     {
         var wb = Small();

@@ -155,6 +155,20 @@ public class XlsxReaderTests
     }
 
     [Fact]
+    public void RowsAndCellsWithoutReferencesFollowThePreviousOneAndRangeLinksReachEachCell()
+    {
+        var proto = XlsxReader.ExtractXlsxProto(Book(
+            "<sheetData><row><c t=\"inlineStr\"><is><t>a</t></is></c><c t=\"inlineStr\"><is><t>b</t></is></c></row>" +
+            "<row><c t=\"inlineStr\"><is><t>c</t></is></c></row></sheetData>" +
+            "<hyperlinks><hyperlink ref=\"A1:B1\" location=\"Data!C5\"/></hyperlinks>"), false);
+
+        var rows = Workbook.Parser.ParseFrom(proto).Sheets.Single().Rows;
+        Assert.Equal(new[] { (1, "A1,B1"), (2, "A2") }, rows.Select(r => (r.Index, string.Join(",", r.Cells.Select(c => c.Address)))));
+        Assert.Equal(new[] { "Data!C5", "Data!C5", null }, rows.SelectMany(r => r.Cells).Select(c => c.Hyperlink?.Uri));
+        XlsxExport.ExportProtoToXlsx(proto);
+    }
+
+    [Fact]
     public void RejectsBytesThatAreNotAWorkbook()
     {
         Assert.ThrowsAny<Exception>(() => XlsxReader.ExtractXlsxProto(new byte[] { 1, 2, 3, 4 }, false));
