@@ -380,20 +380,9 @@ internal static class ExportShapesPptx
             shapeStyle.LineReference = CreateDefaultLineReference();
         }
 
-        if (hasFill)
-        {
-            shapeStyle.FillReference = BuildFillReference(element.FillReference!);
-        }
-
-        if (hasEffect)
-        {
-            shapeStyle.EffectReference = BuildEffectReference(element.EffectReference!);
-        }
-
-        if (hasFont)
-        {
-            shapeStyle.FontReference = BuildFontReference(element.FontReference!);
-        }
+        shapeStyle.FillReference = BuildFillReference(element.FillReference ?? new global::Bradavel.Coworker.Pptx.StyleReference { Index = "0" });
+        shapeStyle.EffectReference = BuildEffectReference(element.EffectReference ?? new global::Bradavel.Coworker.Pptx.StyleReference { Index = "0" });
+        shapeStyle.FontReference = BuildFontReference(element.FontReference ?? new global::Bradavel.Coworker.Pptx.StyleReference { Index = "minor" });
 
         return shapeStyle;
     }
