@@ -64,7 +64,7 @@ public partial class PptxReader
       { style.AutoFit = autoFit; changed = true; }
     if (properties.UseParagraphSpacing?.Value is bool useParagraphSpacing)
       { style.UseParagraphSpacing = useParagraphSpacing; changed = true; }
-    if (properties.Anchor?.Value is TextAnchoringTypeValues anchor)
+    if (properties.Anchor?.HasValue == true && properties.Anchor.Value is TextAnchoringTypeValues anchor)
       { style.Anchor = AnchorToAnchorType(anchor); changed = true; }
     if (properties.Vertical?.Value is TextVerticalValues vertical)
       { style.Vertical = VerticalToVerticalType(vertical); changed = true; }
