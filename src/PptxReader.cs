@@ -49,7 +49,7 @@ public partial class PptxReader
 
             if (titleStyle != null && textProperties?.BodyProperties is A.BodyProperties bodyProps)
             {
-                titleStyle.Anchor = AnchorToAnchorType(bodyProps.Anchor?.Value);
+                titleStyle.Anchor = AnchorToAnchorType(bodyProps.Anchor?.HasValue == true ? bodyProps.Anchor.Value : null);
                 titleStyle.Vertical = VerticalToVerticalType(bodyProps.Vertical?.Value);
                 if (bodyProps.Rotation?.Value is int rotation)
                 {
@@ -140,7 +140,7 @@ public partial class PptxReader
             var bodyPropes = textProps?.BodyProperties;
             if (textStyle != null && bodyPropes != null)
             {
-                textStyle.Anchor = AnchorToAnchorType(bodyPropes.Anchor?.Value);
+                textStyle.Anchor = AnchorToAnchorType(bodyPropes.Anchor?.HasValue == true ? bodyPropes.Anchor.Value : null);
                 textStyle.Vertical = VerticalToVerticalType(bodyPropes.Vertical?.Value);
                 if (bodyPropes.Rotation?.Value is int rotation)
                 {

@@ -87,7 +87,7 @@ public partial class PptxReader
         var bodyProps = textProps?.BodyProperties;
         if (textStyle is not null && bodyProps is not null)
         {
-            textStyle.Anchor = AnchorToAnchorType(bodyProps.Anchor?.Value);
+            textStyle.Anchor = AnchorToAnchorType(bodyProps.Anchor?.HasValue == true ? bodyProps.Anchor.Value : null);
             textStyle.Vertical = VerticalToVerticalType(bodyProps.Vertical?.Value);
             if (bodyProps.Rotation?.Value is int rot)
             {

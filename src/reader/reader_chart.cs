@@ -288,7 +288,7 @@ public partial class PptxReader {
 		var body = new ChartStyleTextBodyProperties();
 
 		// Reuse existing oox parsing
-		var anchor = subject.Anchor?.Value;
+		var anchor = subject.Anchor?.HasValue == true ? subject.Anchor.Value : (TextAnchoringTypeValues?)null;
 		if (anchor.HasValue) {
 			body.Anchor = AnchorToAnchorType(anchor);
 		}

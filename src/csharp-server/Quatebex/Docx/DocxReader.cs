@@ -125,7 +125,7 @@ public static partial class DocxReader
             hasValue = true;
         }
 
-        if (bodyProperties.Anchor is not null)
+        if (bodyProperties.Anchor?.HasValue == true)
         {
             textStyle.Anchor = PptxReader.AnchorToAnchorType(bodyProperties.Anchor.Value);
             hasValue = true;
