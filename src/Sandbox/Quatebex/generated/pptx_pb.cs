@@ -363,7 +363,7 @@ namespace Bradavel.Coworker.Pptx {
     }
 
     /// <summary>Field number for the "separator" field.</summary>
-    public const int SeparatorFieldNumber = 18;
+    public const int SeparatorFieldNumber = 16;
     private static readonly string SeparatorDefaultValue = "";
 
     private string separator_;
@@ -386,7 +386,7 @@ namespace Bradavel.Coworker.Pptx {
     }
 
     /// <summary>Field number for the "numberFormatCode" field.</summary>
-    public const int NumberFormatCodeFieldNumber = 19;
+    public const int NumberFormatCodeFieldNumber = 17;
     private static readonly string NumberFormatCodeDefaultValue = "";
 
     private string numberFormatCode_;
@@ -409,7 +409,7 @@ namespace Bradavel.Coworker.Pptx {
     }
 
     /// <summary>Field number for the "numberFormatSourceLinked" field.</summary>
-    public const int NumberFormatSourceLinkedFieldNumber = 20;
+    public const int NumberFormatSourceLinkedFieldNumber = 18;
     private static readonly bool NumberFormatSourceLinkedDefaultValue = false;
 
     private bool numberFormatSourceLinked_;
@@ -433,7 +433,7 @@ namespace Bradavel.Coworker.Pptx {
     }
 
     /// <summary>Field number for the "deleted" field.</summary>
-    public const int DeletedFieldNumber = 21;
+    public const int DeletedFieldNumber = 19;
     private static readonly bool DeletedDefaultValue = false;
 
     private bool deleted_;
