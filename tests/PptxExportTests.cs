@@ -6,6 +6,7 @@ using DocumentFormat.OpenXml.Validation;
 using Google.Protobuf;
 using Xunit;
 using P = DocumentFormat.OpenXml.Presentation;
+using C = DocumentFormat.OpenXml.Drawing.Charts;
 
 public class PptxExportTests
 {
@@ -144,5 +145,98 @@ public class PptxExportTests
         Assert.Empty(slides[0].commentParts);
         Assert.Single(slides[1].commentParts);
         Assert.Equal("Ann", document.PresentationPart.authorsPart!.AuthorList.Elements<DocumentFormat.OpenXml.Office2021.PowerPoint.Comment.Author>().Single().Name);
+    }
+
+    [Fact]
+    public void AJustifiedCellAnchorSmartArtAndAShapeWithOnlyALineStyleStayValid()
+    {
+        var deck = Read(Sample);
+        deck.Slides[1].Elements.Single(e => e.Type == ElementType.Table).Table.Rows[0].Cells[0].Anchor = "just";
+        deck.Slides[0].Elements.Add(new Element { Type = ElementType.SmartArt, Bbox = new BoundingBox { WidthEmu = 1000, HeightEmu = 1000 },
+            SmartArt = new SmartArtElement { DataModel = new SmartArtDataModel { Points = { new SmartArtPoint { ModelId = "{00000000-0000-0000-0000-000000000001}" } } }, LayoutNode = new SmartArtLayoutNode { Name = "root" } } });
+        deck.Slides[0].Elements.Add(new Element { Type = ElementType.Shape, Shape = new ShapeElement { Geometry = ShapeGeometry.Rect },
+            Bbox = new BoundingBox { WidthEmu = 10, HeightEmu = 10 }, LineReference = new StyleReference { Index = "1" } });
+
+        using var document = Export(deck);
+        Assert.Empty(new OpenXmlValidator(FileFormatVersions.Microsoft365).Validate(document));
+    }
+
+    [Fact]
+    public void APictureInTheNotesIsRelatedToTheNotesPartAndReadsBack()
+    {
+        var image = new Image { Id = "/ppt/media/a.png", ContentType = "image/png", Data = ByteString.CopyFrom(1, 2, 3) };
+        var deck = Deck(new Slide { UseLayoutId = "l1", NotesSlide = new Slide { Elements = { new Element { Type = ElementType.ImageReference, Name = "np", ImageReference = new ImageReference { Id = image.Id } } } } });
+        deck.Images.Add(image);
+
+        var bundle = new ArtifactBundle { RootArtifactId = "deck", Artifacts = { new Artifact { Id = "deck", Presentation = deck } } };
+        var pptx = PptxExport.ExportProtoToPptx(bundle.ToByteArray());
+        using (var document = PresentationDocument.Open(new MemoryStream(pptx), false))
+        {
+            Assert.Single(document.PresentationPart!.SlideParts.Single().NotesSlidePart!.ImageParts);
+        }
+
+        var after = Read(pptx);
+        var picture = after.Slides[0].NotesSlide.Elements.Single(e => e.Name == "np");
+        Assert.Equal(image.Data, after.Images.Single(i => i.Id == picture.ImageReference.Id).Data);
+    }
+
+    [Fact]
+    public void AChildOfAFlippedGroupIsMirroredInsideIt()
+    {
+        var child = new Element { Type = ElementType.Shape, Name = "c", Shape = new ShapeElement { Geometry = ShapeGeometry.Rect }, Bbox = new BoundingBox { XEmu = 100, WidthEmu = 200, HeightEmu = 100 } };
+        var group = new Element { Type = ElementType.Group, Children = { child }, Bbox = new BoundingBox { XEmu = 1000, WidthEmu = 2000, HeightEmu = 1000, HorizontalFlip = true },
+            GroupChildBbox = new BoundingBox { WidthEmu = 1000, HeightEmu = 1000 } };
+        var bundle = new ArtifactBundle { RootArtifactId = "deck", Artifacts = { new Artifact { Id = "deck", Presentation = Deck(new Slide { UseLayoutId = "l1", Elements = { group } }) } } };
+
+        var bbox = Read(PptxExport.ExportProtoToPptx(bundle.ToByteArray())).Slides[0].Elements.Single(e => e.Name == "c").Bbox;
+        Assert.Equal((2400L, 400L, true), (bbox.XEmu, bbox.WidthEmu, bbox.HorizontalFlip));
+    }
+
+    [Fact]
+    public void ATextRangeCommentWithOnlyAContextLengthReadsBack()
+    {
+        var deck = Read(Sample);
+        var id = "{11111111-1111-1111-1111-111111111111}";
+        deck.People.Add(new Person { Id = "p1", DisplayName = "Ann" });
+        deck.Threads.Add(new Bradavel.Coworker.Pptx.Thread { Id = id, Comments = { new Comment { Id = id, AuthorId = "p1" } },
+            Target = new AnnotationTarget { TextRange = new TextRangeTarget { SlideId = deck.Slides[0].Id, ElementId = deck.Slides[0].Elements[0].Id, Length = 3, Context = new TextRangeContext { ContextLength = 5 } } } });
+
+        var bundle = new ArtifactBundle { RootArtifactId = "deck", Artifacts = { new Artifact { Id = "deck", Presentation = deck } } };
+        Assert.Equal(5u, Read(PptxExport.ExportProtoToPptx(bundle.ToByteArray())).Threads.Single().Target.TextRange.Context.ContextLength);
+    }
+
+    static PresentationDocument ExportChart(Chart chart)
+    {
+        chart.Id = "/ppt/charts/chart1.xml";
+        var deck = Deck(new Slide { UseLayoutId = "l1", Elements = { new Element { Type = ElementType.ChartReference, ChartReference = new ChartReference { Id = chart.Id } } } });
+        deck.Charts.Add(chart);
+        return Export(deck);
+    }
+
+    [Fact]
+    public void SurfaceLine3DBubbleAndComboChartsAreValidAndScatterLabelsKeepToTheirPositions()
+    {
+        static Series S(string name) => new() { Name = name, Categories = { "a", "b" }, Values = { 1, 2 } };
+        static ChartGroup G(Chart.Types.ChartType type) => new() { Type = type, AxisIds = { 1, 2 }, Series = { S(type.ToString()) } };
+        var charts = new[]
+        {
+            new Chart { Type = Chart.Types.ChartType.Surface, Series = { S("S") } },
+            new Chart { Type = Chart.Types.ChartType.Line3D, Series = { S("S") } },
+            new Chart { Type = Chart.Types.ChartType.Bubble,
+                BubbleOptions = new BubbleOptions { VaryColors = false, Is3D = false, Scale = 100, ShowNegative = false, SizeRepresents = BubbleOptions.Types.SizeRepresents.Area },
+                Series = { new Series { Name = "S", XValues = { 1, 2 }, Values = { 3, 4 }, BubbleSizes = { 5, 6 }, InvertIfNegative = false, Points = { new DataPoint { Idx = 0 } } } } },
+            new Chart { Type = Chart.Types.ChartType.Combo, ChartGroups = { G(Chart.Types.ChartType.Bar), G(Chart.Types.ChartType.Line) },
+                Axes = { new Axis { Kind = Axis.Types.AxisKind.Category, Id = 1, CrossingAxisId = 2 }, new Axis { Kind = Axis.Types.AxisKind.Value, Id = 2, CrossingAxisId = 1 },
+                         new Axis { Kind = Axis.Types.AxisKind.Series, Id = 3, CrossingAxisId = 2 } } },
+        };
+        foreach (var chart in charts)
+        {
+            using var document = ExportChart(chart);
+            Assert.Empty(new OpenXmlValidator(FileFormatVersions.Microsoft365).Validate(document.PresentationPart!.SlideParts.Single().ChartParts.Single()));
+        }
+
+        using var scatter = ExportChart(new Chart { Type = Chart.Types.ChartType.Scatter,
+            Series = { new Series { Name = "S", XValues = { 1, 2 }, Values = { 3, 4 }, DataLabels = new DataLabels { Position = DataLabelPosition.InEnd, ShowValue = true } } } });
+        Assert.Empty(scatter.PresentationPart!.SlideParts.Single().ChartParts.Single().ChartSpace.Descendants<C.DataLabelPosition>());
     }
 }

@@ -3,6 +3,7 @@ using Bradavel.Coworker.Pptx;
 using DocumentFormat.OpenXml.Packaging;
 using Xunit;
 using P = DocumentFormat.OpenXml.Presentation;
+using C = DocumentFormat.OpenXml.Drawing.Charts;
 
 public class PptxReaderTests
 {
@@ -83,6 +84,26 @@ public class PptxReaderTests
         Assert.Equal("Microsoft_Excel_Worksheet1.xlsx", workbook.Title);
         Assert.NotEmpty(workbook.Workbook.Sheets);
         Assert.Equal("presentation", bundle.RootArtifactId);
+    }
+
+    [Fact]
+    public void ReadsAJustifiedBodyAnchorAndAWireframeThatIsOff()
+    {
+        using var stream = new MemoryStream();
+        stream.Write(Sample);
+        using (var document = PresentationDocument.Open(stream, true))
+        {
+            var slidePart = document.PresentationPart!.SlideParts.First();
+            slidePart.Slide.Descendants<DocumentFormat.OpenXml.Drawing.BodyProperties>().First().SetAttribute(new DocumentFormat.OpenXml.OpenXmlAttribute("anchor", "", "just"));
+            var plotArea = document.PresentationPart.SlideParts.SelectMany(s => s.ChartParts).Single().ChartSpace.Descendants<C.PlotArea>().Single();
+            plotArea.GetFirstChild<C.BarChart>()!.InsertAfterSelf(new C.SurfaceChart(new C.Wireframe { Val = false },
+                new C.AxisId { Val = 2094734554 }, new C.AxisId { Val = 2094734552 }, new C.AxisId { Val = 2094734556 }));
+            plotArea.GetFirstChild<C.BarChart>()!.Remove();
+        }
+
+        var deck = Read(stream.ToArray()).Artifacts[0].Presentation;
+        Assert.Equal(2, deck.Slides.Count);
+        Assert.False(deck.Charts.Single().SurfaceOptions.Wireframe);
     }
 
     [Fact]

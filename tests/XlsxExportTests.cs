@@ -74,7 +74,7 @@ public class XlsxExportTests
     }
 
     [Fact]
-    public void PaletteExtensionPivotCacheAndTablesWithoutIdsStayValid()
+    public void PaletteExtensionPivotCacheTablesWithoutIdsAndAPartialShapeStyleStayValid()
     {
         var wb = Small();
         wb.Styles = new X.Styles { IndexedColors = { new P.Color { Type = P.ColorType.Rgb, Value = "FF0000" } },
@@ -84,6 +84,8 @@ public class XlsxExportTests
                 WorksheetSourceReference = "A1:A2", WorksheetSourceSheet = "Data", Fields = { new X.CacheField { Name = "A" } } });
         foreach (var name in new[] { "T", "U" })
             wb.Sheets[0].Tables.Add(new X.Table { Name = name, DisplayName = name, Ref = name == "T" ? "A1:A2" : "C1:C2", Columns = { new X.TableColumn { Name = "H" } } });
+        wb.Sheets[0].Drawings.Add(new X.Drawing { FromAnchor = new X.AnchorMarker { ColId = "1", ColOffset = "0", RowId = "7", RowOffset = "0" }, ToAnchor = new X.AnchorMarker { ColId = "3", ColOffset = "0", RowId = "9", RowOffset = "0" },
+            Shape = new P.Element { Type = P.ElementType.Shape, Shape = new P.ShapeElement { Geometry = P.ShapeGeometry.Rect }, LineReference = new P.StyleReference { Index = "1" } } });
 
         using var doc = Open(XlsxExport.ExportProtoToXlsx(wb.ToByteArray()));
         Assert.Empty(new OpenXmlValidator(DocumentFormat.OpenXml.FileFormatVersions.Microsoft365).Validate(doc));
