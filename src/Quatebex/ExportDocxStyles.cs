@@ -273,17 +273,17 @@ internal static class ExportDocxStyles
             hasAnyProperties = true;
         }
 
-        var shading = BuildShading(tableProperties.Fill);
-        if (shading != null)
-        {
-            container.Append(shading);
-            hasAnyProperties = true;
-        }
-
         var borders = BuildTableBorders(tableProperties.Borders);
         if (borders != null)
         {
             container.Append(borders);
+            hasAnyProperties = true;
+        }
+
+        var shading = BuildShading(tableProperties.Fill);
+        if (shading != null)
+        {
+            container.Append(shading);
             hasAnyProperties = true;
         }
 
@@ -473,9 +473,8 @@ internal static class ExportDocxStyles
         }
 
         var pattern = fill.Pattern?.Preset;
-        shading.Val = string.IsNullOrEmpty(pattern)
-            ? ShadingPatternValues.Clear
-            : new ShadingPatternValues(pattern);
+        var patternValue = string.IsNullOrEmpty(pattern) ? ShadingPatternValues.Clear : new ShadingPatternValues(pattern);
+        shading.Val = ((IEnumValue)patternValue).IsValid ? patternValue : ShadingPatternValues.Clear;
 
         if (fill.Pattern?.Color != null)
         {
