@@ -245,6 +245,9 @@ internal static class ExportDocxText
                 var reviewElement = CreateReviewElement(reviewMark);
                 if (reviewElement != null)
                 {
+                    if (reviewElement is DeletedRun)
+                        foreach (var text in wrapped.Descendants<Text>().ToList())
+                            text.Parent!.ReplaceChild(new DeletedText(text.Text) { Space = text.Space }, text);
                     reviewElement.Append(wrapped);
                     wrapped = reviewElement;
                 }
