@@ -100,6 +100,8 @@ public class DocxExportTests
         Assert.Single(main.WordprocessingCommentsPart!.Comments!.Elements<W.Comment>());
         Assert.Single(body.Descendants<W.CommentRangeStart>());
         Assert.NotEmpty(body.Descendants<W.InsertedRun>());
+        Assert.Equal(" later", body.Descendants<W.DeletedRun>().Single().InnerText);
+        Assert.Empty(body.Descendants<W.DeletedRun>().Single().Descendants<W.Text>());
     }
 
     static byte[] ReadAll(OpenXmlPart part)
@@ -242,5 +244,49 @@ public class DocxExportTests
 
         var badNote = new Document { Footnotes = { new Footnote { Id = "1" } }, Settings = new DocumentSettings { FootnoteProperties = new NoteProperties { DefaultNoteIds = { "sep" } } } };
         Assert.Throws<InvalidOperationException>(() => DocxExport.ExportProtoToDocx(badNote.ToByteArray()));
+    }
+
+    [Fact]
+    public void SectionsTablesTableStylesAndTightWrapsFollowTheSchema()
+    {
+        var patternFill = new Fill { Type = FillType.Pattern, Color = new Color { Type = ColorType.Rgb, Value = "FF0000" }, Pattern = new PatternFill { Preset = "ltHorz" } };
+        var table = new Element { Type = ElementType.Table, Table = new TableElement { ColumnWidths = { 914400 },
+            Properties = new TableProperties { Alignment = AlignmentType.Center, FirstRow = true, CellMargins = new TableCellMargins { Top = 12700 } },
+            Rows = { new TableRow { Cells = { new TableCell { Text = "a", Fill = patternFill } } } } } };
+        var picture = new Element { Type = ElementType.ImageReference, ImageReference = new ImageReference { Id = "img1" }, Bbox = new BoundingBox { WidthEmu = 914400, HeightEmu = 914400 },
+            Placement = new ElementPlacement { Type = ElementPlacementType.Anchored, Wrap = new ElementWrap { Type = ElementWrapType.Tight } } };
+        var section = new DocumentSection { PageSetup = new PageSetup { WidthEmu = 12240, HeightEmu = 15840 }, PageNumberStart = 1,
+            Columns = new ColumnLayout { Count = 2, Space = 720 }, DifferentFirstPage = true, DocumentGrid = new DocumentGrid { Type = "lines", LinePitch = 360 },
+            Elements = { Para("p", Run("r", "x")), table, picture } };
+        var doc = new Document { Sections = { section }, Images = { new Image { Id = "img1", ContentType = "image/png", Data = ByteString.CopyFrom(Png) } },
+            TableStyleDefinitions = { new TableStyleDefinition { Id = "Grid", Name = "Grid", WholeTable = new TableStylePart { TableProperties = new TableProperties {
+                Fill = patternFill, Borders = new TableBorders { Top = new TableBorder { None = true } } } } } } };
+
+        using var word = Export(doc, out _);
+
+        Assert.Empty(new OpenXmlValidator(DocumentFormat.OpenXml.FileFormatVersions.Microsoft365).Validate(word));
+        var body = word.MainDocumentPart!.Document.Body!;
+        Assert.Equal(W.ShadingPatternValues.Clear, body.Descendants<W.Shading>().Single().Val!.Value);
+        Assert.Equal(12240u, body.Elements<W.SectionProperties>().Single().GetFirstChild<W.PageSize>()!.Width!.Value);
+    }
+
+    [Fact]
+    public void GroupsInHeadersAndCommentsWithoutIdsAreWritten()
+    {
+        var picture = new Element { Type = ElementType.ImageReference, ImageReference = new ImageReference { Id = "img1" }, Bbox = new BoundingBox { WidthEmu = 914400, HeightEmu = 914400 } };
+        var group = new Element { Type = ElementType.Group, Bbox = new BoundingBox { WidthEmu = 914400, HeightEmu = 914400 }, Children = { picture } };
+        var doc = new Document
+        {
+            Images = { new Image { Id = "img1", ContentType = "image/png", Data = ByteString.CopyFrom(Png) } },
+            Sections = { new DocumentSection { Elements = { Para("p", Run("r", "x")) }, Header = new HeaderFooterContent { Elements = { group } } } },
+            Comments = { new Comment { Author = "Ann", Paragraphs = { new Paragraph { Runs = { Run("a", "one") } } } }, new Comment { Author = "Bob", Paragraphs = { new Paragraph { Runs = { Run("b", "two") } } } } },
+        };
+
+        using var word = Export(doc, out _);
+
+        Assert.Single(word.MainDocumentPart!.HeaderParts.Single().ImageParts);
+        var comments = word.MainDocumentPart.WordprocessingCommentsPart!.Comments!.Elements<W.Comment>().ToList();
+        Assert.Equal(new[] { "one", "two" }, comments.Select(c => c.InnerText));
+        Assert.Equal(2, comments.Select(c => c.Id!.Value).Distinct().Count());
     }
 }

@@ -201,4 +201,37 @@ public class DocxReaderTests
     {
         Assert.Throws<FileFormatException>(() => DocxReader.ExtractDocxProto(new byte[] { 1, 2, 3, 4 }, false));
     }
+
+    static string Picture(string blip) =>
+        "<w:p><w:r><w:drawing><wp:inline xmlns:wp='http://schemas.openxmlformats.org/drawingml/2006/wordprocessingDrawing'><wp:extent cx='914400' cy='914400'/><wp:docPr id='1' name='Logo'/>" +
+        "<a:graphic xmlns:a='http://schemas.openxmlformats.org/drawingml/2006/main'><a:graphicData uri='http://schemas.openxmlformats.org/drawingml/2006/picture'><pic:pic xmlns:pic='http://schemas.openxmlformats.org/drawingml/2006/picture'>" +
+        $"<pic:nvPicPr><pic:cNvPr id='1' name='Logo'/><pic:cNvPicPr/></pic:nvPicPr><pic:blipFill>{blip}<a:stretch><a:fillRect/></a:stretch></pic:blipFill>" +
+        "<pic:spPr><a:xfrm><a:off x='0' y='0'/><a:ext cx='914400' cy='914400'/></a:xfrm><a:prstGeom prst='rect'/></pic:spPr></pic:pic></a:graphicData></a:graphic></wp:inline></w:drawing></w:r></w:p>";
+
+    [Fact]
+    public void KeepsPageReferenceResultsTheSvgOfAPictureAndTheImageOfAFirstPageHeader()
+    {
+        var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAQAAAAECAIAAAAmkwkpAAAAFElEQVR4nGP4z8AARwwoHDQuggMAnqMP8dxMDd4AAAAASUVORK5CYII=");
+        var svgPicture = Picture("<a:blip r:embed='rIdP'><a:extLst>" +
+            "<a:ext uri='{28A0092B-C50C-407E-A947-70E740481C1C}'><a14:useLocalDpi xmlns:a14='http://schemas.microsoft.com/office/drawing/2010/main' val='0'/></a:ext>" +
+            "<a:ext uri='{96DAC541-7B7A-43D3-8B79-37D633B846F1}'><asvg:svgBlip xmlns:asvg='http://schemas.microsoft.com/office/drawing/2016/SVG/main' r:embed='rIdS'/></a:ext></a:extLst></a:blip>");
+        var docx = Docx("<w:p><w:fldSimple w:instr=' PAGEREF _Toc1 \\h '><w:r><w:t>7</w:t></w:r></w:fldSimple></w:p>" + svgPicture +
+            "<w:sectPr><w:headerReference w:type='default' r:id='rIdH'/><w:headerReference w:type='first' r:id='rIdF'/><w:titlePg/></w:sectPr>", main =>
+        {
+            main.AddImagePart(ImagePartType.Png, "rIdP").FeedData(new MemoryStream(png));
+            main.AddImagePart(ImagePartType.Svg, "rIdS").FeedData(new MemoryStream("<svg xmlns='http://www.w3.org/2000/svg'/>"u8.ToArray()));
+            main.AddNewPart<HeaderPart>("rIdH").Header = new W.Header($"<w:hdr {Ns}>{P("every page")}</w:hdr>");
+            var first = main.AddNewPart<HeaderPart>("rIdF");
+            first.AddImagePart(ImagePartType.Png, "rIdI").FeedData(new MemoryStream(png));
+            first.Header = new W.Header($"<w:hdr {Ns}>{Picture("<a:blip r:embed='rIdI'/>")}</w:hdr>");
+        });
+
+        var document = Read(docx);
+
+        Assert.Equal("7", Text(Paragraphs(document.Elements).First()));
+        var svg = document.Elements.Single(e => e.Type == ElementType.ImageReference).ImageReference.Id;
+        Assert.Equal("image/svg+xml", document.Images.Single(i => i.Id == svg).ContentType);
+        var logo = document.Sections.Single().FirstHeader.Elements.Single(e => e.Type == ElementType.ImageReference);
+        Assert.Contains(document.Images, i => i.Id == logo.ImageReference.Id);
+    }
 }
