@@ -21,12 +21,12 @@ ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 PROTO = os.path.join(ROOT, "proto")
 OUT = os.path.join(ROOT, "src", "Generated", "Protoc")
 EMBEDDED = [
-    "src/Quatebex/Ansix/Pptx/PresentationReflection.cs",
-    "src/packages/csharp-protogen/Bradavel/Coworker/Pptx/ChartReflection.cs",
-    "src/bradavel/coworker/pptx/MathReflection.cs",
-    "src/pptx/csharp/UtilsReflection.cs",
+    "src/Bradavel.Coworker.Pptx/PresentationReflection.cs",
+    "src/Bradavel.Coworker.Pptx/ChartReflection.cs",
+    "src/Bradavel.Coworker.Pptx/MathReflection.cs",
+    "src/Bradavel.Coworker.Pptx/UtilsReflection.cs",
     "src/Bradavel.Coworker.Pptx/ShapeReflection.cs",
-    "src/bradavel/coworker/docx/document_reflection.cs",
+    "src/Bradavel.Coworker.Docx/DocumentReflection.cs",
 ]
 
 
