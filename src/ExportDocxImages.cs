@@ -26,236 +26,236 @@ internal static class ExportDocxImages
             78, 68, 174, 66, 96, 130
         };
 
-    internal static IReadOnlyDictionary<string, Image> BuildImageLookup(IEnumerable<Image> a)
+    internal static IReadOnlyDictionary<string, Image> BuildImageLookup(IEnumerable<Image> images)
     {
-        var b = new Dictionary<string, Image>(StringComparer.OrdinalIgnoreCase);
+        var lookup = new Dictionary<string, Image>(StringComparer.OrdinalIgnoreCase);
 
-        if(a == null)
-            return b;
+        if(images == null)
+            return lookup;
 
-        foreach(var c in a)
+        foreach(var image in images)
         {
-            if(c == null || string.IsNullOrEmpty(c.Id))
+            if(image == null || string.IsNullOrEmpty(image.Id))
                 continue;
 
-            b[c.Id] = c;
+            lookup[image.Id] = image;
 
-            var d = c.Id.TrimStart('/');
-            if(!b.ContainsKey(d))
-                b[d] = c;
+            var trimmedId = image.Id.TrimStart('/');
+            if(!lookup.ContainsKey(trimmedId))
+                lookup[trimmedId] = image;
         }
 
-        return b;
+        return lookup;
     }
 
     internal static DocumentFormat.OpenXml.Wordprocessing.Paragraph BuildImageParagraph(
-        OpenXmlPartContainer a,
-        Bradavel.Coworker.Pptx.Element b,
-        IReadOnlyDictionary<string, Image> c,
-        System.Collections.Generic.Dictionary<string, (string RelationshipId, string RasterRelationshipId)> d,
-        ref uint e)
+        OpenXmlPartContainer partContainer,
+        Bradavel.Coworker.Pptx.Element element,
+        IReadOnlyDictionary<string, Image> imageLookup,
+        System.Collections.Generic.Dictionary<string, (string RelationshipId, string RasterRelationshipId)> imageRelationshipCache,
+        ref uint nextDrawingId)
     {
-        var f = BuildImageRun(a, b, c, d, ref e);
-        return f != null ? ExportDocxDrawingPlacement.BuildInlineDrawingParagraph(b, f) : null;
+        var run = BuildImageRun(partContainer, element, imageLookup, imageRelationshipCache, ref nextDrawingId);
+        return run != null ? ExportDocxDrawingPlacement.BuildInlineDrawingParagraph(element, run) : null;
     }
 
     internal static W.Run BuildImageRun(
-        OpenXmlPartContainer a,
-        Bradavel.Coworker.Pptx.Element b,
-        IReadOnlyDictionary<string, Image> c,
-        Dictionary<string, (string RelationshipId, string RasterRelationshipId)> d,
-        ref uint e)
+        OpenXmlPartContainer partContainer,
+        Bradavel.Coworker.Pptx.Element element,
+        IReadOnlyDictionary<string, Image> imageLookup,
+        Dictionary<string, (string RelationshipId, string RasterRelationshipId)> imageRelationshipCache,
+        ref uint nextDrawingId)
     {
-        var f = BuildPicture(a, b, c, d, ref e);
-        if(f == null)
+        var picture = BuildPicture(partContainer, element, imageLookup, imageRelationshipCache, ref nextDrawingId);
+        if(picture == null)
             return null;
 
-        var h = BuildDrawing(b, f, ref e);
-        if(h == null)
+        var drawing = BuildDrawing(element, picture, ref nextDrawingId);
+        if(drawing == null)
             return null;
 
         return new W.Run(
             new W.RunProperties(new W.NoProof()),
-            h);
+            drawing);
     }
 
     internal static PIC.Picture BuildPicture(
-        OpenXmlPartContainer a,
-        Bradavel.Coworker.Pptx.Element b,
-        IReadOnlyDictionary<string, Image> c,
-        Dictionary<string, (string RelationshipId, string RasterRelationshipId)> d,
-        ref uint e)
+        OpenXmlPartContainer partContainer,
+        Bradavel.Coworker.Pptx.Element element,
+        IReadOnlyDictionary<string, Image> imageLookup,
+        Dictionary<string, (string RelationshipId, string RasterRelationshipId)> imageRelationshipCache,
+        ref uint nextDrawingId)
     {
-        var f = b.ImageReference?.Id;
-        if(string.IsNullOrEmpty(f))
+        var imageId = element.ImageReference?.Id;
+        if(string.IsNullOrEmpty(imageId))
             return null;
 
-        var g = f;
-        if(!c.TryGetValue(f, out var h))
+        var lookupKey = imageId;
+        if(!imageLookup.TryGetValue(imageId, out var image))
         {
-            g = f.TrimStart('/');
-            if(!c.TryGetValue(g, out h))
+            lookupKey = imageId.TrimStart('/');
+            if(!imageLookup.TryGetValue(lookupKey, out image))
                 return null;
         }
 
-        if(!d.TryGetValue(g, out var i))
+        if(!imageRelationshipCache.TryGetValue(lookupKey, out var relationshipIds))
         {
-            i = EnsureImageParts(a, h);
-            if(string.IsNullOrEmpty(i.RelationshipId))
+            relationshipIds = EnsureImageParts(partContainer, image);
+            if(string.IsNullOrEmpty(relationshipIds.RelationshipId))
                 return null;
-            d[g] = i;
+            imageRelationshipCache[lookupKey] = relationshipIds;
         }
 
-        return BuildPictureElement(b, i.RelationshipId, i.RasterRelationshipId, ref e);
+        return BuildPictureElement(element, relationshipIds.RelationshipId, relationshipIds.RasterRelationshipId, ref nextDrawingId);
     }
 
     internal static A.BlipFill BuildBlipFill(
-        OpenXmlPartContainer a,
-        Bradavel.Coworker.Pptx.Fill b,
-        IReadOnlyDictionary<string, Image> c,
-        Dictionary<string, (string RelationshipId, string RasterRelationshipId)> d)
+        OpenXmlPartContainer partContainer,
+        Bradavel.Coworker.Pptx.Fill fill,
+        IReadOnlyDictionary<string, Image> imageLookup,
+        Dictionary<string, (string RelationshipId, string RasterRelationshipId)> imageRelationshipCache)
     {
-        if(b == null ||
-            b.Type != FillType.Picture)
+        if(fill == null ||
+            fill.Type != FillType.Picture)
         {
             return null;
         }
 
-        var e = b.ImageReference?.Id;
-        if(string.IsNullOrEmpty(e))
+        var imageId = fill.ImageReference?.Id;
+        if(string.IsNullOrEmpty(imageId))
             return null;
 
-        var f = e;
-        if(!c.TryGetValue(e, out var g))
+        var lookupKey = imageId;
+        if(!imageLookup.TryGetValue(imageId, out var image))
         {
-            f = e.TrimStart('/');
-            if(!c.TryGetValue(f, out g))
+            lookupKey = imageId.TrimStart('/');
+            if(!imageLookup.TryGetValue(lookupKey, out image))
                 return null;
         }
 
-        if(!d.TryGetValue(f, out var h))
+        if(!imageRelationshipCache.TryGetValue(lookupKey, out var relationshipIds))
         {
-            h = EnsureImageParts(a, g);
-            if(string.IsNullOrEmpty(h.RelationshipId))
+            relationshipIds = EnsureImageParts(partContainer, image);
+            if(string.IsNullOrEmpty(relationshipIds.RelationshipId))
                 return null;
-            d[f] = h;
+            imageRelationshipCache[lookupKey] = relationshipIds;
         }
 
-        var i = new A.BlipFill
+        var blipFill = new A.BlipFill
         {
-            Blip = CreateBlip(h.RelationshipId, h.RasterRelationshipId, b)
+            Blip = CreateBlip(relationshipIds.RelationshipId, relationshipIds.RasterRelationshipId, fill)
         };
 
-        var j = BuildSourceRectangle(b.SrcRect);
-        if(j != null)
-            i.SourceRectangle = j;
+        var sourceRectangle = BuildSourceRectangle(fill.SrcRect);
+        if(sourceRectangle != null)
+            blipFill.SourceRectangle = sourceRectangle;
 
-        var k = BuildFillRectangle(b.StretchFillRect);
-        if(k != null)
+        var fillRectangle = BuildFillRectangle(fill.StretchFillRect);
+        if(fillRectangle != null)
         {
-            i.Append(new A.Stretch(k));
+            blipFill.Append(new A.Stretch(fillRectangle));
         }
 
-        return i;
+        return blipFill;
     }
 
-    private static (string RelationshipId, string RasterRelationshipId) EnsureImageParts(OpenXmlPartContainer a, Image b)
+    private static (string RelationshipId, string RasterRelationshipId) EnsureImageParts(OpenXmlPartContainer partContainer, Image image)
     {
-        if(b?.Data == null)
+        if(image?.Data == null)
             return (string.Empty, null);
 
-        if((b.ContentType ?? string.Empty).Split(';')[0].Trim().ToLowerInvariant() == "image/svg+xml")
+        if((image.ContentType ?? string.Empty).Split(';')[0].Trim().ToLowerInvariant() == "image/svg+xml")
         {
-            var c = AddImagePart(a, ImagePartType.Svg);
-            using var d = new MemoryStream(b.Data.ToByteArray());
-            c.FeedData(d);
+            var svgPart = AddImagePart(partContainer, ImagePartType.Svg);
+            using var svgStream = new MemoryStream(image.Data.ToByteArray());
+            svgPart.FeedData(svgStream);
 
-            var e = AddImagePart(a, ImagePartType.Png);
-            using var f = new MemoryStream(TransparentPng1x1);
-            e.FeedData(f);
+            var pngPart = AddImagePart(partContainer, ImagePartType.Png);
+            using var pngStream = new MemoryStream(TransparentPng1x1);
+            pngPart.FeedData(pngStream);
 
             return (
-                a.GetIdOfPart(e) ?? string.Empty,
-                a.GetIdOfPart(c));
+                partContainer.GetIdOfPart(pngPart) ?? string.Empty,
+                partContainer.GetIdOfPart(svgPart));
         }
 
-        var g = CreateImagePart(a, b);
-        using var i = new MemoryStream(b.Data.ToByteArray());
-        g.FeedData(i);
-        return (a.GetIdOfPart(g) ?? string.Empty, null);
+        var imagePart = CreateImagePart(partContainer, image);
+        using var imageStream = new MemoryStream(image.Data.ToByteArray());
+        imagePart.FeedData(imageStream);
+        return (partContainer.GetIdOfPart(imagePart) ?? string.Empty, null);
     }
 
-    private static ImagePart CreateImagePart(OpenXmlPartContainer a, Image b)
+    private static ImagePart CreateImagePart(OpenXmlPartContainer partContainer, Image image)
     {
-        var c = (b.ContentType ?? string.Empty).Split(';')[0].Trim().ToLowerInvariant();
+        var contentType = (image.ContentType ?? string.Empty).Split(';')[0].Trim().ToLowerInvariant();
 
-        switch(c)
+        switch(contentType)
         {
             case "image/png":
-                return AddImagePart(a, ImagePartType.Png);
+                return AddImagePart(partContainer, ImagePartType.Png);
             case "image/jpg":
             case "image/jpeg":
-                return AddImagePart(a, ImagePartType.Jpeg);
+                return AddImagePart(partContainer, ImagePartType.Jpeg);
             case "image/gif":
-                return AddImagePart(a, ImagePartType.Gif);
+                return AddImagePart(partContainer, ImagePartType.Gif);
             case "image/bmp":
-                return AddImagePart(a, ImagePartType.Bmp);
+                return AddImagePart(partContainer, ImagePartType.Bmp);
             case "image/tif":
             case "image/tiff":
-                return AddImagePart(a, ImagePartType.Tiff);
+                return AddImagePart(partContainer, ImagePartType.Tiff);
             case "image/x-emf":
-                return AddImagePart(a, ImagePartType.Emf);
+                return AddImagePart(partContainer, ImagePartType.Emf);
             case "image/x-wmf":
-                return AddImagePart(a, ImagePartType.Wmf);
+                return AddImagePart(partContainer, ImagePartType.Wmf);
             default:
-                return AddImagePart(a, ImagePartType.Png);
+                return AddImagePart(partContainer, ImagePartType.Png);
         }
     }
 
-    private static ImagePart AddImagePart(OpenXmlPartContainer a, PartTypeInfo b)
+    private static ImagePart AddImagePart(OpenXmlPartContainer partContainer, PartTypeInfo partType)
     {
-        switch(a)
+        switch(partContainer)
         {
-            case MainDocumentPart c:
-                return c.AddImagePart(b);
-            case HeaderPart d:
-                return d.AddImagePart(b);
-            case FooterPart e:
-                return e.AddImagePart(b);
+            case MainDocumentPart mainDocumentPart:
+                return mainDocumentPart.AddImagePart(partType);
+            case HeaderPart headerPart:
+                return headerPart.AddImagePart(partType);
+            case FooterPart footerPart:
+                return footerPart.AddImagePart(partType);
             default:
                 throw new InvalidOperationException("Unsupported DOCX image relationship container.");
         }
     }
 
     private static W.Drawing BuildDrawing(
-        Bradavel.Coworker.Pptx.Element a,
-        PIC.Picture b,
-        ref uint c)
+        Bradavel.Coworker.Pptx.Element element,
+        PIC.Picture picture,
+        ref uint nextDrawingId)
     {
-        if(b == null)
+        if(picture == null)
             return null;
 
-        var d = a.Bbox?.WidthEmu ?? 0;
-        var e = a.Bbox?.HeightEmu ?? 0;
+        var widthEmu = element.Bbox?.WidthEmu ?? 0;
+        var heightEmu = element.Bbox?.HeightEmu ?? 0;
 
-        if(d <= 0)
-            d = DefaultImageCx;
-        if(e <= 0)
-            e = DefaultImageCy;
+        if(widthEmu <= 0)
+            widthEmu = DefaultImageCx;
+        if(heightEmu <= 0)
+            heightEmu = DefaultImageCy;
 
-        var g = new A.Graphic(
-            new A.GraphicData(b)
+        var graphic = new A.Graphic(
+            new A.GraphicData(picture)
             {
                 Uri = "http://schemas.openxmlformats.org/drawingml/2006/picture"
             });
 
-        if(ExportDocxDrawingPlacement.ShouldUseAnchor(a))
+        if(ExportDocxDrawingPlacement.ShouldUseAnchor(element))
         {
             return new W.Drawing(
-                BuildAnchor(a, g, d, e, ref c));
+                BuildAnchor(element, graphic, widthEmu, heightEmu, ref nextDrawingId));
         }
 
-        var h = new DW.Inline
+        var inline = new DW.Inline
         {
             DistanceFromTop = 0U,
             DistanceFromBottom = 0U,
@@ -263,8 +263,8 @@ internal static class ExportDocxImages
             DistanceFromRight = 0U,
             Extent = new DW.Extent
             {
-                Cx = d,
-                Cy = e
+                Cx = widthEmu,
+                Cy = heightEmu
             },
             EffectExtent = new DW.EffectExtent
             {
@@ -275,130 +275,130 @@ internal static class ExportDocxImages
             },
             DocProperties = new DW.DocProperties
             {
-                Id = c++,
-                Name = a.Name ?? "Image"
+                Id = nextDrawingId++,
+                Name = element.Name ?? "Image"
             },
             NonVisualGraphicFrameDrawingProperties = new DW.NonVisualGraphicFrameDrawingProperties(
                 new A.GraphicFrameLocks
                 {
                     NoChangeAspect = true
                 }),
-            Graphic = g
+            Graphic = graphic
         };
 
-        ExportDocxDrawingPlacement.ApplyInlineDistances(h, a);
+        ExportDocxDrawingPlacement.ApplyInlineDistances(inline, element);
 
-        return new W.Drawing(h);
+        return new W.Drawing(inline);
     }
 
     private static PIC.Picture BuildPictureElement(
-        Bradavel.Coworker.Pptx.Element a,
-        string b,
-        string c,
-        ref uint d)
+        Bradavel.Coworker.Pptx.Element element,
+        string relationshipId,
+        string svgRelationshipId,
+        ref uint nextDrawingId)
     {
-        if(string.IsNullOrEmpty(b))
+        if(string.IsNullOrEmpty(relationshipId))
             return null;
 
-        var e = a.Bbox?.WidthEmu ?? 0;
-        var f = a.Bbox?.HeightEmu ?? 0;
-        if(e <= 0)
-            e = DefaultImageCx;
-        if(f <= 0)
-            f = DefaultImageCy;
+        var widthEmu = element.Bbox?.WidthEmu ?? 0;
+        var heightEmu = element.Bbox?.HeightEmu ?? 0;
+        if(widthEmu <= 0)
+            widthEmu = DefaultImageCx;
+        if(heightEmu <= 0)
+            heightEmu = DefaultImageCy;
 
-        var g = new PIC.BlipFill
+        var blipFill = new PIC.BlipFill
         {
-            Blip = CreateBlip(b, c, a.Fill)
+            Blip = CreateBlip(relationshipId, svgRelationshipId, element.Fill)
         };
 
-        var h = BuildSourceRectangle(a.Fill?.SrcRect);
-        if(h != null)
-            g.SourceRectangle = h;
+        var sourceRectangle = BuildSourceRectangle(element.Fill?.SrcRect);
+        if(sourceRectangle != null)
+            blipFill.SourceRectangle = sourceRectangle;
 
-        g.Append(new A.Stretch(new A.FillRectangle()));
+        blipFill.Append(new A.Stretch(new A.FillRectangle()));
 
-        var i = new PIC.ShapeProperties(
-            BuildPictureTransform(a, e, f),
-            BuildPictureGeometry(a.ImageMask));
+        var shapeProperties = new PIC.ShapeProperties(
+            BuildPictureTransform(element, widthEmu, heightEmu),
+            BuildPictureGeometry(element.ImageMask));
 
-        var j = ExportShapesPptx.BuildOutlineFromProtoLine(a.Line, a.LineReference != null);
-        if(j != null)
-            i.Append(j);
+        var outline = ExportShapesPptx.BuildOutlineFromProtoLine(element.Line, element.LineReference != null);
+        if(outline != null)
+            shapeProperties.Append(outline);
 
-        if(a.Effects.Count > 0)
+        if(element.Effects.Count > 0)
         {
-            var k = new A.EffectList();
-            ExportShapeEffects.AppendEffectsToList(a.Effects, k, true);
-            if(k.HasChildren)
-                i.Append(k);
+            var effectList = new A.EffectList();
+            ExportShapeEffects.AppendEffectsToList(element.Effects, effectList, true);
+            if(effectList.HasChildren)
+                shapeProperties.Append(effectList);
         }
 
-        var k2 = ExportDrawingUtils.FromProtoScene3D(a.Scene3D);
-        if(k2 != null)
-            i.Append(k2);
+        var scene3D = ExportDrawingUtils.FromProtoScene3D(element.Scene3D);
+        if(scene3D != null)
+            shapeProperties.Append(scene3D);
 
-        var j2 = ExportDrawingUtils.FromProtoShape3D(a.Shape3D);
-        if(j2 != null)
-            i.Append(j2);
+        var shape3D = ExportDrawingUtils.FromProtoShape3D(element.Shape3D);
+        if(shape3D != null)
+            shapeProperties.Append(shape3D);
 
         return new PIC.Picture(
             new PIC.NonVisualPictureProperties(
                 new PIC.NonVisualDrawingProperties
                 {
-                    Id = d++,
-                    Name = a.Name ?? "Image"
+                    Id = nextDrawingId++,
+                    Name = element.Name ?? "Image"
                 },
                 new PIC.NonVisualPictureDrawingProperties()),
-            g,
-            i);
+            blipFill,
+            shapeProperties);
     }
 
-    private static A.Transform2D BuildPictureTransform(Bradavel.Coworker.Pptx.Element a, long b, long c)
+    private static A.Transform2D BuildPictureTransform(Bradavel.Coworker.Pptx.Element element, long widthEmu, long heightEmu)
     {
-        var d = a.Bbox;
+        var bbox = element.Bbox;
 
-        var e = new A.Transform2D(
+        var transform = new A.Transform2D(
             new A.Offset
             {
-                X = d?.HasXEmu == true ? d.XEmu : 0L,
-                Y = d?.HasYEmu == true ? d.YEmu : 0L
+                X = bbox?.HasXEmu == true ? bbox.XEmu : 0L,
+                Y = bbox?.HasYEmu == true ? bbox.YEmu : 0L
             },
             new A.Extents
             {
-                Cx = b,
-                Cy = c
+                Cx = widthEmu,
+                Cy = heightEmu
             });
 
-        if(d?.HasRotation == true)
-            e.Rotation = d.Rotation;
-        if(d?.HasHorizontalFlip == true)
-            e.HorizontalFlip = d.HorizontalFlip;
-        if(d?.HasVerticalFlip == true)
-            e.VerticalFlip = d.VerticalFlip;
+        if(bbox?.HasRotation == true)
+            transform.Rotation = bbox.Rotation;
+        if(bbox?.HasHorizontalFlip == true)
+            transform.HorizontalFlip = bbox.HorizontalFlip;
+        if(bbox?.HasVerticalFlip == true)
+            transform.VerticalFlip = bbox.VerticalFlip;
 
-        return e;
+        return transform;
     }
 
     private static WP.Anchor BuildAnchor(
-        Bradavel.Coworker.Pptx.Element a,
-        A.Graphic b,
-        long c,
-        long d,
-        ref uint e)
+        Bradavel.Coworker.Pptx.Element element,
+        A.Graphic graphic,
+        long widthEmu,
+        long heightEmu,
+        ref uint nextDrawingId)
     {
-        var f = new WP.Anchor(
+        var anchor = new WP.Anchor(
             new WP.SimplePosition
             {
                 X = 0L,
                 Y = 0L
             },
-            ExportDocxDrawingPlacement.BuildHorizontalPosition(a),
-            ExportDocxDrawingPlacement.BuildVerticalPosition(a),
+            ExportDocxDrawingPlacement.BuildHorizontalPosition(element),
+            ExportDocxDrawingPlacement.BuildVerticalPosition(element),
             new WP.Extent
             {
-                Cx = c,
-                Cy = d
+                Cx = widthEmu,
+                Cy = heightEmu
             },
             new WP.EffectExtent
             {
@@ -407,34 +407,34 @@ internal static class ExportDocxImages
                 RightEdge = 0L,
                 BottomEdge = 0L
             },
-            ExportDocxDrawingPlacement.BuildWrap(a.Placement),
+            ExportDocxDrawingPlacement.BuildWrap(element.Placement),
             new WP.DocProperties
             {
-                Id = e++,
-                Name = a.Name ?? "Image"
+                Id = nextDrawingId++,
+                Name = element.Name ?? "Image"
             },
             new WP.NonVisualGraphicFrameDrawingProperties(
                 new A.GraphicFrameLocks
                 {
                     NoChangeAspect = true
                 }),
-            b);
+            graphic);
 
-        ExportDocxDrawingPlacement.ApplyAnchorAttributes(f, a);
+        ExportDocxDrawingPlacement.ApplyAnchorAttributes(anchor, element);
 
-        return f;
+        return anchor;
     }
 
-    private static A.PresetGeometry BuildPictureGeometry(ImageMask a)
+    private static A.PresetGeometry BuildPictureGeometry(ImageMask imageMask)
     {
-        if(a != null && !string.IsNullOrWhiteSpace(a.Geometry))
+        if(imageMask != null && !string.IsNullOrWhiteSpace(imageMask.Geometry))
         {
             return new A.PresetGeometry(
-                ExportShapesPptx.BuildAdjustValueList(a.AdjustmentList))
+                ExportShapesPptx.BuildAdjustValueList(imageMask.AdjustmentList))
             {
                 Preset = new EnumValue<A.ShapeTypeValues>
                 {
-                    InnerText = a.Geometry
+                    InnerText = imageMask.Geometry
                 }
             };
         }
@@ -445,69 +445,69 @@ internal static class ExportDocxImages
         };
     }
 
-    private static A.Blip CreateBlip(string a, string b, Bradavel.Coworker.Pptx.Fill c)
+    private static A.Blip CreateBlip(string embedId, string svgEmbedId, Bradavel.Coworker.Pptx.Fill fill)
     {
-        var d = new A.Blip
+        var blip = new A.Blip
         {
-            Embed = a
+            Embed = embedId
         };
 
-        if(c?.Grayscale == true)
+        if(fill?.Grayscale == true)
         {
-            d.Append(new A.Grayscale());
+            blip.Append(new A.Grayscale());
         }
 
-        if(!string.IsNullOrEmpty(b))
+        if(!string.IsNullOrEmpty(svgEmbedId))
         {
-            var e = new A.BlipExtension
+            var svgExtension = new A.BlipExtension
             {
                 Uri = "{96DAC541-7B7A-43D3-8B79-37D633B846F1}"
             };
-            e.Append(new SVG.SVGBlip
+            svgExtension.Append(new SVG.SVGBlip
             {
-                Embed = b
+                Embed = svgEmbedId
             });
 
-            d.Append(
-                new A.BlipExtensionList(e));
+            blip.Append(
+                new A.BlipExtensionList(svgExtension));
         }
 
-        return d;
+        return blip;
     }
 
-    private static A.SourceRectangle BuildSourceRectangle(Bradavel.Coworker.Pptx.FillToRect a)
+    private static A.SourceRectangle BuildSourceRectangle(Bradavel.Coworker.Pptx.FillToRect rect)
     {
-        if(a == null)
+        if(rect == null)
             return null;
 
-        var b = new A.SourceRectangle();
-        if(a.HasL)
-            b.Left = a.L;
-        if(a.HasT)
-            b.Top = a.T;
-        if(a.HasR)
-            b.Right = a.R;
-        if(a.HasB)
-            b.Bottom = a.B;
+        var sourceRectangle = new A.SourceRectangle();
+        if(rect.HasL)
+            sourceRectangle.Left = rect.L;
+        if(rect.HasT)
+            sourceRectangle.Top = rect.T;
+        if(rect.HasR)
+            sourceRectangle.Right = rect.R;
+        if(rect.HasB)
+            sourceRectangle.Bottom = rect.B;
 
-        return b;
+        return sourceRectangle;
     }
 
-    private static A.FillRectangle BuildFillRectangle(Bradavel.Coworker.Pptx.FillToRect a)
+    private static A.FillRectangle BuildFillRectangle(Bradavel.Coworker.Pptx.FillToRect rect)
     {
-        if(a == null)
+        if(rect == null)
             return null;
 
-        var b = new A.FillRectangle();
-        if(a.HasL)
-            b.Left = a.L;
-        if(a.HasT)
-            b.Top = a.T;
-        if(a.HasR)
-            b.Right = a.R;
-        if(a.HasB)
-            b.Bottom = a.B;
+        var fillRectangle = new A.FillRectangle();
+        if(rect.HasL)
+            fillRectangle.Left = rect.L;
+        if(rect.HasT)
+            fillRectangle.Top = rect.T;
+        if(rect.HasR)
+            fillRectangle.Right = rect.R;
+        if(rect.HasB)
+            fillRectangle.Bottom = rect.B;
 
-        return b;
+        return fillRectangle;
     }
 }
