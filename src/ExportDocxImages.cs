@@ -52,7 +52,7 @@ internal static class ExportDocxImages
         OpenXmlPartContainer partContainer,
         Bradavel.Coworker.Pptx.Element element,
         IReadOnlyDictionary<string, Image> imageLookup,
-        System.Collections.Generic.Dictionary<string, (string RelationshipId, string RasterRelationshipId)> imageRelationshipCache,
+        System.Collections.Generic.Dictionary<string, (string RelationshipId, string SvgRelationshipId)> imageRelationshipCache,
         ref uint nextDrawingId)
     {
         var run = BuildImageRun(partContainer, element, imageLookup, imageRelationshipCache, ref nextDrawingId);
@@ -63,7 +63,7 @@ internal static class ExportDocxImages
         OpenXmlPartContainer partContainer,
         Bradavel.Coworker.Pptx.Element element,
         IReadOnlyDictionary<string, Image> imageLookup,
-        Dictionary<string, (string RelationshipId, string RasterRelationshipId)> imageRelationshipCache,
+        Dictionary<string, (string RelationshipId, string SvgRelationshipId)> imageRelationshipCache,
         ref uint nextDrawingId)
     {
         var picture = BuildPicture(partContainer, element, imageLookup, imageRelationshipCache, ref nextDrawingId);
@@ -83,7 +83,7 @@ internal static class ExportDocxImages
         OpenXmlPartContainer partContainer,
         Bradavel.Coworker.Pptx.Element element,
         IReadOnlyDictionary<string, Image> imageLookup,
-        Dictionary<string, (string RelationshipId, string RasterRelationshipId)> imageRelationshipCache,
+        Dictionary<string, (string RelationshipId, string SvgRelationshipId)> imageRelationshipCache,
         ref uint nextDrawingId)
     {
         var imageId = element.ImageReference?.Id;
@@ -106,14 +106,14 @@ internal static class ExportDocxImages
             imageRelationshipCache[lookupKey] = relationshipIds;
         }
 
-        return BuildPictureElement(element, relationshipIds.RelationshipId, relationshipIds.RasterRelationshipId, ref nextDrawingId);
+        return BuildPictureElement(element, relationshipIds.RelationshipId, relationshipIds.SvgRelationshipId, ref nextDrawingId);
     }
 
     internal static A.BlipFill BuildBlipFill(
         OpenXmlPartContainer partContainer,
         Bradavel.Coworker.Pptx.Fill fill,
         IReadOnlyDictionary<string, Image> imageLookup,
-        Dictionary<string, (string RelationshipId, string RasterRelationshipId)> imageRelationshipCache)
+        Dictionary<string, (string RelationshipId, string SvgRelationshipId)> imageRelationshipCache)
     {
         if(fill == null ||
             fill.Type != FillType.Picture)
@@ -143,7 +143,7 @@ internal static class ExportDocxImages
 
         var blipFill = new A.BlipFill
         {
-            Blip = CreateBlip(relationshipIds.RelationshipId, relationshipIds.RasterRelationshipId, fill)
+            Blip = CreateBlip(relationshipIds.RelationshipId, relationshipIds.SvgRelationshipId, fill)
         };
 
         var sourceRectangle = BuildSourceRectangle(fill.SrcRect);
@@ -159,7 +159,7 @@ internal static class ExportDocxImages
         return blipFill;
     }
 
-    private static (string RelationshipId, string RasterRelationshipId) EnsureImageParts(OpenXmlPartContainer partContainer, Image image)
+    private static (string RelationshipId, string SvgRelationshipId) EnsureImageParts(OpenXmlPartContainer partContainer, Image image)
     {
         if(image?.Data == null)
             return (string.Empty, null);
