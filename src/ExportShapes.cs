@@ -107,8 +107,8 @@ static class ExportShapes
         bool hasFrom = chart.FromAnchor is not null;
         bool hasTo = chart.ToAnchor is not null;
 
-        bool hasExtend = long.TryParse(chart.ExtentCx, out var cx);
-        bool hasExtenY = long.TryParse(chart.ExtentCy, out var cy);
+        bool hasExtentCx = long.TryParse(chart.ExtentCx, out var cx);
+        bool hasExtentCy = long.TryParse(chart.ExtentCy, out var cy);
 
         if (hasFrom && hasTo)
         {
@@ -129,8 +129,8 @@ static class ExportShapes
             : new FromMarker(new ColumnId("0"), new ColumnOffset("0"), new RowId("0"), new RowOffset("0")));
         oneCell.Extent = new Extent
         {
-            Cx = hasExtend ? cx : 0,
-            Cy = hasExtenY ? cy : 0
+            Cx = hasExtentCx ? cx : 0,
+            Cy = hasExtentCy ? cy : 0
         };
         oneCell.Append(shape);
         oneCell.Append(new ClientData());
