@@ -3,7 +3,7 @@ using DocumentFormat.OpenXml.Packaging;
 
 internal static class ExportTimelineCaches
 {
-    public static void ExtractTimelineCaches(SpreadsheetDocument doc, Bradavel.Coworker.Xlsx.Workbook ir)
+    public static void ExtractTimelineCaches(SpreadsheetDocument doc, Bradavel.Coworker.Xlsx.Workbook workbook)
     {
         var wbPart = doc.WorkbookPart;
         if (wbPart is null)
@@ -19,7 +19,7 @@ internal static class ExportTimelineCaches
             if (defn.Name is not null)
                 timelineCache.Name = defn.Name.Value;
 
-            ir.TimelineCaches.Add(timelineCache);
+            workbook.TimelineCaches.Add(timelineCache);
         }
     }
 }
