@@ -380,12 +380,12 @@ public static partial class DocxExport
             var pageSize = new PageSize();
             if (source.WidthEmu > 0)
             {
-                pageSize.Width = (UInt32Value)(uint)Math.Max(0, Math.Min(uint.MaxValue, source.WidthEmu));
+                pageSize.Width = (uint)Math.Max(0, Math.Min(uint.MaxValue, source.WidthEmu));
             }
 
             if (source.HeightEmu > 0)
             {
-                pageSize.Height = (UInt32Value)(uint)Math.Max(0, Math.Min(uint.MaxValue, source.HeightEmu));
+                pageSize.Height = (uint)Math.Max(0, Math.Min(uint.MaxValue, source.HeightEmu));
             }
 
             if (source.WidthEmu > 0
@@ -666,12 +666,12 @@ public static partial class DocxExport
         var pageSize = new PageSize();
         if (pageSetup.WidthEmu > 0)
         {
-            pageSize.Width = (UInt32Value)(uint)Math.Max(0, Math.Min(uint.MaxValue, pageSetup.WidthEmu));
+            pageSize.Width = (uint)Math.Max(0, Math.Min(uint.MaxValue, pageSetup.WidthEmu));
         }
 
         if (pageSetup.HeightEmu > 0)
         {
-            pageSize.Height = (UInt32Value)(uint)Math.Max(0, Math.Min(uint.MaxValue, pageSetup.HeightEmu));
+            pageSize.Height = (uint)Math.Max(0, Math.Min(uint.MaxValue, pageSetup.HeightEmu));
         }
 
         if (pageSize.Width is not null || pageSize.Height is not null)
@@ -686,11 +686,11 @@ public static partial class DocxExport
                 {
                     Top = pageSetup.PageMargin.Top,
                     Bottom = pageSetup.PageMargin.Bottom,
-                    Left = (UInt32Value)(uint)Math.Max(0, pageSetup.PageMargin.Left),
-                    Right = (UInt32Value)(uint)Math.Max(0, pageSetup.PageMargin.Right),
-                    Header = (UInt32Value)(uint)Math.Max(0, pageSetup.PageMargin.Header),
-                    Footer = (UInt32Value)(uint)Math.Max(0, pageSetup.PageMargin.Footer),
-                    Gutter = (UInt32Value)(uint)Math.Max(0, pageSetup.PageMargin.Gutter)
+                    Left = (uint)Math.Max(0, pageSetup.PageMargin.Left),
+                    Right = (uint)Math.Max(0, pageSetup.PageMargin.Right),
+                    Header = (uint)Math.Max(0, pageSetup.PageMargin.Header),
+                    Footer = (uint)Math.Max(0, pageSetup.PageMargin.Footer),
+                    Gutter = (uint)Math.Max(0, pageSetup.PageMargin.Gutter)
                 });
         }
     }

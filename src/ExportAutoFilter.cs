@@ -88,7 +88,7 @@ internal static class ExportAutoFilter
     {
         if (a.ColId < 0) return null;
 
-        var fc = new X.FilterColumn { ColumnId = (UInt32Value)(uint)a.ColId };
+        var fc = new X.FilterColumn { ColumnId = (uint)a.ColId };
         if (a.HasHiddenButton) fc.HiddenButton = a.HiddenButton;
         if (a.HasShowButton) fc.ShowButton = a.ShowButton;
 
@@ -150,12 +150,12 @@ internal static class ExportAutoFilter
             throw new InvalidOperationException("DateGroupItem.DateTimeGrouping must be specified.");
 
         var dg = new X.DateGroupItem { DateTimeGrouping = dt.Value };
-        if (a.HasYear && a.Year >= 0) dg.Year = (UInt16Value)(ushort)a.Year;
-        if (a.HasMonth && a.Month >= 0) dg.Month = (UInt16Value)(ushort)a.Month;
-        if (a.HasDay && a.Day >= 0) dg.Day = (UInt16Value)(ushort)a.Day;
-        if (a.HasHour && a.Hour >= 0) dg.Hour = (UInt16Value)(ushort)a.Hour;
-        if (a.HasMinute && a.Minute >= 0) dg.Minute = (UInt16Value)(ushort)a.Minute;
-        if (a.HasSecond && a.Second >= 0) dg.Second = (UInt16Value)(ushort)a.Second;
+        if (a.HasYear && a.Year >= 0) dg.Year = (ushort)a.Year;
+        if (a.HasMonth && a.Month >= 0) dg.Month = (ushort)a.Month;
+        if (a.HasDay && a.Day >= 0) dg.Day = (ushort)a.Day;
+        if (a.HasHour && a.Hour >= 0) dg.Hour = (ushort)a.Hour;
+        if (a.HasMinute && a.Minute >= 0) dg.Minute = (ushort)a.Minute;
+        if (a.HasSecond && a.Second >= 0) dg.Second = (ushort)a.Second;
         return dg;
     }
 
@@ -218,7 +218,7 @@ internal static class ExportAutoFilter
     private static X.ColorFilter BuildColorFilter(ColorFilter a)
     {
         var c = new X.ColorFilter();
-        if (a.HasDxfId && a.DxfId >= 0) c.FormatId = (UInt32Value)(uint)a.DxfId;
+        if (a.HasDxfId && a.DxfId >= 0) c.FormatId = (uint)a.DxfId;
         if (a.HasCellColor) c.CellColor = a.CellColor;
         return c;
     }
@@ -232,7 +232,7 @@ internal static class ExportAutoFilter
             var iconSet = MapFilterIconSet(a.IconSet);
             if (iconSet != null) ic.IconSet = iconSet.Value;
         }
-        if (a.HasIconId && a.IconId >= 0) ic.IconId = (UInt32Value)(uint)a.IconId;
+        if (a.HasIconId && a.IconId >= 0) ic.IconId = (uint)a.IconId;
         return ic;
     }
 
@@ -251,13 +251,13 @@ internal static class ExportAutoFilter
             if (v != null) sc.SortBy = v.Value;
         }
         if (!string.IsNullOrEmpty(a.CustomList)) sc.CustomList = a.CustomList;
-        if (a.HasDxfId && a.DxfId >= 0) sc.FormatId = (UInt32Value)(uint)a.DxfId;
+        if (a.HasDxfId && a.DxfId >= 0) sc.FormatId = (uint)a.DxfId;
         if (a.HasIconSet)
         {
             var iconSet = MapFilterIconSet(a.IconSet);
             if (iconSet != null) sc.IconSet = iconSet.Value;
         }
-        if (a.HasIconId && a.IconId >= 0) sc.IconId = (UInt32Value)(uint)a.IconId;
+        if (a.HasIconId && a.IconId >= 0) sc.IconId = (uint)a.IconId;
 
         return sc;
     }

@@ -761,7 +761,7 @@ internal static class ExportDrawingUtils
                         if (pf.HasAngleDeg)
                         {
                             // degrees -> 60000ths of a degree
-                            lin.Angle = (Int32Value)(int)(pf.AngleDeg * 60000.0);
+                            lin.Angle = (int)(pf.AngleDeg * 60000.0);
                         }
 
                         if (pf.HasIsScaled)
