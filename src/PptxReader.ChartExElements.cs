@@ -114,7 +114,7 @@ public partial class PptxReader
         }
 
         var paragraph = txPrTextBody.GetFirstChild<Paragraph>();
-        var textStyle = DefaltRunPropertiesToTextStyle(paragraph?.ParagraphProperties?.GetFirstChild<DefaultRunProperties>(), null);
+        var textStyle = DefaultRunPropertiesToTextStyle(paragraph?.ParagraphProperties?.GetFirstChild<DefaultRunProperties>(), null);
         var runs = paragraph?.Elements<P.Run>().ToList();
         var runProperties = runs?.Count == 1 ? runs[0].RunProperties : null;
         if (runProperties is not null)

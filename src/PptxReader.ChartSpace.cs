@@ -45,7 +45,7 @@ public partial class PptxReader
         {
             var textProperties = title.TextProperties;
             var defaultRunProperties = textProperties?.GetFirstChild<A.Paragraph>()?.ParagraphProperties?.GetFirstChild<A.DefaultRunProperties>();
-            var titleStyle = DefaltRunPropertiesToTextStyle(defaultRunProperties);
+            var titleStyle = DefaultRunPropertiesToTextStyle(defaultRunProperties);
 
             if (titleStyle != null && textProperties?.BodyProperties is A.BodyProperties bodyProps)
             {
@@ -61,7 +61,7 @@ public partial class PptxReader
             {
                 var richTextParagraph = title.ChartText?.RichText?.GetFirstChild<A.Paragraph>();
                 var defaultRunPropertiesLayout = richTextParagraph?.ParagraphProperties?.GetFirstChild<A.DefaultRunProperties>();
-                var titleStyleLayout = DefaltRunPropertiesToTextStyle(defaultRunPropertiesLayout);
+                var titleStyleLayout = DefaultRunPropertiesToTextStyle(defaultRunPropertiesLayout);
 
                 if (titleStyleLayout != null)
                 {
@@ -136,7 +136,7 @@ public partial class PptxReader
             var textProps = legend.GetFirstChild<TextProperties>();
             var paragraph = textProps?.GetFirstChild<A.Paragraph>();
             var defaultRunProps = paragraph?.ParagraphProperties?.GetFirstChild<A.DefaultRunProperties>();
-            var textStyle = DefaltRunPropertiesToTextStyle(defaultRunProps);
+            var textStyle = DefaultRunPropertiesToTextStyle(defaultRunProps);
             var bodyPropes = textProps?.BodyProperties;
             if (textStyle != null && bodyPropes != null)
             {

@@ -30,7 +30,7 @@ public partial class PptxReader
                 paragraphProto.ParagraphStyle = paragraphStyle;
             }
 
-            var default_text_style = DefaltRunPropertiesToTextStyle(paragraphProperties
+            var default_text_style = DefaultRunPropertiesToTextStyle(paragraphProperties
                 ?.GetFirstChild<DocumentFormat.OpenXml.Drawing.DefaultRunProperties>());
             var alignment = paragraphProperties?.Alignment?.Value;
             if (alignment != null)

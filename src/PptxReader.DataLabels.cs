@@ -77,7 +77,7 @@ public partial class PptxReader
         C.TextProperties? textProperties = element.GetFirstChild<C.TextProperties>();
         D.Paragraph paragraph = textProperties?.GetFirstChild<D.Paragraph>();
         D.DefaultRunProperties? defaultRunProperties = paragraph?.ParagraphProperties?.GetFirstChild<D.DefaultRunProperties>();
-        TextStyle textStyle = PptxReader.DefaltRunPropertiesToTextStyle(defaultRunProperties);
+        TextStyle textStyle = PptxReader.DefaultRunPropertiesToTextStyle(defaultRunProperties);
         if (textStyle != null)
             dataLabels.TextStyle = textStyle;
 

@@ -41,7 +41,7 @@ public partial class PptxReader
 
             var openXmlParaAlignment = openXmlParaProperties?.Alignment?.Value;
             var openXmlParaDefaultRunProps = openXmlParaProperties?.GetFirstChild<PowerPointA.DefaultRunProperties>();
-            var protoParaDefaultTextStyle = DefaltRunPropertiesToTextStyle(openXmlParaDefaultRunProps, openXmlPart) ?? new TextStyle();
+            var protoParaDefaultTextStyle = DefaultRunPropertiesToTextStyle(openXmlParaDefaultRunProps, openXmlPart) ?? new TextStyle();
             if (openXmlParaAlignment != null)
             {
                 protoParaDefaultTextStyle.Alignment = AlignmentToAlignmentType(openXmlParaAlignment);
@@ -146,7 +146,7 @@ public partial class PptxReader
         };
     }
 
-    public static TextStyle DefaltRunPropertiesToTextStyle(PowerPointA.DefaultRunProperties DefaultRunProperties, OpenXmlPart? openXmlPart = null)
+    public static TextStyle DefaultRunPropertiesToTextStyle(PowerPointA.DefaultRunProperties DefaultRunProperties, OpenXmlPart? openXmlPart = null)
     {
         if (DefaultRunProperties == null)
         {

@@ -238,7 +238,7 @@ public partial class PptxReader
     {
         var paragraph = chartText?.RichText?.GetFirstChild<A.Paragraph>();
         var defaultRunProperties = paragraph?.ParagraphProperties?.GetFirstChild<A.DefaultRunProperties>();
-        return DefaltRunPropertiesToTextStyle(defaultRunProperties);
+        return DefaultRunPropertiesToTextStyle(defaultRunProperties);
     }
 
     private static List<Pptx.Axis> ParsePlotAreaAxes(C.PlotArea plotArea)

@@ -78,7 +78,7 @@ public partial class PptxReader
         var defaultRunProps = para?.ParagraphProperties
             ?.GetFirstChild<DocumentFormat.OpenXml.Drawing.DefaultRunProperties>();
 
-        var textStyle = DefaltRunPropertiesToTextStyle(defaultRunProps);
+        var textStyle = DefaultRunPropertiesToTextStyle(defaultRunProps);
         axis.TextStyle = textStyle;
 
         axis.Line = ParseLine(outline);
@@ -488,7 +488,7 @@ public partial class PptxReader
         var paraProps = paragraph?.ParagraphProperties;
         var defaultRunProps = paraProps?.GetFirstChild<DocumentFormat.OpenXml.Drawing.DefaultRunProperties>();
 
-        TextStyle? ts = DefaltRunPropertiesToTextStyle(defaultRunProps);
+        TextStyle? ts = DefaultRunPropertiesToTextStyle(defaultRunProps);
         if (paraProps?.Alignment?.Value is { } alignment)
         {
             ts ??= new TextStyle();
