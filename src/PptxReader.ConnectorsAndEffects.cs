@@ -12,7 +12,7 @@ using NonVisualConnectorShapeDrawingProperties = DocumentFormat.OpenXml.Presenta
 
 public partial class PptxReader
 {
-    public static Bradavel.Coworker.Pptx.Element ParseConnectionShape(ConnectionShape src, bool endParaRPr = false, OpenXmlPart part = null)
+    public static Bradavel.Coworker.Pptx.Element ParseConnectionShape(ConnectionShape src, bool isLayout = false, OpenXmlPart part = null)
     {
         Bradavel.Coworker.Pptx.Element element = new Bradavel.Coworker.Pptx.Element();
 

@@ -228,7 +228,7 @@ public partial class PptxReader
 
     public static List<Element> ParseGroupShape(
         P.GroupShape groupShape,
-        bool inAnimation,
+        bool isLayout,
         OpenXmlPart? partContainer,
         GroupTransform parentTransform,
         Fill? inheritedFill = null)
@@ -242,7 +242,7 @@ public partial class PptxReader
         {
             if (child is AlternateContent alternateContent)
             {
-                var acElements = ParseAlternateContent(alternateContent, inAnimation, partContainer, effectiveFill);
+                var acElements = ParseAlternateContent(alternateContent, isLayout, partContainer, effectiveFill);
                 if (acElements is not null)
                 {
                     foreach (var acElement in acElements)
@@ -256,10 +256,10 @@ public partial class PptxReader
 
             var child_ = child switch
             {
-                P.Shape shape => ParseShape(shape, inAnimation, partContainer),
+                P.Shape shape => ParseShape(shape, isLayout, partContainer),
                 P.GraphicFrame frame => ParseGraphicFrame(frame, partContainer),
                 P.Picture picture => ParsePicture(picture, partContainer),
-                P.ConnectionShape cxnSp => ParseConnectionShape(cxnSp, inAnimation, partContainer),
+                P.ConnectionShape cxnSp => ParseConnectionShape(cxnSp, isLayout, partContainer),
                 _ => null
             };
 
@@ -272,7 +272,7 @@ public partial class PptxReader
 
             if (child is P.GroupShape nestedGroupShape)
             {
-                elements.AddRange(ParseGroupShape(nestedGroupShape, inAnimation, partContainer, groupTransform, effectiveFill));
+                elements.AddRange(ParseGroupShape(nestedGroupShape, isLayout, partContainer, groupTransform, effectiveFill));
             }
         }
 

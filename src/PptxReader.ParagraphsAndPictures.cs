@@ -117,14 +117,14 @@ public partial class PptxReader
         return protoParagraphs.Count > 0 ? protoParagraphs : null;
     }
 
-    private static TextRun ParseTextRun(string text, PowerPointA.TextCharacterPropertiesType? openXmlRunPropoerties, OpenXmlPart? openXmlPart)
+    private static TextRun ParseTextRun(string text, PowerPointA.TextCharacterPropertiesType? openXmlRunProperties, OpenXmlPart? openXmlPart)
     {
         if (text == null)
         {
             return null;
         }
 
-        var hyperLinkOnClick = openXmlRunPropoerties?.GetFirstChild<PowerPointA.HyperlinkOnClick>();
+        var hyperLinkOnClick = openXmlRunProperties?.GetFirstChild<PowerPointA.HyperlinkOnClick>();
         Hyperlink protoWebHyperlink = null;
         if (hyperLinkOnClick != null && openXmlPart is SlidePart slidePart)
         {
@@ -136,7 +136,7 @@ public partial class PptxReader
         }
 
         var protoRunStyle = new TextStyle();
-        var hasAnyStyle = PopulateTextStyleFromRunProperties(protoRunStyle, openXmlRunPropoerties, openXmlPart);
+        var hasAnyStyle = PopulateTextStyleFromRunProperties(protoRunStyle, openXmlRunProperties, openXmlPart);
 
         return new TextRun
         {
@@ -146,15 +146,15 @@ public partial class PptxReader
         };
     }
 
-    public static TextStyle DefaultRunPropertiesToTextStyle(PowerPointA.DefaultRunProperties DefaultRunProperties, OpenXmlPart? openXmlPart = null)
+    public static TextStyle DefaultRunPropertiesToTextStyle(PowerPointA.DefaultRunProperties defaultRunProperties, OpenXmlPart? openXmlPart = null)
     {
-        if (DefaultRunProperties == null)
+        if (defaultRunProperties == null)
         {
             return null;
         }
 
         var proto = new TextStyle();
-        PopulateTextStyleFromRunProperties(proto, DefaultRunProperties, openXmlPart);
+        PopulateTextStyleFromRunProperties(proto, defaultRunProperties, openXmlPart);
         return proto;
     }
 

@@ -17,7 +17,7 @@ using Math = System.Math;
 public partial class PptxReader {
   // Parse a shape into an Element.
   public static Element ParseShape(
-      Presentations.Shape shape, bool parse_text_style,
+      Presentations.Shape shape, bool isLayout,
       OpenXmlPart part) {
     Element element = new Element();
 
@@ -119,7 +119,7 @@ public partial class PptxReader {
     Presentations.TextBody? txBody = shape.TextBody;
     bool isPlaceholder = element.HasPlaceholderIndex ||
          !string.IsNullOrEmpty(element.PlaceholderType);
-    var parsedText = ParseTextBody(txBody, parse_text_style && isPlaceholder, part);
+    var parsedText = ParseTextBody(txBody, isLayout && isPlaceholder, part);
     List<LevelStyle>? levelStyles = parsedText.LevelStyles;
     List<Paragraph>? paragraphs = parsedText.Paragraphs;
     TextStyle? textStyle = parsedText.TextStyle;
