@@ -27,9 +27,9 @@ public partial class PptxReader
         ("lt2", new string[] { "bg2", "background2" })
     };
 
-    private static AlignmentType AlignmentToAlignmentType(TextAlignmentTypeValues? a)
+    private static AlignmentType AlignmentToAlignmentType(TextAlignmentTypeValues? alignment)
     {
-        if (!(a is TextAlignmentTypeValues value))
+        if (!(alignment is TextAlignmentTypeValues value))
         {
             return AlignmentType.Unspecified;
         }
@@ -57,10 +57,10 @@ public partial class PptxReader
         return AlignmentType.Unspecified;
     }
 
-    private static bool TryGetParagraphLevelIndex(TextParagraphPropertiesType a, out int b)
+    private static bool TryGetParagraphLevelIndex(TextParagraphPropertiesType paragraphProperties, out int level)
     {
         int num;
-        switch (a)
+        switch (paragraphProperties)
         {
             case DefaultParagraphProperties:
                 num = 0;
@@ -97,26 +97,26 @@ public partial class PptxReader
                 break;
         }
 
-        b = num;
-        return b >= 0;
+        level = num;
+        return level >= 0;
     }
 
-    private static LevelStyle ExtractLevelStyle(TextParagraphPropertiesType a, int b, OpenXmlPart? c)
+    private static LevelStyle ExtractLevelStyle(TextParagraphPropertiesType paragraphProperties, int level, OpenXmlPart? part)
     {
         LevelStyle levelStyle = new LevelStyle
         {
-            Level = b
+            Level = level
         };
         Pptx.TextStyle textStyle = new Pptx.TextStyle();
-        DefaultRunProperties firstChild = a.GetFirstChild<DefaultRunProperties>();
-        if (a.Alignment?.Value is TextAlignmentTypeValues value)
+        DefaultRunProperties firstChild = paragraphProperties.GetFirstChild<DefaultRunProperties>();
+        if (paragraphProperties.Alignment?.Value is TextAlignmentTypeValues value)
         {
             textStyle.Alignment = AlignmentToAlignmentType(value);
         }
 
-        PopulateTextStyleFromRunProperties(textStyle, firstChild, c);
+        PopulateTextStyleFromRunProperties(textStyle, firstChild, part);
         levelStyle.TextStyle = textStyle;
-        ParagraphStyle? paragraphStyle = ExtractParagraphStyle(a);
+        ParagraphStyle? paragraphStyle = ExtractParagraphStyle(paragraphProperties);
         if (paragraphStyle != null)
         {
             levelStyle.ParagraphStyle = paragraphStyle;
@@ -125,28 +125,28 @@ public partial class PptxReader
         return levelStyle;
     }
 
-    private static ParagraphStyle? ExtractParagraphStyle(TextParagraphPropertiesType? a)
+    private static ParagraphStyle? ExtractParagraphStyle(TextParagraphPropertiesType? paragraphProperties)
     {
-        if (a == null)
+        if (paragraphProperties == null)
         {
             return null;
         }
 
         ParagraphStyle paragraphStyle = new ParagraphStyle();
-        if (a.GetFirstChild<NoBullet>() != null)
+        if (paragraphProperties.GetFirstChild<NoBullet>() != null)
         {
             paragraphStyle.BulletCharacter = string.Empty;
         }
         else
         {
-            CharacterBullet firstChild = a.GetFirstChild<CharacterBullet>();
+            CharacterBullet firstChild = paragraphProperties.GetFirstChild<CharacterBullet>();
             if (firstChild != null)
             {
                 paragraphStyle.BulletCharacter = firstChild.Char;
             }
         }
 
-        AutoNumberedBullet firstChild2 = a.GetFirstChild<AutoNumberedBullet>();
+        AutoNumberedBullet firstChild2 = paragraphProperties.GetFirstChild<AutoNumberedBullet>();
         if (firstChild2 != null)
         {
             string text = firstChild2.Type?.ToString() ?? string.Empty;
@@ -161,66 +161,66 @@ public partial class PptxReader
             }
         }
 
-        if (a.GetFirstChild<BulletFontText>() != null)
+        if (paragraphProperties.GetFirstChild<BulletFontText>() != null)
         {
             paragraphStyle.BulletTypefaceFollowsText = true;
         }
         else
         {
-            BulletFont firstChild3 = a.GetFirstChild<BulletFont>();
+            BulletFont firstChild3 = paragraphProperties.GetFirstChild<BulletFont>();
             if (firstChild3 != null)
             {
                 paragraphStyle.BulletTypeface = firstChild3.Typeface?.Value ?? string.Empty;
             }
         }
 
-        if (a.GetFirstChild<BulletColorText>() != null)
+        if (paragraphProperties.GetFirstChild<BulletColorText>() != null)
         {
             paragraphStyle.BulletColorFollowsText = true;
         }
         else
         {
-            Pptx.Color? color = ToProtoColor(a.GetFirstChild<BulletColor>());
+            Pptx.Color? color = ToProtoColor(paragraphProperties.GetFirstChild<BulletColor>());
             if (color != null)
             {
                 paragraphStyle.BulletColor = color;
             }
         }
 
-        if (a.GetFirstChild<BulletSizeText>() != null)
+        if (paragraphProperties.GetFirstChild<BulletSizeText>() != null)
         {
             paragraphStyle.BulletSizeFollowsText = true;
         }
-        else if (a.GetFirstChild<BulletSizePercentage>()?.Val?.Value is int value)
+        else if (paragraphProperties.GetFirstChild<BulletSizePercentage>()?.Val?.Value is int value)
         {
             paragraphStyle.BulletSizePercent = value;
         }
-        else if (a.GetFirstChild<BulletSizePoints>()?.Val?.Value is int value2)
+        else if (paragraphProperties.GetFirstChild<BulletSizePoints>()?.Val?.Value is int value2)
         {
             paragraphStyle.BulletSizePoints = value2;
         }
 
-        if (a.LeftMargin?.Value is int value3)
+        if (paragraphProperties.LeftMargin?.Value is int value3)
         {
             paragraphStyle.MarginLeft = value3;
         }
 
-        if (a.RightMargin?.Value is int value4)
+        if (paragraphProperties.RightMargin?.Value is int value4)
         {
             paragraphStyle.MarginRight = value4;
         }
 
-        if (a.Indent?.Value is int value5)
+        if (paragraphProperties.Indent?.Value is int value5)
         {
             paragraphStyle.Indent = value5;
         }
 
-        if (a.DefaultTabSize?.Value is int value6)
+        if (paragraphProperties.DefaultTabSize?.Value is int value6)
         {
             paragraphStyle.DefaultTabSize = value6;
         }
 
-        if (a.GetFirstChild<TabStopList>() is TabStopList firstChild4)
+        if (paragraphProperties.GetFirstChild<TabStopList>() is TabStopList firstChild4)
         {
             foreach (Drawing.TabStop item in firstChild4.Elements<Drawing.TabStop>())
             {
@@ -230,9 +230,9 @@ public partial class PptxReader
                     tabStop.Position = value7;
                 }
 
-                if (item.Alignment?.Value is TextTabAlignmentValues a2)
+                if (item.Alignment?.Value is TextTabAlignmentValues tabAlignment)
                 {
-                    TabStopAlignment tabStopAlignment = ToProtoTabStopAlignment(a2);
+                    TabStopAlignment tabStopAlignment = ToProtoTabStopAlignment(tabAlignment);
                     if (tabStopAlignment != TabStopAlignment.Unspecified)
                     {
                         tabStop.Alignment = tabStopAlignment;
@@ -243,7 +243,7 @@ public partial class PptxReader
             }
         }
 
-        TextSpacingType lineSpacing = a.LineSpacing;
+        TextSpacingType lineSpacing = paragraphProperties.LineSpacing;
         if (lineSpacing?.SpacingPercent?.Val?.Value is int value8)
         {
             paragraphStyle.LineSpacingPercent = value8;
@@ -253,20 +253,20 @@ public partial class PptxReader
             paragraphStyle.LineSpacingPoints = value9;
         }
 
-        if (a.SpaceBefore?.SpacingPercent?.Val?.Value is int value10)
+        if (paragraphProperties.SpaceBefore?.SpacingPercent?.Val?.Value is int value10)
         {
             paragraphStyle.SpaceBeforePercent = value10;
         }
-        else if (a.SpaceBefore?.SpacingPoints?.Val?.Value is int value11)
+        else if (paragraphProperties.SpaceBefore?.SpacingPoints?.Val?.Value is int value11)
         {
             paragraphStyle.SpaceBeforePoints = value11;
         }
 
-        if (a.SpaceAfter?.SpacingPercent?.Val?.Value is int value12)
+        if (paragraphProperties.SpaceAfter?.SpacingPercent?.Val?.Value is int value12)
         {
             paragraphStyle.SpaceAfterPercent = value12;
         }
-        else if (a.SpaceAfter?.SpacingPoints?.Val?.Value is int value13)
+        else if (paragraphProperties.SpaceAfter?.SpacingPoints?.Val?.Value is int value13)
         {
             paragraphStyle.SpaceAfterPoints = value13;
         }
@@ -274,24 +274,24 @@ public partial class PptxReader
         return paragraphStyle;
     }
 
-    private static TabStopAlignment ToProtoTabStopAlignment(TextTabAlignmentValues a)
+    private static TabStopAlignment ToProtoTabStopAlignment(TextTabAlignmentValues alignment)
     {
-        if (a == TextTabAlignmentValues.Left)
+        if (alignment == TextTabAlignmentValues.Left)
         {
             return TabStopAlignment.Left;
         }
 
-        if (a == TextTabAlignmentValues.Center)
+        if (alignment == TextTabAlignmentValues.Center)
         {
             return TabStopAlignment.Center;
         }
 
-        if (a == TextTabAlignmentValues.Right)
+        if (alignment == TextTabAlignmentValues.Right)
         {
             return TabStopAlignment.Right;
         }
 
-        if (a == TextTabAlignmentValues.Decimal)
+        if (alignment == TextTabAlignmentValues.Decimal)
         {
             return TabStopAlignment.Decimal;
         }
@@ -299,9 +299,9 @@ public partial class PptxReader
         return TabStopAlignment.Unspecified;
     }
 
-    private static (List<LevelStyle>? Body, List<LevelStyle>? Title, List<LevelStyle>? Other) ParseTextStyles(TextStyles? a, OpenXmlPart b)
+    private static (List<LevelStyle>? Body, List<LevelStyle>? Title, List<LevelStyle>? Other) ParseTextStyles(TextStyles? textStyles, OpenXmlPart part)
     {
-        if (a == null)
+        if (textStyles == null)
         {
             return (Body: null, Title: null, Other: null);
         }
@@ -309,54 +309,54 @@ public partial class PptxReader
         List<LevelStyle>? body = null;
         List<LevelStyle>? title = null;
         List<LevelStyle>? other = null;
-        BodyStyle bodyStyle = a.BodyStyle;
+        BodyStyle bodyStyle = textStyles.BodyStyle;
         if (bodyStyle != null)
         {
-            body = ParseLevelStyles(bodyStyle.Elements<TextParagraphPropertiesType>(), b);
+            body = ParseLevelStyles(bodyStyle.Elements<TextParagraphPropertiesType>(), part);
         }
 
-        TitleStyle titleStyle = a.TitleStyle;
+        TitleStyle titleStyle = textStyles.TitleStyle;
         if (titleStyle != null)
         {
-            title = ParseLevelStyles(titleStyle.Elements<TextParagraphPropertiesType>(), b);
+            title = ParseLevelStyles(titleStyle.Elements<TextParagraphPropertiesType>(), part);
         }
 
-        OtherStyle otherStyle = a.OtherStyle;
+        OtherStyle otherStyle = textStyles.OtherStyle;
         if (otherStyle != null)
         {
-            other = ParseLevelStyles(otherStyle.Elements<TextParagraphPropertiesType>(), b);
+            other = ParseLevelStyles(otherStyle.Elements<TextParagraphPropertiesType>(), part);
         }
 
         return (Body: body, Title: title, Other: other);
     }
 
-    private static Pptx.Theme ExtractTheme(PresentationPart a)
+    private static Pptx.Theme ExtractTheme(PresentationPart presentationPart)
     {
-        ThemePart? themePart = a.ThemePart ?? a.SlideMasterParts?.Select((SlideMasterPart master) => master.ThemePart)?.FirstOrDefault((ThemePart tp) => tp?.Theme != null);
+        ThemePart? themePart = presentationPart.ThemePart ?? presentationPart.SlideMasterParts?.Select((SlideMasterPart master) => master.ThemePart)?.FirstOrDefault((ThemePart tp) => tp?.Theme != null);
         return ExtractTheme(themePart) ?? new Pptx.Theme();
     }
 
-    internal static Pptx.Theme? ExtractTheme(ThemePart? a)
+    internal static Pptx.Theme? ExtractTheme(ThemePart? themePart)
     {
-        if (a == null || a.Theme == null)
+        if (themePart == null || themePart.Theme == null)
         {
             return null;
         }
 
         Pptx.Theme theme = new Pptx.Theme();
-        string? text = a.Theme.Name?.Value;
+        string? text = themePart.Theme.Name?.Value;
         if (!string.IsNullOrEmpty(text))
         {
             theme.Name = text;
         }
 
-        ThemeObjectDefaults? themeObjectDefaults = ExtractThemeObjectDefaults(a.Theme.ObjectDefaults);
+        ThemeObjectDefaults? themeObjectDefaults = ExtractThemeObjectDefaults(themePart.Theme.ObjectDefaults);
         if (themeObjectDefaults != null)
         {
             theme.ObjectDefaults = themeObjectDefaults;
         }
 
-        Drawing.ColorScheme? colorScheme = a.Theme.ThemeElements?.ColorScheme;
+        Drawing.ColorScheme? colorScheme = themePart.Theme.ThemeElements?.ColorScheme;
         if (colorScheme != null)
         {
             Pptx.ColorScheme value = new Pptx.ColorScheme
@@ -400,7 +400,7 @@ public partial class PptxReader
             theme.ColorScheme = value;
         }
 
-        FontScheme? fontScheme = a.Theme.ThemeElements?.FontScheme;
+        FontScheme? fontScheme = themePart.Theme.ThemeElements?.FontScheme;
         if (fontScheme != null)
         {
             ThemeFontScheme themeFontScheme = new ThemeFontScheme();
@@ -427,7 +427,7 @@ public partial class PptxReader
             }
         }
 
-        FormatScheme? formatScheme = a.Theme.ThemeElements?.FormatScheme;
+        FormatScheme? formatScheme = themePart.Theme.ThemeElements?.FormatScheme;
         if (formatScheme != null)
         {
             Drawing.BackgroundFillStyleList backgroundFillStyleList = formatScheme.BackgroundFillStyleList;
@@ -508,34 +508,34 @@ public partial class PptxReader
         return theme;
     }
 
-    private static ThemeFontCollection? ExtractThemeFontCollection(FontCollectionType? a)
+    private static ThemeFontCollection? ExtractThemeFontCollection(FontCollectionType? fontCollection)
     {
-        if (a == null)
+        if (fontCollection == null)
         {
             return null;
         }
 
         ThemeFontCollection themeFontCollection = new ThemeFontCollection();
-        bool flag = false;
-        if (!string.IsNullOrEmpty(a.LatinFont?.Typeface?.Value))
+        bool hasAnyFont = false;
+        if (!string.IsNullOrEmpty(fontCollection.LatinFont?.Typeface?.Value))
         {
-            themeFontCollection.LatinTypeface = a.LatinFont.Typeface.Value;
-            flag = true;
+            themeFontCollection.LatinTypeface = fontCollection.LatinFont.Typeface.Value;
+            hasAnyFont = true;
         }
 
-        if (!string.IsNullOrEmpty(a.EastAsianFont?.Typeface?.Value))
+        if (!string.IsNullOrEmpty(fontCollection.EastAsianFont?.Typeface?.Value))
         {
-            themeFontCollection.EastAsianTypeface = a.EastAsianFont.Typeface.Value;
-            flag = true;
+            themeFontCollection.EastAsianTypeface = fontCollection.EastAsianFont.Typeface.Value;
+            hasAnyFont = true;
         }
 
-        if (!string.IsNullOrEmpty(a.ComplexScriptFont?.Typeface?.Value))
+        if (!string.IsNullOrEmpty(fontCollection.ComplexScriptFont?.Typeface?.Value))
         {
-            themeFontCollection.ComplexScriptTypeface = a.ComplexScriptFont.Typeface.Value;
-            flag = true;
+            themeFontCollection.ComplexScriptTypeface = fontCollection.ComplexScriptFont.Typeface.Value;
+            hasAnyFont = true;
         }
 
-        foreach (SupplementalFont item in a.Elements<SupplementalFont>())
+        foreach (SupplementalFont item in fontCollection.Elements<SupplementalFont>())
         {
             if (!string.IsNullOrEmpty(item.Script?.Value) && !string.IsNullOrEmpty(item.Typeface?.Value))
             {
@@ -544,11 +544,11 @@ public partial class PptxReader
                     Script = item.Script.Value,
                     Typeface = item.Typeface.Value
                 });
-                flag = true;
+                hasAnyFont = true;
             }
         }
 
-        if (!flag)
+        if (!hasAnyFont)
         {
             return null;
         }
@@ -556,27 +556,27 @@ public partial class PptxReader
         return themeFontCollection;
     }
 
-    private static ThemeObjectDefaults? ExtractThemeObjectDefaults(Drawing.ObjectDefaults? a)
+    private static ThemeObjectDefaults? ExtractThemeObjectDefaults(Drawing.ObjectDefaults? objectDefaults)
     {
-        if (a == null)
+        if (objectDefaults == null)
         {
             return null;
         }
 
         ThemeObjectDefaults themeObjectDefaults = new ThemeObjectDefaults();
-        if (a.ShapeDefault != null)
+        if (objectDefaults.ShapeDefault != null)
         {
-            themeObjectDefaults.Shape = ExtractThemeObjectDefault(a.ShapeDefault);
+            themeObjectDefaults.Shape = ExtractThemeObjectDefault(objectDefaults.ShapeDefault);
         }
 
-        if (a.LineDefault != null)
+        if (objectDefaults.LineDefault != null)
         {
-            themeObjectDefaults.Line = ExtractThemeObjectDefault(a.LineDefault);
+            themeObjectDefaults.Line = ExtractThemeObjectDefault(objectDefaults.LineDefault);
         }
 
-        if (a.TextDefault != null)
+        if (objectDefaults.TextDefault != null)
         {
-            themeObjectDefaults.Text = ExtractThemeObjectDefault(a.TextDefault);
+            themeObjectDefaults.Text = ExtractThemeObjectDefault(objectDefaults.TextDefault);
         }
 
         if (themeObjectDefaults.Shape == null && themeObjectDefaults.Line == null && themeObjectDefaults.Text == null)
@@ -587,34 +587,34 @@ public partial class PptxReader
         return themeObjectDefaults;
     }
 
-    private static Pptx.Element ExtractThemeObjectDefault(DefaultShapeDefinitionType a)
+    private static Pptx.Element ExtractThemeObjectDefault(DefaultShapeDefinitionType shapeDefinition)
     {
         Pptx.Element element = new Pptx.Element();
-        ShapeElement? shapeElement = ParseShapeProperties(a.ShapeProperties, null, element, false);
+        ShapeElement? shapeElement = ParseShapeProperties(shapeDefinition.ShapeProperties, null, element, false);
         if (shapeElement != null)
         {
             element.Shape = shapeElement;
             element.Type = ElementType.Shape;
         }
 
-        var (Body, _, textStyle) = ParseTextBodyCore(a.BodyProperties, a.ListStyle, null, false, null);
-        if (a.BodyProperties != null)
+        var (levelStyles, _, textStyle) = ParseTextBodyCore(shapeDefinition.BodyProperties, shapeDefinition.ListStyle, null, false, null);
+        if (shapeDefinition.BodyProperties != null)
         {
             element.TextStyle = textStyle;
         }
 
-        DefaultParagraphProperties? defaultParagraphProperties = a.ListStyle?.DefaultParagraphProperties;
+        DefaultParagraphProperties? defaultParagraphProperties = shapeDefinition.ListStyle?.DefaultParagraphProperties;
         if (defaultParagraphProperties != null)
         {
             element.LevelsStyles.Add(ExtractLevelStyle(defaultParagraphProperties, 0, null));
         }
 
-        if (Body != null)
+        if (levelStyles != null)
         {
-            element.LevelsStyles.AddRange(Body);
+            element.LevelsStyles.AddRange(levelStyles);
         }
 
-        ApplyStyleReferences(element, a.ShapeStyle);
+        ApplyStyleReferences(element, shapeDefinition.ShapeStyle);
         return element;
     }
 }
