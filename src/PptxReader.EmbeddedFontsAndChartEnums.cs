@@ -114,15 +114,15 @@ public partial class PptxReader
 
         var (id, background, elements) = ParseCommonSlideData(slidePart.NotesSlidePart.NotesSlide.CommonSlideData, false, slidePart.NotesSlidePart);
 
-        var masterPart = slidePart.SlideLayoutPart!;
+        var layoutPart = slidePart.SlideLayoutPart!;
 
         var slideId = slidePart.Uri.ToString();
-        var masterId = masterPart.Uri.ToString();
+        var layoutId = layoutPart.Uri.ToString();
 
         return new A.Slide()
         {
             Id = slideId,
-            UseLayoutId = masterId,
+            UseLayoutId = layoutId,
             Elements = { elements },
             Background = background,
         };
@@ -376,18 +376,18 @@ public partial class PptxReader
 
         if (xfrm.Extents is not null && xfrm.ChildExtents is not null)
         {
-            long? offCx = xfrm.Extents.Cx?.Value;
-            long? offCy = xfrm.Extents.Cy?.Value;
+            long? extCx = xfrm.Extents.Cx?.Value;
+            long? extCy = xfrm.Extents.Cy?.Value;
             long? chCx = xfrm.ChildExtents.Cx?.Value;
             long? chCy = xfrm.ChildExtents.Cy?.Value;
 
-            if (offCx.HasValue && chCx.HasValue && chCx.Value != 0)
+            if (extCx.HasValue && chCx.HasValue && chCx.Value != 0)
             {
-                sx = (double)offCx.Value / (double)chCx.Value;
+                sx = (double)extCx.Value / (double)chCx.Value;
             }
-            if (offCy.HasValue && chCy.HasValue && chCy.Value != 0)
+            if (extCy.HasValue && chCy.HasValue && chCy.Value != 0)
             {
-                sy = (double)offCy.Value / (double)chCy.Value;
+                sy = (double)extCy.Value / (double)chCy.Value;
             }
         }
 

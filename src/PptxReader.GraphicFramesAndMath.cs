@@ -34,10 +34,10 @@ public partial class PptxReader
         {
             if (partContainer is not null)
             {
-                var chartType = ((ChartReference?)graphicData.GetFirstChild<ChartReference>())?.Id?.Value;
-                if (!string.IsNullOrEmpty(chartType))
+                var chartRelationshipId = ((ChartReference?)graphicData.GetFirstChild<ChartReference>())?.Id?.Value;
+                if (!string.IsNullOrEmpty(chartRelationshipId))
                 {
-                    var resolvedPart = ResolveRelatedPart(chartType);
+                    var resolvedPart = ResolveRelatedPart(chartRelationshipId);
                     if (resolvedPart is ChartPart or ExtendedChartPart)
                     {
                         ParseChart(resolvedPart);
@@ -254,7 +254,7 @@ public partial class PptxReader
                 continue;
             }
 
-            var child_ = child switch
+            var parsedChild = child switch
             {
                 P.Shape shape => ParseShape(shape, isLayout, partContainer),
                 P.GraphicFrame frame => ParseGraphicFrame(frame, partContainer),
@@ -263,11 +263,11 @@ public partial class PptxReader
                 _ => null
             };
 
-            if (child_ is not null)
+            if (parsedChild is not null)
             {
-                ApplyGroupFill(child_, effectiveFill);
-                ApplyTransform(child_, groupTransform);
-                elements.Add(child_);
+                ApplyGroupFill(parsedChild, effectiveFill);
+                ApplyTransform(parsedChild, groupTransform);
+                elements.Add(parsedChild);
             }
 
             if (child is P.GroupShape nestedGroupShape)

@@ -87,8 +87,8 @@ public partial class PptxReader
 
     private static Layout? ParseLayoutMaster(SlideMasterPart master, string uri)
     {
-        var master1 = master.SlideMaster;
-        if (master1 is null)
+        var slideMaster = master.SlideMaster;
+        if (slideMaster is null)
         {
             return null;
         }
@@ -97,17 +97,17 @@ public partial class PptxReader
         // We preserve them separately from slide-level overrides so the renderer
         // can reproduce native inheritance instead of baking it into each slide.
         var (name, background, elements) =
-            ParseCommonSlideData(master1.CommonSlideData, isLayout: true, master);
+            ParseCommonSlideData(slideMaster.CommonSlideData, isLayout: true, master);
 
         var (bodyLevelStyles, titleLevelStyles, otherLevelStyles) =
-            ParseTextStyles(master1.TextStyles, master);
+            ParseTextStyles(slideMaster.TextStyles, master);
 
         var theme = ExtractTheme(master.ThemePart);
 
         // ColorMap maps semantic schemeClr names ("tx1", "bg1", etc.) to logical
         // theme slots ("dk1", "lt1", ...). We mirror that mapping verbatim into the
         // proto so renderers don't have to fetch it from the master separately.
-        var cm = master1.ColorMap;
+        var cm = slideMaster.ColorMap;
         var colorMap = new ColorMap
         {
             Accent1 = cm?.Accent1?.InnerText ?? "",
@@ -133,9 +133,9 @@ public partial class PptxReader
             ColorMap = colorMap,
             Theme = theme,
         };
-        if (ParseFurnitureVisibility(master1.HeaderFooter) is { } masterHeaderFooter)
+        if (ParseFurnitureVisibility(slideMaster.HeaderFooter) is { } masterHeaderFooter)
             layout.FurnitureVisibility = masterHeaderFooter;
-        layout.SlideGuides.AddRange(ParseSlideMasterGuides(master1));
+        layout.SlideGuides.AddRange(ParseSlideMasterGuides(slideMaster));
         if (elements is not null) layout.Elements.AddRange(elements);
         if (bodyLevelStyles is not null) layout.BodyLevelStyles.AddRange(bodyLevelStyles);
         if (titleLevelStyles is not null) layout.TitleLevelStyles.AddRange(titleLevelStyles);
