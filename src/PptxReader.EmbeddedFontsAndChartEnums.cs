@@ -383,11 +383,11 @@ public partial class PptxReader
 
             if (extCx.HasValue && chCx.HasValue && chCx.Value != 0)
             {
-                sx = (double)extCx.Value / (double)chCx.Value;
+                sx = (double)extCx.Value / chCx.Value;
             }
             if (extCy.HasValue && chCy.HasValue && chCy.Value != 0)
             {
-                sy = (double)extCy.Value / (double)chCy.Value;
+                sy = (double)extCy.Value / chCy.Value;
             }
         }
 

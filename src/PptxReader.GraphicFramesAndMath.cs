@@ -34,7 +34,7 @@ public partial class PptxReader
         {
             if (partContainer is not null)
             {
-                var chartRelationshipId = ((ChartReference?)graphicData.GetFirstChild<ChartReference>())?.Id?.Value;
+                var chartRelationshipId = graphicData.GetFirstChild<ChartReference>()?.Id?.Value;
                 if (!string.IsNullOrEmpty(chartRelationshipId))
                 {
                     var resolvedPart = ResolveRelatedPart(chartRelationshipId);

@@ -30,8 +30,8 @@ public partial class PptxReader
 
   public static (List<LevelStyle>, List<Bradavel.Coworker.Pptx.Paragraph>, TextStyle) ParseTextBodyCore(DocumentFormat.OpenXml.Drawing.BodyProperties bodyProperties, DocumentFormat.OpenXml.Drawing.ListStyle listStyle, IEnumerable<DocumentFormat.OpenXml.Drawing.Paragraph> paragraphs, bool flag, OpenXmlPart part)
   {
-    List<Bradavel.Coworker.Pptx.Paragraph> parsedParagraphs = null; TextStyle textStyle = new TextStyle(); PopulateTextStyleFromBodyProperties(textStyle, bodyProperties); DocumentFormat.OpenXml.Drawing.ListStyle levels = listStyle;
-    List<LevelStyle> levelStyles = levels == null ? null : ParseLevelStyles(levels.Elements<TextParagraphPropertiesType>(), part); parsedParagraphs = ParseParagraphs(paragraphs, part);
+    TextStyle textStyle = new TextStyle(); PopulateTextStyleFromBodyProperties(textStyle, bodyProperties);
+    List<LevelStyle> levelStyles = listStyle == null ? null : ParseLevelStyles(listStyle.Elements<TextParagraphPropertiesType>(), part); List<Bradavel.Coworker.Pptx.Paragraph> parsedParagraphs = ParseParagraphs(paragraphs, part);
     return (levelStyles, parsedParagraphs, textStyle);
   }
 
