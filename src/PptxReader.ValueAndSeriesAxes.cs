@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Bradavel.Coworker.Pptx;
-using PaExcel = DocumentFormat.OpenXml.Drawing.Charts;
+using C = DocumentFormat.OpenXml.Drawing.Charts;
 using Dml = DocumentFormat.OpenXml.Drawing;
 using Math = System.Math;
 
@@ -173,13 +173,13 @@ public partial class PptxReader
         axis.MinorTickMark = MapTickMark(v.MinorTickMark?.Val?.Value);
         axis.TickLabelPosition = MapTickLabelPosition(v.TickLabelPosition?.Val?.Value);
 
-        var cb = v.GetFirstChild<PaExcel.CrossBetween>();
+        var cb = v.GetFirstChild<C.CrossBetween>();
         axis.CrossBetween = MapCrossBetween(cb?.Val?.Value);
 
         ApplyAxisCrossing(
             axis,
-            v.GetFirstChild<PaExcel.Crosses>(),
-            v.GetFirstChild<PaExcel.CrossesAt>());
+            v.GetFirstChild<C.Crosses>(),
+            v.GetFirstChild<C.CrossesAt>());
 
         if (v.Delete?.Val is not null)
         {
@@ -191,7 +191,7 @@ public partial class PptxReader
         return axis;
     }
 
-    private static void ApplyAxisDisplayUnits(Axis axis, PaExcel.DisplayUnits? displayUnits)
+    private static void ApplyAxisDisplayUnits(Axis axis, C.DisplayUnits? displayUnits)
     {
         if (displayUnits is null)
         {
@@ -199,8 +199,8 @@ public partial class PptxReader
         }
 
         var protoDisplayUnits = new AxisDisplayUnits();
-        var builtInUnit = displayUnits.GetFirstChild<PaExcel.BuiltInUnit>();
-        var customUnit = displayUnits.GetFirstChild<PaExcel.CustomDisplayUnit>();
+        var builtInUnit = displayUnits.GetFirstChild<C.BuiltInUnit>();
+        var customUnit = displayUnits.GetFirstChild<C.CustomDisplayUnit>();
 
         if (builtInUnit is not null && customUnit is not null)
         {
@@ -234,7 +234,7 @@ public partial class PptxReader
                 "Chart axis display units require a built-in or custom unit.");
         }
 
-        var label = displayUnits.GetFirstChild<PaExcel.DisplayUnitsLabel>();
+        var label = displayUnits.GetFirstChild<C.DisplayUnitsLabel>();
         if (label is not null)
         {
             // Preserve a self-closing label even when it has no direct presentation data.
@@ -296,8 +296,8 @@ public partial class PptxReader
 
         ApplyAxisCrossing(
             axis,
-            s.GetFirstChild<PaExcel.Crosses>(),
-            s.GetFirstChild<PaExcel.CrossesAt>());
+            s.GetFirstChild<C.Crosses>(),
+            s.GetFirstChild<C.CrossesAt>());
 
         if (s.Delete?.Val is not null)
         {
@@ -309,8 +309,8 @@ public partial class PptxReader
 
     private static void ApplyAxisCrossing(
         Axis axis,
-        PaExcel.Crosses? crosses,
-        PaExcel.CrossesAt? crossesAt)
+        C.Crosses? crosses,
+        C.CrossesAt? crossesAt)
     {
         if (crosses is not null && crossesAt is not null)
         {
@@ -462,22 +462,22 @@ public partial class PptxReader
     }
 
     private static ManualLayout.Types.LayoutTarget MapManualLayoutTarget(
-        PaExcel.LayoutTargetValues target) =>
-        target == PaExcel.LayoutTargetValues.Inner ?
+        C.LayoutTargetValues target) =>
+        target == C.LayoutTargetValues.Inner ?
             ManualLayout.Types.LayoutTarget.Inner :
-            target == PaExcel.LayoutTargetValues.Outer ?
+            target == C.LayoutTargetValues.Outer ?
                 ManualLayout.Types.LayoutTarget.Outer :
                 ManualLayout.Types.LayoutTarget.Unspecified;
 
     private static ManualLayout.Types.LayoutMode MapManualLayoutMode(
-        PaExcel.LayoutModeValues mode) =>
-        mode == PaExcel.LayoutModeValues.Edge ?
+        C.LayoutModeValues mode) =>
+        mode == C.LayoutModeValues.Edge ?
             ManualLayout.Types.LayoutMode.Edge :
-            mode == PaExcel.LayoutModeValues.Factor ?
+            mode == C.LayoutModeValues.Factor ?
                 ManualLayout.Types.LayoutMode.Factor :
                 ManualLayout.Types.LayoutMode.Unspecified;
 
-    private static TextStyle? ParseTextStyle(PaExcel.TextProperties? tp)
+    private static TextStyle? ParseTextStyle(C.TextProperties? tp)
     {
         if (tp is null)
         {
@@ -520,19 +520,19 @@ public partial class PptxReader
         return ts;
     }
 
-    private static TrendlineType MapTrendlineType(PaExcel.TrendlineValues? v)
+    private static TrendlineType MapTrendlineType(C.TrendlineValues? v)
     {
         if (v is not { } value)
         {
             return TrendlineType.Unspecified;
         }
 
-        return value == PaExcel.TrendlineValues.Linear ? TrendlineType.Linear :
-               value == PaExcel.TrendlineValues.Exponential ? TrendlineType.Exponential :
-               value == PaExcel.TrendlineValues.Logarithmic ? TrendlineType.Logarithmic :
-               value == PaExcel.TrendlineValues.Polynomial ? TrendlineType.Polynomial :
-               value == PaExcel.TrendlineValues.Power ? TrendlineType.Power :
-               value == PaExcel.TrendlineValues.MovingAverage ? TrendlineType.MovingAverage :
+        return value == C.TrendlineValues.Linear ? TrendlineType.Linear :
+               value == C.TrendlineValues.Exponential ? TrendlineType.Exponential :
+               value == C.TrendlineValues.Logarithmic ? TrendlineType.Logarithmic :
+               value == C.TrendlineValues.Polynomial ? TrendlineType.Polynomial :
+               value == C.TrendlineValues.Power ? TrendlineType.Power :
+               value == C.TrendlineValues.MovingAverage ? TrendlineType.MovingAverage :
                TrendlineType.Unspecified;
     }
 }
