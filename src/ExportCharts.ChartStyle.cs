@@ -40,148 +40,148 @@ using Y = DocumentFormat.OpenXml.Packaging;
 
 internal static partial class ExportCharts
 {
-    internal static CXS.ChartSpace BuildHistogramOrParetoChartSpace(Bradavel.Coworker.Pptx.Chart a)
+    internal static CXS.ChartSpace BuildHistogramOrParetoChartSpace(Bradavel.Coworker.Pptx.Chart chart)
     {
-        if (a.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Histogram)
+        if (chart.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Histogram)
         {
-            return BuildHistogramChartSpace(a);
+            return BuildHistogramChartSpace(chart);
         }
-        if (a.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Pareto)
+        if (chart.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Pareto)
         {
-            return BuildParetoChartSpace(a);
+            return BuildParetoChartSpace(chart);
         }
         return null;
     }
 
-    public static void AttachChartPartData(Y::ExtendedChartPart a, CXS::ChartSpace b, Bradavel.Coworker.Pptx.Chart c, Bundle::ArtifactBundle d)
+    public static void AttachChartPartData(Y::ExtendedChartPart chartPart, CXS::ChartSpace chartSpace, Bradavel.Coworker.Pptx.Chart chart, Bundle::ArtifactBundle bundle)
     {
-        if (!(c.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Histogram
-            || c.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Pareto
-            || c.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Waterfall
-            || c.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Funnel
-            || c.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Treemap
-            || c.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Sunburst
-            || c.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.BoxWhisker))
+        if (!(chart.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Histogram
+            || chart.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Pareto
+            || chart.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Waterfall
+            || chart.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Funnel
+            || chart.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Treemap
+            || chart.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Sunburst
+            || chart.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.BoxWhisker))
         {
             return;
         }
-        CXS::ChartData e = b.ChartData;
-        if (e == null)
+        CXS::ChartData chartData = chartSpace.ChartData;
+        if (chartData == null)
         {
             return;
         }
-        AttachChartPartStyle(a, c);
-        AttachChartExternalData(a, e, c.ExternalData, d);
+        AttachChartPartStyle(chartPart, chart);
+        AttachChartExternalData(chartPart, chartData, chart.ExternalData, bundle);
     }
 
-    private static void AttachChartPartStyle(Y::ExtendedChartPart a, Bradavel.Coworker.Pptx.Chart b)
+    private static void AttachChartPartStyle(Y::ExtendedChartPart chartPart, Bradavel.Coworker.Pptx.Chart chart)
     {
-        Bradavel.Coworker.Pptx.ChartStyleRef c = b.Style;
-        if (c == null)
+        Bradavel.Coworker.Pptx.ChartStyleRef style = chart.Style;
+        if (style == null)
         {
             return;
         }
-        if (c.ChartStyleEntries.Count > 0)
+        if (style.ChartStyleEntries.Count > 0)
         {
-            Y::ChartStylePart d = a.AddNewPart<Y::ChartStylePart>();
-            d.ChartStyle = BuildChartStyle(c);
-            d.ChartStyle.Save(d);
+            Y::ChartStylePart stylePart = chartPart.AddNewPart<Y::ChartStylePart>();
+            stylePart.ChartStyle = BuildChartStyle(style);
+            stylePart.ChartStyle.Save(stylePart);
         }
-        if (!string.IsNullOrEmpty(c.ColorStyleMethod) && c.Palette.Count != 0)
+        if (!string.IsNullOrEmpty(style.ColorStyleMethod) && style.Palette.Count != 0)
         {
-            CS.ColorStyle e = new CS::ColorStyle { Method = c.ColorStyleMethod };
-            if (c.HasColorStyleId && c.ColorStyleId >= 0)
+            CS.ColorStyle colorStyle = new CS::ColorStyle { Method = style.ColorStyleMethod };
+            if (style.HasColorStyleId && style.ColorStyleId >= 0)
             {
-                e.Id = (uint)c.ColorStyleId;
+                colorStyle.Id = (uint)style.ColorStyleId;
             }
-            foreach (Bradavel.Coworker.Pptx.Color f in c.Palette)
+            foreach (Bradavel.Coworker.Pptx.Color color in style.Palette)
             {
-                X::OpenXmlElement g = ExportDrawingUtils.FromProtoColor(f);
-                if (g != null)
+                X::OpenXmlElement colorElement = ExportDrawingUtils.FromProtoColor(color);
+                if (colorElement != null)
                 {
-                    e.Append(g);
+                    colorStyle.Append(colorElement);
                 }
             }
-            foreach (Bradavel.Coworker.Pptx.ColorTransform h in c.ColorStyleVariations)
+            foreach (Bradavel.Coworker.Pptx.ColorTransform variation in style.ColorStyleVariations)
             {
-                CS::ColorStyleVariation i = new CS::ColorStyleVariation();
-                ExportDrawingUtils.AppendColorTransform(i, h);
-                e.Append(i);
+                CS::ColorStyleVariation colorStyleVariation = new CS::ColorStyleVariation();
+                ExportDrawingUtils.AppendColorTransform(colorStyleVariation, variation);
+                colorStyle.Append(colorStyleVariation);
             }
-            if (e.HasChildren)
+            if (colorStyle.HasChildren)
             {
-                Y::ChartColorStylePart j = a.AddNewPart<Y::ChartColorStylePart>();
-                j.ColorStyle = e;
-                e.Save(j);
+                Y::ChartColorStylePart colorStylePart = chartPart.AddNewPart<Y::ChartColorStylePart>();
+                colorStylePart.ColorStyle = colorStyle;
+                colorStyle.Save(colorStylePart);
             }
         }
     }
 
-    private static CS::ChartStyle BuildChartStyle(Bradavel.Coworker.Pptx.ChartStyleRef a)
+    private static CS::ChartStyle BuildChartStyle(Bradavel.Coworker.Pptx.ChartStyleRef style)
     {
-        List<X::OpenXmlElement> b = [];
-        foreach (Bradavel.Coworker.Pptx.ChartStyleEntry c in a.ChartStyleEntries)
+        List<X::OpenXmlElement> entries = [];
+        foreach (Bradavel.Coworker.Pptx.ChartStyleEntry entry in style.ChartStyleEntries)
         {
-            CS::StyleEntry d = BuildChartStyleEntry(c);
-            if (d != null)
+            CS::StyleEntry styleEntry = BuildChartStyleEntry(entry);
+            if (styleEntry != null)
             {
-                b.Add(d);
-                if (c.Kind == Bradavel.Coworker.Pptx.ChartStyleEntry.Types.EntryKind.DataPointMarker && a.ChartStyleMarkerLayout != null)
+                entries.Add(styleEntry);
+                if (entry.Kind == Bradavel.Coworker.Pptx.ChartStyleEntry.Types.EntryKind.DataPointMarker && style.ChartStyleMarkerLayout != null)
                 {
-                    b.Add(BuildChartStyleMarkerLayout(a.ChartStyleMarkerLayout));
+                    entries.Add(BuildChartStyleMarkerLayout(style.ChartStyleMarkerLayout));
                 }
             }
         }
-        CS::ChartStyle chartStyle = new CS::ChartStyle(b);
-        if (a.HasStyleId && a.StyleId > 0)
+        CS::ChartStyle chartStyle = new CS::ChartStyle(entries);
+        if (style.HasStyleId && style.StyleId > 0)
         {
-            chartStyle.Id = (uint)a.StyleId;
+            chartStyle.Id = (uint)style.StyleId;
         }
         return chartStyle;
     }
 
-    private static CS::StyleEntry BuildChartStyleEntry(Bradavel.Coworker.Pptx.ChartStyleEntry a)
+    private static CS::StyleEntry BuildChartStyleEntry(Bradavel.Coworker.Pptx.ChartStyleEntry source)
     {
-        CS::StyleEntry entry = CreateChartStyleEntry(a.Kind);
+        CS::StyleEntry entry = CreateChartStyleEntry(source.Kind);
         if (entry == null)
         {
             return null;
         }
-        if (a.HasModifiers)
+        if (source.HasModifiers)
         {
             entry.Modifiers = new X::ListValue<X::StringValue>
             {
-                InnerText = a.Modifiers
+                InnerText = source.Modifiers
             };
         }
-        entry.LineReference = BuildChartStyleLineReference(a.LineReference);
-        if (a.HasLineWidthScale)
+        entry.LineReference = BuildChartStyleLineReference(source.LineReference);
+        if (source.HasLineWidthScale)
         {
-            entry.LineWidthScale = new CS::LineWidthScale(a.LineWidthScale);
+            entry.LineWidthScale = new CS::LineWidthScale(source.LineWidthScale);
         }
-        entry.FillReference = BuildChartStyleFillReference(a.FillReference);
-        entry.EffectReference = BuildChartStyleEffectReference(a.EffectReference);
-        entry.FontReference = BuildChartStyleFontReference(a.FontReference);
-        CS::ShapeProperties shapeProperties = BuildChartStyleShapeProperties(a);
+        entry.FillReference = BuildChartStyleFillReference(source.FillReference);
+        entry.EffectReference = BuildChartStyleEffectReference(source.EffectReference);
+        entry.FontReference = BuildChartStyleFontReference(source.FontReference);
+        CS::ShapeProperties shapeProperties = BuildChartStyleShapeProperties(source);
         if (shapeProperties != null)
         {
             entry.ShapeProperties = shapeProperties;
         }
-        CS::TextCharacterPropertiesType textStyle = BuildChartStyleTextStyle(a.TextStyle);
+        CS::TextCharacterPropertiesType textStyle = BuildChartStyleTextStyle(source.TextStyle);
         if (textStyle != null)
         {
             entry.TextCharacterPropertiesType = textStyle;
         }
-        if (a.Body != null)
+        if (source.Body != null)
         {
-            entry.TextBodyProperties = BuildChartStyleTextBodyProperties(a.Body);
+            entry.TextBodyProperties = BuildChartStyleTextBodyProperties(source.Body);
         }
         return entry;
     }
 
-    private static CS::StyleEntry CreateChartStyleEntry(Bradavel.Coworker.Pptx.ChartStyleEntry.Types.EntryKind a)
+    private static CS::StyleEntry CreateChartStyleEntry(Bradavel.Coworker.Pptx.ChartStyleEntry.Types.EntryKind kind)
     {
-        switch (a)
+        switch (kind)
         {
             case Bradavel.Coworker.Pptx.ChartStyleEntry.Types.EntryKind.AxisTitle:
                 return new CS::AxisTitle();
@@ -247,329 +247,329 @@ internal static partial class ExportCharts
         return null;
     }
 
-    private static CS::LineReference BuildChartStyleLineReference(Bradavel.Coworker.Pptx.ChartStyleReference a)
+    private static CS::LineReference BuildChartStyleLineReference(Bradavel.Coworker.Pptx.ChartStyleReference reference)
     {
-        if (a == null)
+        if (reference == null)
         {
             return null;
         }
         CS::LineReference ret = new CS::LineReference();
-        if (a.HasIndex)
+        if (reference.HasIndex)
         {
-            ret.Index = a.Index;
+            ret.Index = reference.Index;
         }
-        if (a.HasModifiers)
+        if (reference.HasModifiers)
         {
             ret.Modifiers = new X::ListValue<X::StringValue>
             {
-                InnerText = a.Modifiers
+                InnerText = reference.Modifiers
             };
         }
-        AppendChartStyleReferenceColor(ret, a.Color, a.StyleColor);
+        AppendChartStyleReferenceColor(ret, reference.Color, reference.StyleColor);
         return ret;
     }
 
-    private static CS::FillReference BuildChartStyleFillReference(Bradavel.Coworker.Pptx.ChartStyleReference a)
+    private static CS::FillReference BuildChartStyleFillReference(Bradavel.Coworker.Pptx.ChartStyleReference reference)
     {
-        if (a == null)
+        if (reference == null)
         {
             return null;
         }
         CS::FillReference ret = new CS::FillReference();
-        if (a.HasIndex)
+        if (reference.HasIndex)
         {
-            ret.Index = a.Index;
+            ret.Index = reference.Index;
         }
-        if (a.HasModifiers)
+        if (reference.HasModifiers)
         {
             ret.Modifiers = new X::ListValue<X::StringValue>
             {
-                InnerText = a.Modifiers
+                InnerText = reference.Modifiers
             };
         }
-        AppendChartStyleReferenceColor(ret, a.Color, a.StyleColor);
+        AppendChartStyleReferenceColor(ret, reference.Color, reference.StyleColor);
         return ret;
     }
 
-    private static CS::EffectReference BuildChartStyleEffectReference(Bradavel.Coworker.Pptx.ChartStyleReference a)
+    private static CS::EffectReference BuildChartStyleEffectReference(Bradavel.Coworker.Pptx.ChartStyleReference reference)
     {
-        if (a == null)
+        if (reference == null)
         {
             return null;
         }
         CS::EffectReference ret = new CS::EffectReference();
-        if (a.HasIndex)
+        if (reference.HasIndex)
         {
-            ret.Index = a.Index;
+            ret.Index = reference.Index;
         }
-        if (a.HasModifiers)
+        if (reference.HasModifiers)
         {
             ret.Modifiers = new X::ListValue<X::StringValue>
             {
-                InnerText = a.Modifiers
+                InnerText = reference.Modifiers
             };
         }
-        AppendChartStyleReferenceColor(ret, a.Color, a.StyleColor);
+        AppendChartStyleReferenceColor(ret, reference.Color, reference.StyleColor);
         return ret;
     }
 
-    private static CS::FontReference BuildChartStyleFontReference(Bradavel.Coworker.Pptx.ChartStyleFontReference a)
+    private static CS::FontReference BuildChartStyleFontReference(Bradavel.Coworker.Pptx.ChartStyleFontReference reference)
     {
-        if (a == null)
+        if (reference == null)
         {
             return null;
         }
         CS::FontReference ret = new CS::FontReference();
-        A::FontCollectionIndexValues? index = MapChartStyleFontIndex(a.Index);
+        A::FontCollectionIndexValues? index = MapChartStyleFontIndex(reference.Index);
         if (index.HasValue)
         {
             ret.Index = index.Value;
         }
-        if (a.HasModifiers)
+        if (reference.HasModifiers)
         {
             ret.Modifiers = new X::ListValue<X::StringValue>
             {
-                InnerText = a.Modifiers
+                InnerText = reference.Modifiers
             };
         }
-        AppendChartStyleReferenceColor(ret, a.Color, a.StyleColor);
+        AppendChartStyleReferenceColor(ret, reference.Color, reference.StyleColor);
         return ret;
     }
 
-    private static void AppendChartStyleReferenceColor(X::OpenXmlCompositeElement a, Bradavel.Coworker.Pptx.Color b, string c)
+    private static void AppendChartStyleReferenceColor(X::OpenXmlCompositeElement target, Bradavel.Coworker.Pptx.Color color, string styleColor)
     {
-        if (!string.IsNullOrEmpty(c))
+        if (!string.IsNullOrEmpty(styleColor))
         {
-            a.Append(new CS::StyleColor
+            target.Append(new CS::StyleColor
             {
-                Val = c
+                Val = styleColor
             });
             return;
         }
-        X::OpenXmlElement openXmlElement = ExportDrawingUtils.FromProtoColor(b);
+        X::OpenXmlElement openXmlElement = ExportDrawingUtils.FromProtoColor(color);
         if (openXmlElement != null)
         {
-            a.Append(openXmlElement);
+            target.Append(openXmlElement);
         }
     }
 
-    private static A::FontCollectionIndexValues? MapChartStyleFontIndex(Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex a)
+    private static A::FontCollectionIndexValues? MapChartStyleFontIndex(Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex fontIndex)
     {
-        if (a == Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex.None)
+        if (fontIndex == Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex.None)
         {
             return A::FontCollectionIndexValues.None;
         }
-        if (a == Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex.Minor)
+        if (fontIndex == Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex.Minor)
         {
             return A::FontCollectionIndexValues.Minor;
         }
-        if (a == Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex.Major)
+        if (fontIndex == Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex.Major)
         {
             return A::FontCollectionIndexValues.Major;
         }
-        if (a == Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex.Unspecified)
+        if (fontIndex == Bradavel.Coworker.Pptx.ChartStyleFontReference.Types.FontIndex.Unspecified)
         {
             return null;
         }
-        throw new InvalidOperationException($"Unsupported chart style font index {a}.");
+        throw new InvalidOperationException($"Unsupported chart style font index {fontIndex}.");
     }
 
-    private static CS::ShapeProperties BuildChartStyleShapeProperties(Bradavel.Coworker.Pptx.ChartStyleEntry a)
+    private static CS::ShapeProperties BuildChartStyleShapeProperties(Bradavel.Coworker.Pptx.ChartStyleEntry entry)
     {
         CS::ShapeProperties shapeProperties = new CS::ShapeProperties();
-        bool flag = false;
-        X::OpenXmlElement openXmlElement = ExportDrawingUtils.FromProtoFill(a.Fill);
+        bool hasContent = false;
+        X::OpenXmlElement openXmlElement = ExportDrawingUtils.FromProtoFill(entry.Fill);
         if (openXmlElement != null)
         {
             shapeProperties.Append(openXmlElement);
-            flag = true;
+            hasContent = true;
         }
-        A::Outline outline = ExportShapesPptx.BuildOutlineFromProtoLine(a.Line, false);
+        A::Outline outline = ExportShapesPptx.BuildOutlineFromProtoLine(entry.Line, false);
         if (outline != null)
         {
             shapeProperties.Append(outline);
-            flag = true;
+            hasContent = true;
         }
-        if (!flag)
+        if (!hasContent)
         {
             return null;
         }
         return shapeProperties;
     }
 
-    private static CS::TextCharacterPropertiesType BuildChartStyleTextStyle(Bradavel.Coworker.Pptx.TextStyle a)
+    private static CS::TextCharacterPropertiesType BuildChartStyleTextStyle(Bradavel.Coworker.Pptx.TextStyle style)
     {
-        if (a == null)
+        if (style == null)
         {
             return null;
         }
         CS::TextCharacterPropertiesType ret = new CS::TextCharacterPropertiesType();
-        bool flag = false;
-        if (a.HasBold)
+        bool hasContent = false;
+        if (style.HasBold)
         {
-            ret.Bold = a.Bold;
-            flag = true;
+            ret.Bold = style.Bold;
+            hasContent = true;
         }
-        if (a.HasItalic)
+        if (style.HasItalic)
         {
-            ret.Italic = a.Italic;
-            flag = true;
+            ret.Italic = style.Italic;
+            hasContent = true;
         }
-        A::TextUnderlineValues? textUnderlineValues = ExportDrawingUtils.MapUnderline(a.Underline);
+        A::TextUnderlineValues? textUnderlineValues = ExportDrawingUtils.MapUnderline(style.Underline);
         if (textUnderlineValues.HasValue)
         {
             ret.Underline = textUnderlineValues.Value;
-            flag = true;
+            hasContent = true;
         }
-        if (a.HasFontSize)
+        if (style.HasFontSize)
         {
-            ret.FontSize = a.FontSize;
-            flag = true;
+            ret.FontSize = style.FontSize;
+            hasContent = true;
         }
-        if (a.HasCharacterSpacing)
+        if (style.HasCharacterSpacing)
         {
-            ret.Spacing = a.CharacterSpacing;
-            flag = true;
+            ret.Spacing = style.CharacterSpacing;
+            hasContent = true;
         }
-        A::TextCapsValues? textCapsValues = ExportDrawingUtils.MapTextCapitalization(a.Capitalization);
+        A::TextCapsValues? textCapsValues = ExportDrawingUtils.MapTextCapitalization(style.Capitalization);
         if (textCapsValues.HasValue)
         {
             ret.Capital = textCapsValues.Value;
-            flag = true;
+            hasContent = true;
         }
-        A::Outline outline = ExportShapesPptx.BuildOutlineFromProtoLine(a.Outline, false);
+        A::Outline outline = ExportShapesPptx.BuildOutlineFromProtoLine(style.Outline, false);
         if (outline != null)
         {
             ret.Append(outline);
-            flag = true;
+            hasContent = true;
         }
-        X::OpenXmlElement openXmlElement = ExportDrawingUtils.FromProtoFill(a.Fill);
+        X::OpenXmlElement openXmlElement = ExportDrawingUtils.FromProtoFill(style.Fill);
         if (openXmlElement != null)
         {
             ret.Append(openXmlElement);
-            flag = true;
+            hasContent = true;
         }
-        if (a.Highlight != null)
+        if (style.Highlight != null)
         {
-            X::OpenXmlElement openXmlElement2 = ExportDrawingUtils.FromProtoColor(a.Highlight);
+            X::OpenXmlElement openXmlElement2 = ExportDrawingUtils.FromProtoColor(style.Highlight);
             if (openXmlElement2 != null)
             {
                 ret.Append(new A::Highlight(openXmlElement2));
-                flag = true;
+                hasContent = true;
             }
         }
-        if (a.Shadow != null)
+        if (style.Shadow != null)
         {
-            ret.Append(new A::EffectList(ExportShapeEffect.CreateOuterShadow(a.Shadow, false)));
-            flag = true;
+            ret.Append(new A::EffectList(ExportShapeEffect.CreateOuterShadow(style.Shadow, false)));
+            hasContent = true;
         }
-        if (!string.IsNullOrEmpty(a.Typeface) || a.HasFamily)
+        if (!string.IsNullOrEmpty(style.Typeface) || style.HasFamily)
         {
             A::LatinFont latinFont = new A::LatinFont();
-            if (!string.IsNullOrEmpty(a.Typeface))
+            if (!string.IsNullOrEmpty(style.Typeface))
             {
-                latinFont.Typeface = a.Typeface;
+                latinFont.Typeface = style.Typeface;
             }
-            if (a.HasFamily)
+            if (style.HasFamily)
             {
-                latinFont.PitchFamily = (sbyte)a.Family;
+                latinFont.PitchFamily = (sbyte)style.Family;
             }
             ret.Append(latinFont);
-            flag = true;
+            hasContent = true;
         }
-        if (!flag)
+        if (!hasContent)
         {
             return null;
         }
         return ret;
     }
 
-    private static CS::TextBodyProperties BuildChartStyleTextBodyProperties(Bradavel.Coworker.Pptx.ChartStyleTextBodyProperties a)
+    private static CS::TextBodyProperties BuildChartStyleTextBodyProperties(Bradavel.Coworker.Pptx.ChartStyleTextBodyProperties body)
     {
         CS::TextBodyProperties ret = new CS::TextBodyProperties();
-        if (a.HasAnchor)
+        if (body.HasAnchor)
         {
-            A::TextAnchoringTypeValues? textAnchoringTypeValues = ExportDrawingUtils.MapTextAnchor(a.Anchor);
+            A::TextAnchoringTypeValues? textAnchoringTypeValues = ExportDrawingUtils.MapTextAnchor(body.Anchor);
             if (textAnchoringTypeValues.HasValue)
             {
                 ret.Anchor = textAnchoringTypeValues.Value;
             }
         }
-        if (a.HasVertical)
+        if (body.HasVertical)
         {
-            A::TextVerticalValues? textVerticalValues = ExportDrawingUtils.MapTextVertical(a.Vertical);
+            A::TextVerticalValues? textVerticalValues = ExportDrawingUtils.MapTextVertical(body.Vertical);
             if (textVerticalValues.HasValue)
             {
                 ret.Vertical = textVerticalValues.Value;
             }
         }
-        if (a.HasRotation)
+        if (body.HasRotation)
         {
-            ret.Rotation = a.Rotation;
+            ret.Rotation = body.Rotation;
         }
-        if (a.HasUseParagraphSpacing)
+        if (body.HasUseParagraphSpacing)
         {
-            ret.UseParagraphSpacing = a.UseParagraphSpacing;
+            ret.UseParagraphSpacing = body.UseParagraphSpacing;
         }
-        if (a.HasLeftInset)
+        if (body.HasLeftInset)
         {
-            ret.LeftInset = a.LeftInset;
+            ret.LeftInset = body.LeftInset;
         }
-        if (a.HasTopInset)
+        if (body.HasTopInset)
         {
-            ret.TopInset = a.TopInset;
+            ret.TopInset = body.TopInset;
         }
-        if (a.HasRightInset)
+        if (body.HasRightInset)
         {
-            ret.RightInset = a.RightInset;
+            ret.RightInset = body.RightInset;
         }
-        if (a.HasBottomInset)
+        if (body.HasBottomInset)
         {
-            ret.BottomInset = a.BottomInset;
+            ret.BottomInset = body.BottomInset;
         }
-        if (a.HasWrap)
+        if (body.HasWrap)
         {
-            A::TextWrappingValues? textWrappingValues = ExportDrawingUtils.MapTextWrap(a.Wrap);
+            A::TextWrappingValues? textWrappingValues = ExportDrawingUtils.MapTextWrap(body.Wrap);
             if (textWrappingValues.HasValue)
             {
                 ret.Wrap = textWrappingValues.Value;
             }
         }
-        if (a.HasAnchorCenter)
+        if (body.HasAnchorCenter)
         {
-            ret.AnchorCenter = a.AnchorCenter;
+            ret.AnchorCenter = body.AnchorCenter;
         }
-        AppendChartStyleAutoFit(ret, a.AutoFit);
+        AppendChartStyleAutoFit(ret, body.AutoFit);
         return ret;
     }
 
-    private static void AppendChartStyleAutoFit(CS::TextBodyProperties a, Bradavel.Coworker.Pptx.TextAutoFit b)
+    private static void AppendChartStyleAutoFit(CS::TextBodyProperties bodyProperties, Bradavel.Coworker.Pptx.TextAutoFit autoFit)
     {
-        if (b == null || b.KindCase == Bradavel.Coworker.Pptx.TextAutoFit.KindOneofCase.None)
+        if (autoFit == null || autoFit.KindCase == Bradavel.Coworker.Pptx.TextAutoFit.KindOneofCase.None)
         {
             return;
         }
-        switch (b.KindCase)
+        switch (autoFit.KindCase)
         {
             case Bradavel.Coworker.Pptx.TextAutoFit.KindOneofCase.NoAutofit:
-                a.Append(new A::NoAutoFit());
+                bodyProperties.Append(new A::NoAutoFit());
                 break;
             case Bradavel.Coworker.Pptx.TextAutoFit.KindOneofCase.ShapeAutoFit:
-                a.Append(new A::ShapeAutoFit());
+                bodyProperties.Append(new A::ShapeAutoFit());
                 break;
             case Bradavel.Coworker.Pptx.TextAutoFit.KindOneofCase.NormalAutoFit:
                 {
-                    Bradavel.Coworker.Pptx.TextAutoFit.Types.NormalAutoFit normalAutoFit = b.NormalAutoFit;
-                    A::NormalAutoFit normalAutoFit2 = new A::NormalAutoFit();
+                    Bradavel.Coworker.Pptx.TextAutoFit.Types.NormalAutoFit normalAutoFit = autoFit.NormalAutoFit;
+                    A::NormalAutoFit normalAutoFitElement = new A::NormalAutoFit();
                     if (normalAutoFit?.HasFontScale == true)
                     {
-                        normalAutoFit2.FontScale = normalAutoFit.FontScale;
+                        normalAutoFitElement.FontScale = normalAutoFit.FontScale;
                     }
                     if (normalAutoFit?.HasLineSpaceReduction == true)
                     {
-                        normalAutoFit2.LineSpaceReduction = normalAutoFit.LineSpaceReduction;
+                        normalAutoFitElement.LineSpaceReduction = normalAutoFit.LineSpaceReduction;
                     }
-                    a.Append(normalAutoFit2);
+                    bodyProperties.Append(normalAutoFitElement);
                     break;
                 }
         }
