@@ -12,10 +12,10 @@ using Chart = Bradavel.Coworker.Pptx.Chart;
 
 static partial class ExportCharts
 {
-    static void PopulateAreaChart(DocumentFormat.OpenXml.Drawing.Charts.AreaChart areaChart, Chart self, List<string> categoryValues,
+    static void PopulateAreaChart(DocumentFormat.OpenXml.Drawing.Charts.AreaChart areaChart, Chart chart, List<string> categoryValues,
         string categorySheetRange, string valueSheetRange, uint categoryAxisId, uint valueAxisId, int baseIndex = 0)
     {
-        if (self.AreaOptions is { } options)
+        if (chart.AreaOptions is { } options)
         {
             if (options.Grouping is AreaGrouping.Standard or AreaGrouping.Stacked or AreaGrouping.PercentStacked)
             {
@@ -41,11 +41,11 @@ static partial class ExportCharts
             }
         }
 
-        C.DataLabels? chartDataLabels = BuildDataLabels(self.DataLabels, DataLabelPositionContext.General);
+        C.DataLabels? chartDataLabels = BuildDataLabels(chart.DataLabels, DataLabelPositionContext.General);
 
-        for (int seriesIndex = 0; seriesIndex < self.Series.Count; seriesIndex++)
+        for (int seriesIndex = 0; seriesIndex < chart.Series.Count; seriesIndex++)
         {
-            var series = self.Series[seriesIndex];
+            var series = chart.Series[seriesIndex];
             if (series is null)
             {
                 continue;
@@ -88,19 +88,19 @@ static partial class ExportCharts
         areaChart.Append(new C.AxisId { Val = valueAxisId });
     }
 
-    static void PopulateBarChart(DocumentFormat.OpenXml.Drawing.Charts.BarChart barChart, Chart self, List<string> categoryValues,
+    static void PopulateBarChart(DocumentFormat.OpenXml.Drawing.Charts.BarChart barChart, Chart chart, List<string> categoryValues,
         string categorySheetRange, string valueSheetRange, uint categoryAxisId, uint valueAxisId, int baseIndex = 0)
     {
-        ApplyBarChartOptions(barChart, self);
+        ApplyBarChartOptions(barChart, chart);
 
-        var barDataLabelPositionContext = ResolveBarDataLabelPositionContext(self);
-        C.DataLabels? chartDataLabels = BuildDataLabels(self.DataLabels, barDataLabelPositionContext);
+        var barDataLabelPositionContext = ResolveBarDataLabelPositionContext(chart);
+        C.DataLabels? chartDataLabels = BuildDataLabels(chart.DataLabels, barDataLabelPositionContext);
 
-        if (self.Series != null)
+        if (chart.Series != null)
         {
-            for (int seriesIndex = 0; seriesIndex < self.Series.Count; seriesIndex++)
+            for (int seriesIndex = 0; seriesIndex < chart.Series.Count; seriesIndex++)
             {
-                var series = self.Series[seriesIndex];
+                var series = chart.Series[seriesIndex];
                 if (series is null)
                 {
                     continue;
@@ -116,25 +116,25 @@ static partial class ExportCharts
             barChart.Append(chartDataLabels);
         }
 
-        ApplyBarGapWidthAndOverlap(barChart, self);
+        ApplyBarGapWidthAndOverlap(barChart, chart);
 
         barChart.Append(new C.AxisId { Val = categoryAxisId });
         barChart.Append(new C.AxisId { Val = valueAxisId });
     }
 
-    static void PopulateBar3DChart(DocumentFormat.OpenXml.Drawing.Charts.Bar3DChart bar3DChart, Chart self, List<string> categoryValues,
+    static void PopulateBar3DChart(DocumentFormat.OpenXml.Drawing.Charts.Bar3DChart bar3DChart, Chart chart, List<string> categoryValues,
         string categorySheetRange, string valueSheetRange, uint categoryAxisId, uint valueAxisId)
     {
-        ApplyBarChartOptions(bar3DChart, self);
+        ApplyBarChartOptions(bar3DChart, chart);
 
-        var bar3DDataLabelPositionContext = ResolveDataLabelPositionContext(self);
-        C.DataLabels? chartDataLabels = BuildDataLabels(self.DataLabels, bar3DDataLabelPositionContext);
+        var bar3DDataLabelPositionContext = ResolveDataLabelPositionContext(chart);
+        C.DataLabels? chartDataLabels = BuildDataLabels(chart.DataLabels, bar3DDataLabelPositionContext);
 
-        if (self.Series != null)
+        if (chart.Series != null)
         {
-            for (int seriesIndex = 0; seriesIndex < self.Series.Count; seriesIndex++)
+            for (int seriesIndex = 0; seriesIndex < chart.Series.Count; seriesIndex++)
             {
-                var series = self.Series[seriesIndex];
+                var series = chart.Series[seriesIndex];
                 if (series is null)
                 {
                     continue;
@@ -150,70 +150,70 @@ static partial class ExportCharts
             bar3DChart.Append(chartDataLabels);
         }
 
-        ApplyBarGapWidthAndOverlap(bar3DChart, self);
+        ApplyBarGapWidthAndOverlap(bar3DChart, chart);
 
-        if (self.BarOptions?.HasBar3DShape is true)
+        if (chart.BarOptions?.HasBar3DShape is true)
         {
-            bar3DChart.Append(new C.Shape { Val = MapBar3DShape(self.BarOptions.Bar3DShape) });
+            bar3DChart.Append(new C.Shape { Val = MapBar3DShape(chart.BarOptions.Bar3DShape) });
         }
 
         bar3DChart.Append(new C.AxisId { Val = categoryAxisId });
         bar3DChart.Append(new C.AxisId { Val = valueAxisId });
     }
 
-    static void ApplyBarChartOptions(C.BarChart barChart, Chart self)
+    static void ApplyBarChartOptions(C.BarChart barChart, Chart chart)
     {
-        BarDirection barDirection = self.BarOptions?.Direction ?? self.BarDirection;
+        BarDirection barDirection = chart.BarOptions?.Direction ?? chart.BarDirection;
         barChart.Append(new C.BarDirection { Val = MapBarDirection(barDirection) });
 
-        BarGrouping? barGrouping = self.BarOptions?.Grouping;
+        BarGrouping? barGrouping = chart.BarOptions?.Grouping;
         if (barGrouping != null && barGrouping != BarGrouping.Unspecified)
         {
             barChart.Append(new C.BarGrouping { Val = MapBarGrouping((BarGrouping)barGrouping) });
         }
 
-        bool varyColors = self.BarOptions?.HasVaryColors is true && self.BarOptions.VaryColors;
+        bool varyColors = chart.BarOptions?.HasVaryColors is true && chart.BarOptions.VaryColors;
         barChart.Append(new C.VaryColors { Val = varyColors });
     }
 
-    static void ApplyBarChartOptions(C.Bar3DChart bar3DChart, Chart self)
+    static void ApplyBarChartOptions(C.Bar3DChart bar3DChart, Chart chart)
     {
-        BarDirection barDirection = self.BarOptions?.Direction ?? self.BarDirection;
+        BarDirection barDirection = chart.BarOptions?.Direction ?? chart.BarDirection;
         bar3DChart.Append(new C.BarDirection { Val = MapBarDirection(barDirection) });
 
-        BarGrouping? barGrouping = self.BarOptions?.Grouping;
+        BarGrouping? barGrouping = chart.BarOptions?.Grouping;
         if (barGrouping != null && barGrouping != BarGrouping.Unspecified)
         {
             bar3DChart.Append(new C.BarGrouping { Val = MapBarGrouping((BarGrouping)barGrouping) });
         }
 
-        bool varyColors = self.BarOptions?.HasVaryColors is true && self.BarOptions.VaryColors;
+        bool varyColors = chart.BarOptions?.HasVaryColors is true && chart.BarOptions.VaryColors;
         bar3DChart.Append(new C.VaryColors { Val = varyColors });
     }
 
-    static void ApplyBarGapWidthAndOverlap(C.BarChart barChart, Chart self)
+    static void ApplyBarGapWidthAndOverlap(C.BarChart barChart, Chart chart)
     {
-        if (self.BarOptions?.HasGapWidth is true)
+        if (chart.BarOptions?.HasGapWidth is true)
         {
-            barChart.Append(new C.GapWidth { Val = (ushort)self.BarOptions.GapWidth });
+            barChart.Append(new C.GapWidth { Val = (ushort)chart.BarOptions.GapWidth });
         }
 
-        if (self.BarOptions?.HasOverlap is true)
+        if (chart.BarOptions?.HasOverlap is true)
         {
-            barChart.Append(new C.Overlap { Val = (sbyte)self.BarOptions.Overlap });
+            barChart.Append(new C.Overlap { Val = (sbyte)chart.BarOptions.Overlap });
         }
     }
 
-    static void ApplyBarGapWidthAndOverlap(C.Bar3DChart bar3DChart, Chart self)
+    static void ApplyBarGapWidthAndOverlap(C.Bar3DChart bar3DChart, Chart chart)
     {
-        if (self.BarOptions?.HasGapWidth is true)
+        if (chart.BarOptions?.HasGapWidth is true)
         {
-            bar3DChart.Append(new C.GapWidth { Val = (ushort)self.BarOptions.GapWidth });
+            bar3DChart.Append(new C.GapWidth { Val = (ushort)chart.BarOptions.GapWidth });
         }
 
-        if (self.BarOptions?.HasOverlap is true)
+        if (chart.BarOptions?.HasOverlap is true)
         {
-            bar3DChart.Append(new C.Overlap { Val = (sbyte)self.BarOptions.Overlap });
+            bar3DChart.Append(new C.Overlap { Val = (sbyte)chart.BarOptions.Overlap });
         }
     }
 }
