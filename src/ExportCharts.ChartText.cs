@@ -7,15 +7,15 @@ using Math = System.Math;
 
 internal static partial class ExportCharts
 {
-    private static C.DataTable BuildChartDataTable(ChartDataTable c)
+    private static C.DataTable BuildChartDataTable(ChartDataTable source)
     {
-        var dt = new C.DataTable();
-        if (c.HasShowHorizontalBorder) dt.ShowHorizontalBorder = new C.ShowHorizontalBorder { Val = c.ShowHorizontalBorder };
-        if (c.HasShowVerticalBorder) dt.ShowVerticalBorder = new C.ShowVerticalBorder { Val = c.ShowVerticalBorder };
-        if (c.HasShowOutlineBorder) dt.ShowOutlineBorder = new C.ShowOutlineBorder { Val = c.ShowOutlineBorder };
-        if (c.HasShowLegendKey) dt.ShowKeys = new C.ShowKeys { Val = c.ShowLegendKey };
-        dt.ChartShapeProperties = BuildChartShapeProperties(c.Fill, c.Stroke);
-        return dt;
+        var dataTable = new C.DataTable();
+        if (source.HasShowHorizontalBorder) dataTable.ShowHorizontalBorder = new C.ShowHorizontalBorder { Val = source.ShowHorizontalBorder };
+        if (source.HasShowVerticalBorder) dataTable.ShowVerticalBorder = new C.ShowVerticalBorder { Val = source.ShowVerticalBorder };
+        if (source.HasShowOutlineBorder) dataTable.ShowOutlineBorder = new C.ShowOutlineBorder { Val = source.ShowOutlineBorder };
+        if (source.HasShowLegendKey) dataTable.ShowKeys = new C.ShowKeys { Val = source.ShowLegendKey };
+        dataTable.ChartShapeProperties = BuildChartShapeProperties(source.Fill, source.Stroke);
+        return dataTable;
     }
 
     private static void EnsureChartStyleNamespaces(C.ChartSpace chartSpace)
