@@ -36,7 +36,7 @@ using X = DocumentFormat.OpenXml;
 
 using X14 = DocumentFormat.OpenXml.Office2010.Excel;
 
-using Y = DocumentFormat.OpenXml.Packaging;
+using Packaging = DocumentFormat.OpenXml.Packaging;
 
 internal static partial class ExportCharts
 {
@@ -53,7 +53,7 @@ internal static partial class ExportCharts
         return null;
     }
 
-    public static void AttachChartPartData(Y::ExtendedChartPart chartPart, CXS::ChartSpace chartSpace, Bradavel.Coworker.Pptx.Chart chart, Bundle::ArtifactBundle bundle)
+    public static void AttachChartPartData(Packaging::ExtendedChartPart chartPart, CXS::ChartSpace chartSpace, Bradavel.Coworker.Pptx.Chart chart, Bundle::ArtifactBundle bundle)
     {
         if (!(chart.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Histogram
             || chart.Type == Bradavel.Coworker.Pptx.Chart.Types.ChartType.Pareto
@@ -74,7 +74,7 @@ internal static partial class ExportCharts
         AttachChartExternalData(chartPart, chartData, chart.ExternalData, bundle);
     }
 
-    private static void AttachChartPartStyle(Y::ExtendedChartPart chartPart, Bradavel.Coworker.Pptx.Chart chart)
+    private static void AttachChartPartStyle(Packaging::ExtendedChartPart chartPart, Bradavel.Coworker.Pptx.Chart chart)
     {
         Bradavel.Coworker.Pptx.ChartStyleRef style = chart.Style;
         if (style == null)
@@ -83,7 +83,7 @@ internal static partial class ExportCharts
         }
         if (style.ChartStyleEntries.Count > 0)
         {
-            Y::ChartStylePart stylePart = chartPart.AddNewPart<Y::ChartStylePart>();
+            Packaging::ChartStylePart stylePart = chartPart.AddNewPart<Packaging::ChartStylePart>();
             stylePart.ChartStyle = BuildChartStyle(style);
             stylePart.ChartStyle.Save(stylePart);
         }
@@ -110,7 +110,7 @@ internal static partial class ExportCharts
             }
             if (colorStyle.HasChildren)
             {
-                Y::ChartColorStylePart colorStylePart = chartPart.AddNewPart<Y::ChartColorStylePart>();
+                Packaging::ChartColorStylePart colorStylePart = chartPart.AddNewPart<Packaging::ChartColorStylePart>();
                 colorStylePart.ColorStyle = colorStyle;
                 colorStyle.Save(colorStylePart);
             }

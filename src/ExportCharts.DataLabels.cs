@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml.Drawing.Charts;
-using PDoc = DocumentFormat.OpenXml.Drawing.Charts;
+using C = DocumentFormat.OpenXml.Drawing.Charts;
 using Bradavel.Coworker.Pptx;
 using Line = Bradavel.Coworker.Pptx.Line;
 using Fill = Bradavel.Coworker.Pptx.Fill;
@@ -94,10 +94,10 @@ internal static partial class ExportCharts
         return sp;
     }
 
-    private static PDoc.ShapeProperties? BuildChartSpaceShapeProperties(Fill? fill, Line? stroke)
+    private static C.ShapeProperties? BuildChartSpaceShapeProperties(Fill? fill, Line? stroke)
     {
         if (fill == null && stroke == null) return null;
-        var sp = new PDoc.ShapeProperties();
+        var sp = new C.ShapeProperties();
         var fillElem = ExportDrawingUtils.FromProtoFill(fill);
         if (fillElem != null) sp.Append(fillElem);
         if (stroke != null)
@@ -166,18 +166,18 @@ internal static partial class ExportCharts
         return hasSeriesLevelLabels ? series.DataLabels : fallback;
     }
 
-    private static PDoc.DataLabels? BuildDataLabels(
+    private static C.DataLabels? BuildDataLabels(
         Bradavel.Coworker.Pptx.DataLabels? dataLabels,
         DataLabelPositionContext positionContext = DataLabelPositionContext.General,
         IEnumerable<Bradavel.Coworker.Pptx.DataLabel>? labelOverrides = null,
         DataLabelPositionScope positionScope = DataLabelPositionScope.Chart)
     {
-        var dataLabelOverrides = new List<PDoc.DataLabel>();
+        var dataLabelOverrides = new List<C.DataLabel>();
         if (labelOverrides != null)
         {
             foreach (Bradavel.Coworker.Pptx.DataLabel labelOverride in labelOverrides)
             {
-                PDoc.DataLabel? outputLabel = BuildDataLabelOverride(labelOverride, positionContext);
+                C.DataLabel? outputLabel = BuildDataLabelOverride(labelOverride, positionContext);
                 if (outputLabel != null)
                 {
                     dataLabelOverrides.Add(outputLabel);
@@ -188,8 +188,8 @@ internal static partial class ExportCharts
         {
             return null;
         }
-        var o = new PDoc.DataLabels();
-        foreach (PDoc.DataLabel labelOverride in dataLabelOverrides)
+        var o = new C.DataLabels();
+        foreach (C.DataLabel labelOverride in dataLabelOverrides)
         {
             o.Append(labelOverride);
         }
@@ -211,7 +211,7 @@ internal static partial class ExportCharts
         if (textProps != null) o.Append(textProps);
         if (ResolveDataLabelPosition(dataLabels.Position, positionContext, positionScope) is DataLabelPositionValues pos)
         {
-            o.Append(new PDoc.DataLabelPosition { Val = pos });
+            o.Append(new C.DataLabelPosition { Val = pos });
         }
         if (dataLabels.HasShowLegendKey) o.Append(new ShowLegendKey { Val = dataLabels.ShowLegendKey });
         if (dataLabels.HasShowValue) o.Append(new ShowValue { Val = dataLabels.ShowValue });
@@ -230,8 +230,8 @@ internal static partial class ExportCharts
         }
         if (dataLabels.HasShowDataLabelsRange || dataLabels.HasDataLabelsRangeFormula)
         {
-            var dataLabelExtensionList = new PDoc.DLblsExtensionList();
-            var dataLabelExtension = new PDoc.DLblsExtension
+            var dataLabelExtensionList = new C.DLblsExtensionList();
+            var dataLabelExtension = new C.DLblsExtension
             {
                 Uri = "{CE6537A1-D6FC-4f65-9D91-7224C49458BB}"
             };
