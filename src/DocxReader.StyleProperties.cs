@@ -6,8 +6,8 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Bradavel.Coworker.Pptx;
-using GoogleText = Bradavel.Coworker.Pptx.TextStyle;
-using GoogleParagraph = Bradavel.Coworker.Pptx.ParagraphStyle;
+using ProtoTextStyle = Bradavel.Coworker.Pptx.TextStyle;
+using ProtoParagraphStyle = Bradavel.Coworker.Pptx.ParagraphStyle;
 using DocxRun = DocumentFormat.OpenXml.Wordprocessing.Run;
 using TableBorders = DocumentFormat.OpenXml.Wordprocessing.TableBorders;
 using TableCellBorders = DocumentFormat.OpenXml.Wordprocessing.TableCellBorders;
@@ -373,7 +373,7 @@ public static partial class DocxReader
         };
     }
 
-    private static GoogleText ConvertToRunTextStyle(OpenXmlCompositeElement? properties, Theme? theme = null)
+    private static ProtoTextStyle ConvertToRunTextStyle(OpenXmlCompositeElement? properties, Theme? theme = null)
     {
         if (properties == null)
         {
@@ -388,13 +388,13 @@ public static partial class DocxReader
         return RunPropertiesToTextStyle(runProperties, theme);
     }
 
-    private static GoogleText ConvertParagraphPropertiesToTextStyle(OpenXmlCompositeElement? properties, Theme? theme = null)
+    private static ProtoTextStyle ConvertParagraphPropertiesToTextStyle(OpenXmlCompositeElement? properties, Theme? theme = null)
     {
         var paragraphProperties = CreateParagraphProperties(properties);
         return ParagraphPropertiesToTextStyle(paragraphProperties, theme);
     }
 
-    internal static GoogleParagraph ConvertParagraphPropertiesToParagraphStyle(OpenXmlCompositeElement? properties)
+    internal static ProtoParagraphStyle ConvertParagraphPropertiesToParagraphStyle(OpenXmlCompositeElement? properties)
     {
         var paragraphProperties = CreateParagraphProperties(properties);
         return ParagraphPropertiesToParagraphStyle(paragraphProperties);
@@ -428,14 +428,14 @@ public static partial class DocxReader
         return contextualSpacing.Val == null || contextualSpacing.Val.Value;
     }
 
-    private static GoogleText ResolveDefaultTextStyle(Styles styles, Theme theme)
+    private static ProtoTextStyle ResolveDefaultTextStyle(Styles styles, Theme theme)
     {
         var paragraphDefaultStyle = ConvertParagraphPropertiesToTextStyle(styles.DocDefaults?.ParagraphPropertiesDefault?.ParagraphPropertiesBaseStyle, theme);
         var runDefaultStyle = ConvertToRunTextStyle(styles.DocDefaults?.RunPropertiesDefault?.RunPropertiesBaseStyle, theme);
         return MergeTextStyles(paragraphDefaultStyle, runDefaultStyle);
     }
 
-    private static GoogleParagraph ResolveDefaultParagraphStyle(Styles styles)
+    private static ProtoParagraphStyle ResolveDefaultParagraphStyle(Styles styles)
     {
         return ConvertParagraphPropertiesToParagraphStyle(styles.DocDefaults?.ParagraphPropertiesDefault?.ParagraphPropertiesBaseStyle);
     }
@@ -478,7 +478,7 @@ public static partial class DocxReader
         return (spaceBefore, spaceAfter);
     }
 
-    internal static GoogleText MergeTextStyles(GoogleText primary, GoogleText fallback)
+    internal static ProtoTextStyle MergeTextStyles(ProtoTextStyle primary, ProtoTextStyle fallback)
     {
         if (primary == null)
         {
@@ -503,7 +503,7 @@ public static partial class DocxReader
         return merged;
     }
 
-    internal static GoogleParagraph MergeParagraphStyles(GoogleParagraph primary, GoogleParagraph fallback)
+    internal static ProtoParagraphStyle MergeParagraphStyles(ProtoParagraphStyle primary, ProtoParagraphStyle fallback)
     {
         if (primary == null)
         {
