@@ -222,7 +222,7 @@ internal static partial class ExportCharts
     {
         var valuesLevel = new Y.NumericLevel
         {
-            PtCount = (uint)(series.HasValuePointCount ? series.ValuePointCount : (uint)series.Values.Count)
+            PtCount = series.HasValuePointCount ? series.ValuePointCount : (uint)series.Values.Count
         };
 
         if (series.HasValuesFormatCode)
@@ -358,7 +358,7 @@ internal static partial class ExportCharts
 
         var categoryLevel = new Y.StringLevel
         {
-            PtCount = (uint)(series.HasCategoryPointCount ? series.CategoryPointCount : (uint)series.Categories.Count)
+            PtCount = series.HasCategoryPointCount ? series.CategoryPointCount : (uint)series.Categories.Count
         };
         for (var i = 0; i < series.Categories.Count; i++)
         {
@@ -382,7 +382,7 @@ internal static partial class ExportCharts
 
         var valuesLevel = new Y.NumericLevel
         {
-            PtCount = (uint)(series.HasValuePointCount ? series.ValuePointCount : (uint)series.Values.Count)
+            PtCount = series.HasValuePointCount ? series.ValuePointCount : (uint)series.Values.Count
         };
         if (series.HasValuesFormatCode)
         {
