@@ -38,8 +38,8 @@ public static partial class XlsxExport
 
             var sheetsElement = workbookPart.Workbook.AppendChild(new Sheets());
             ExportPivotCaches.WritePivotCaches(workbookPart, wb);
-            var threadPersonIdBySheetName = BuildThreadPersonIdMap(wb);
-            var threadCommentIdByThread = BuildThreadCommentIdMap(wb);
+            var personIdMap = BuildThreadPersonIdMap(wb);
+            var commentIdMap = BuildThreadCommentIdMap(wb);
 
             uint sheetId = 1;
             foreach (var sheet in wb.Sheets)
@@ -193,12 +193,12 @@ public static partial class XlsxExport
                     var mergeCells = new MergeCells();
                     foreach (var merge in sheet.MergedCells)
                     {
-                        var startAddresses = !string.IsNullOrEmpty(merge.StartAddress) ? merge.StartAddress : merge.EndAddress;
-                        var endAddresses = !string.IsNullOrEmpty(merge.EndAddress) ? merge.EndAddress : merge.StartAddress;
-                        if (string.IsNullOrEmpty(startAddresses) || string.IsNullOrEmpty(endAddresses)) continue;
+                        var startAddress = !string.IsNullOrEmpty(merge.StartAddress) ? merge.StartAddress : merge.EndAddress;
+                        var endAddress = !string.IsNullOrEmpty(merge.EndAddress) ? merge.EndAddress : merge.StartAddress;
+                        if (string.IsNullOrEmpty(startAddress) || string.IsNullOrEmpty(endAddress)) continue;
                         mergeCells.Append(new MergeCell
                         {
-                            Reference = new StringValue($"{startAddresses}:{endAddresses}"),
+                            Reference = new StringValue($"{startAddress}:{endAddress}"),
                         });
                     }
                     if (mergeCells.ChildElements.Count > 0)
@@ -209,7 +209,7 @@ public static partial class XlsxExport
 
                 // x14 rule ids of data bars that need the extension block,
                 // keyed by (formatting index, rule index).
-                var cfDxfIdByRuleKey = new Dictionary<(int, int), string>();
+                var x14RuleIdByRuleKey = new Dictionary<(int, int), string>();
                 if (sheet.ConditionalFormattings is not null && sheet.ConditionalFormattings.Count > 0)
                 {
                     for (int cfIdx = 0; cfIdx < sheet.ConditionalFormattings.Count; cfIdx++)
@@ -240,15 +240,15 @@ public static partial class XlsxExport
 
                             // Rules without a known type take the type implied
                             // by their payload, falling back to Expression.
-                            var protoType = MapCfType(rule.Type);
-                            if (protoType is null)
+                            var ruleType = MapCfType(rule.Type);
+                            if (ruleType is null)
                             {
-                                if (rule.ColorScale is not null) protoType = DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValues.ColorScale;
-                                else if (rule.DataBar is not null) protoType = DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValues.DataBar;
-                                else if (rule.IconSet is not null) protoType = DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValues.IconSet;
-                                else protoType = DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValues.Expression;
+                                if (rule.ColorScale is not null) ruleType = DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValues.ColorScale;
+                                else if (rule.DataBar is not null) ruleType = DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValues.DataBar;
+                                else if (rule.IconSet is not null) ruleType = DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValues.IconSet;
+                                else ruleType = DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValues.Expression;
                             }
-                            ruleElement.Type = protoType.Value;
+                            ruleElement.Type = ruleType.Value;
 
                             if (rule.Priority != 0) ruleElement.Priority = rule.Priority;
                             if (rule.HasDxfId) ruleElement.FormatId = (uint)rule.DxfId;
@@ -257,13 +257,13 @@ public static partial class XlsxExport
                             if (rule.HasPercent) ruleElement.Percent = rule.Percent;
                             if (rule.HasBottom) ruleElement.Bottom = rule.Bottom;
                             if (rule.HasText) ruleElement.Text = rule.Text;
-                            var protoTp = MapCfTimePeriod(rule.TimePeriod);
-                            if (protoTp is not null) ruleElement.TimePeriod = protoTp.Value;
+                            var timePeriod = MapCfTimePeriod(rule.TimePeriod);
+                            if (timePeriod is not null) ruleElement.TimePeriod = timePeriod.Value;
                             if (rule.HasRank && rule.Rank >= 0) ruleElement.Rank = (uint)rule.Rank;
                             if (rule.HasStdDev) ruleElement.StdDev = rule.StdDev;
                             if (rule.HasEqualAverage) ruleElement.EqualAverage = rule.EqualAverage;
-                            var protoOp = MapCfOperator(rule.Operator);
-                            if (protoOp is not null) ruleElement.Operator = protoOp.Value;
+                            var ruleOperator = MapCfOperator(rule.Operator);
+                            if (ruleOperator is not null) ruleElement.Operator = ruleOperator.Value;
 
                             foreach (var f in rule.Formula)
                             {
@@ -275,12 +275,12 @@ public static partial class XlsxExport
                                 var colorScale = new DocumentFormat.OpenXml.Spreadsheet.ColorScale();
                                 foreach (var cfvo in rule.ColorScale.Cfvos)
                                 {
-                                    var protoCfvo = new DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValueObject();
-                                    var protoCfvoType = MapCfvoType(cfvo.Type);
-                                    if (protoCfvoType is not null) protoCfvo.Type = protoCfvoType.Value;
-                                    if (cfvo.HasGte) protoCfvo.GreaterThanOrEqual = cfvo.Gte;
-                                    if (!string.IsNullOrEmpty(cfvo.Val)) protoCfvo.Val = cfvo.Val;
-                                    colorScale.Append(protoCfvo);
+                                    var cfvoElement = new DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValueObject();
+                                    var cfvoType = MapCfvoType(cfvo.Type);
+                                    if (cfvoType is not null) cfvoElement.Type = cfvoType.Value;
+                                    if (cfvo.HasGte) cfvoElement.GreaterThanOrEqual = cfvo.Gte;
+                                    if (!string.IsNullOrEmpty(cfvo.Val)) cfvoElement.Val = cfvo.Val;
+                                    colorScale.Append(cfvoElement);
                                 }
                                 foreach (var c in rule.ColorScale.Colors)
                                 {
@@ -305,12 +305,12 @@ public static partial class XlsxExport
                                 if (rule.DataBar.HasShowValue) dataBar.ShowValue = rule.DataBar.ShowValue;
                                 foreach (var cfvo in rule.DataBar.Cfvos)
                                 {
-                                    var protoCfvo = new DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValueObject();
-                                    var protoCfvoType = MapCfvoType(cfvo.Type);
-                                    if (protoCfvoType is not null) protoCfvo.Type = protoCfvoType.Value;
-                                    if (cfvo.HasGte) protoCfvo.GreaterThanOrEqual = cfvo.Gte;
-                                    if (!string.IsNullOrEmpty(cfvo.Val)) protoCfvo.Val = cfvo.Val;
-                                    dataBar.Append(protoCfvo);
+                                    var cfvoElement = new DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValueObject();
+                                    var cfvoType = MapCfvoType(cfvo.Type);
+                                    if (cfvoType is not null) cfvoElement.Type = cfvoType.Value;
+                                    if (cfvo.HasGte) cfvoElement.GreaterThanOrEqual = cfvo.Gte;
+                                    if (!string.IsNullOrEmpty(cfvo.Val)) cfvoElement.Val = cfvo.Val;
+                                    dataBar.Append(cfvoElement);
                                 }
                                 if (rule.DataBar.Color is not null)
                                 {
@@ -328,7 +328,7 @@ public static partial class XlsxExport
                                 if (NeedsX14DataBarExtension(rule.DataBar))
                                 {
                                     var x14Id = EnsureX14RuleId(rule.Id, sheet.Name, cfIdx, ruleIdx);
-                                    cfDxfIdByRuleKey[(cfIdx, ruleIdx)] = x14Id;
+                                    x14RuleIdByRuleKey[(cfIdx, ruleIdx)] = x14Id;
                                     AppendX14RuleIdExtension(ruleElement, x14Id);
                                 }
                             }
@@ -345,12 +345,12 @@ public static partial class XlsxExport
                                 if (rule.IconSet.HasPercent) iconSet.Percent = rule.IconSet.Percent;
                                 foreach (var cfvo in rule.IconSet.Cfvos)
                                 {
-                                    var protoCfvo = new DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValueObject();
-                                    var protoCfvoType = MapCfvoType(cfvo.Type);
-                                    if (protoCfvoType is not null) protoCfvo.Type = protoCfvoType.Value;
-                                    if (cfvo.HasGte) protoCfvo.GreaterThanOrEqual = cfvo.Gte;
-                                    if (!string.IsNullOrEmpty(cfvo.Val)) protoCfvo.Val = cfvo.Val;
-                                    iconSet.Append(protoCfvo);
+                                    var cfvoElement = new DocumentFormat.OpenXml.Spreadsheet.ConditionalFormatValueObject();
+                                    var cfvoType = MapCfvoType(cfvo.Type);
+                                    if (cfvoType is not null) cfvoElement.Type = cfvoType.Value;
+                                    if (cfvo.HasGte) cfvoElement.GreaterThanOrEqual = cfvo.Gte;
+                                    if (!string.IsNullOrEmpty(cfvo.Val)) cfvoElement.Val = cfvo.Val;
+                                    iconSet.Append(cfvoElement);
                                 }
                                 ruleElement.Append(iconSet);
                             }
@@ -380,9 +380,9 @@ public static partial class XlsxExport
                         Footer = 0.3,
                     });
 
-                WriteLegacyNotesForSheet(worksheetPart, sheet.Name, wb, threadCommentIdByThread);
+                WriteLegacyNotesForSheet(worksheetPart, sheet.Name, wb, commentIdMap);
                 WriteThreadedCommentsForSheet(
-                    worksheetPart, sheet.Name, wb, threadPersonIdBySheetName, threadCommentIdByThread);
+                    worksheetPart, sheet.Name, wb, personIdMap, commentIdMap);
 
                 // Pictures, charts and shapes share one drawing part per
                 // worksheet: each writer records its anchors here and
@@ -392,9 +392,9 @@ public static partial class XlsxExport
                 ExportCharts.WriteChartsForSheet(worksheetPart, sheet, (d, a) => drawingAnchors.Add((d, a)));
                 // Native shapes (rect / roundRect) come after pictures and charts.
                 ExportShapes.WriteShapesForSheet(worksheetPart, sheet, wb, (d, a) => drawingAnchors.Add((d, a)));
-                var chartDrawingPart = CommitDrawingAnchors(worksheetPart, sheet, drawingAnchors);
+                var nextShapeId = CommitDrawingAnchors(worksheetPart, sheet, drawingAnchors);
                 // Slicer drawings follow the shared drawing part.
-                ExportSlicers.WriteSlicersForSheet(worksheetPart, sheet, chartDrawingPart);
+                ExportSlicers.WriteSlicersForSheet(worksheetPart, sheet, nextShapeId);
 
                 ExportTables.WriteTablesForSheet(worksheetPart, sheet);
 
@@ -409,7 +409,7 @@ public static partial class XlsxExport
                 ExportSlicers.WriteSlicerListExtension(worksheetPart);
 
                 // x14 extension entries for the data bars recorded above.
-                WriteConditionalFormattingExtensions(worksheetPart, sheet, cfDxfIdByRuleKey);
+                WriteConditionalFormattingExtensions(worksheetPart, sheet, x14RuleIdByRuleKey);
 
                 var sheetRelationshipId = workbookPart.GetIdOfPart(worksheetPart);
                 var outputSheetId = ResolveSheetId(sheet, sheetId);
@@ -426,7 +426,7 @@ public static partial class XlsxExport
 
             // Register the workbook-scoped person list referenced by the
             // threaded comments.
-            WriteWorkbookPersons(workbookPart, wb, threadPersonIdBySheetName);
+            WriteWorkbookPersons(workbookPart, wb, personIdMap);
 
             // Workbook-scoped defined names. Must run BEFORE the workbook.xml
             // save below so the <definedNames> element is appended to the

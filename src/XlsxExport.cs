@@ -95,7 +95,7 @@ public static partial class XlsxExport
 
     // Writes legacy comments (xl/commentsN.xml + xl/drawings/vmlDrawingN.vml) for a worksheet
     // when the model contains Notes attached to that sheet.
-    private static void WriteLegacyNotesForSheet(WorksheetPart worksheetPart, string sheetName, Bradavel.Coworker.Xlsx.Workbook model, System.Collections.Generic.Dictionary<string, string> personIdMap)
+    private static void WriteLegacyNotesForSheet(WorksheetPart worksheetPart, string sheetName, Bradavel.Coworker.Xlsx.Workbook model, System.Collections.Generic.Dictionary<string, string> commentIdMap)
     {
         var notes = model.Notes?.Where(n => n.Target?.Cell?.SheetName == sheetName).ToList();
         if (notes == null || notes.Count == 0) return;
@@ -106,7 +106,7 @@ public static partial class XlsxExport
         var authorList = new System.Collections.Generic.List<string>();
         foreach (var n in notes)
         {
-            var author = ResolveLegacyNoteAuthorDisplayName(model, n.AuthorId, personIdMap);
+            var author = ResolveLegacyNoteAuthorDisplayName(model, n.AuthorId, commentIdMap);
             if (!authorList.Contains(author)) authorList.Add(author);
         }
         foreach (var author in authorList) authors.Append(new Author { Text = author });
@@ -115,7 +115,7 @@ public static partial class XlsxExport
         foreach (var n in notes)
         {
             var addr = n.Target?.Cell?.Address ?? "A1";
-            var authorName = ResolveLegacyNoteAuthorDisplayName(model, n.AuthorId, personIdMap);
+            var authorName = ResolveLegacyNoteAuthorDisplayName(model, n.AuthorId, commentIdMap);
             uint authorIdx = (uint)authorList.IndexOf(authorName);
             var c = new Comment { Reference = addr, AuthorId = authorIdx };
             var text = new CommentText();
