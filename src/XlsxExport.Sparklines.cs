@@ -14,74 +14,74 @@ using Xlsx = Bradavel.Coworker.Xlsx;
 
 public static partial class XlsxExport
 {
-    private static X14.SparklineGroup BuildSparklineGroup(Bradavel.Coworker.Xlsx.SparklineGroup a)
+    private static X14.SparklineGroup BuildSparklineGroup(Bradavel.Coworker.Xlsx.SparklineGroup sparklineGroup)
     {
-        if (a == null)
+        if (sparklineGroup == null)
             return null;
         var group = new X14.SparklineGroup();
-        if (!string.IsNullOrEmpty(a.Uid))
-            group.SetAttribute(new OpenXmlAttribute("xr2", "uid", "http://schemas.microsoft.com/office/spreadsheetml/2015/revision2", a.Uid));
-        if (a.HasManualMax)
-            group.ManualMax = a.ManualMax;
-        if (a.HasManualMin)
-            group.ManualMin = a.ManualMin;
-        if (a.HasLineWeight)
-            group.LineWeight = a.LineWeight;
-        var type = MapSparklineType(a.Type);
+        if (!string.IsNullOrEmpty(sparklineGroup.Uid))
+            group.SetAttribute(new OpenXmlAttribute("xr2", "uid", "http://schemas.microsoft.com/office/spreadsheetml/2015/revision2", sparklineGroup.Uid));
+        if (sparklineGroup.HasManualMax)
+            group.ManualMax = sparklineGroup.ManualMax;
+        if (sparklineGroup.HasManualMin)
+            group.ManualMin = sparklineGroup.ManualMin;
+        if (sparklineGroup.HasLineWeight)
+            group.LineWeight = sparklineGroup.LineWeight;
+        var type = MapSparklineType(sparklineGroup.Type);
         if (type.HasValue)
             group.Type = type.Value;
-        if (a.HasDateAxis)
-            group.DateAxis = a.DateAxis;
-        var displayBlank = MapSparklineDisplayBlanks(a.DisplayEmptyCellsAs);
+        if (sparklineGroup.HasDateAxis)
+            group.DateAxis = sparklineGroup.DateAxis;
+        var displayBlank = MapSparklineDisplayBlanks(sparklineGroup.DisplayEmptyCellsAs);
         if (displayBlank.HasValue)
             group.DisplayEmptyCellsAs = displayBlank.Value;
-        if (a.HasMarkers)
-            group.Markers = a.Markers;
-        if (a.HasHigh)
-            group.High = a.High;
-        if (a.HasLow)
-            group.Low = a.Low;
-        if (a.HasFirst)
-            group.First = a.First;
-        if (a.HasLast)
-            group.Last = a.Last;
-        if (a.HasNegative)
-            group.Negative = a.Negative;
-        if (a.HasDisplayXAxis)
-            group.DisplayXAxis = a.DisplayXAxis;
-        if (a.HasDisplayHidden)
-            group.DisplayHidden = a.DisplayHidden;
-        var minAxis = MapSparklineAxis(a.MinAxisType);
+        if (sparklineGroup.HasMarkers)
+            group.Markers = sparklineGroup.Markers;
+        if (sparklineGroup.HasHigh)
+            group.High = sparklineGroup.High;
+        if (sparklineGroup.HasLow)
+            group.Low = sparklineGroup.Low;
+        if (sparklineGroup.HasFirst)
+            group.First = sparklineGroup.First;
+        if (sparklineGroup.HasLast)
+            group.Last = sparklineGroup.Last;
+        if (sparklineGroup.HasNegative)
+            group.Negative = sparklineGroup.Negative;
+        if (sparklineGroup.HasDisplayXAxis)
+            group.DisplayXAxis = sparklineGroup.DisplayXAxis;
+        if (sparklineGroup.HasDisplayHidden)
+            group.DisplayHidden = sparklineGroup.DisplayHidden;
+        var minAxis = MapSparklineAxis(sparklineGroup.MinAxisType);
         if (minAxis.HasValue)
             group.MinAxisType = minAxis.Value;
-        var maxAxis = MapSparklineAxis(a.MaxAxisType);
+        var maxAxis = MapSparklineAxis(sparklineGroup.MaxAxisType);
         if (maxAxis.HasValue)
             group.MaxAxisType = maxAxis.Value;
-        if (a.HasRightToLeft)
-            group.RightToLeft = a.RightToLeft;
-        AssignSparklineColor<X14.SeriesColor>(a.SeriesColor, c => group.SeriesColor = c);
-        AssignSparklineColor<X14.NegativeColor>(a.NegativeColor, c => group.NegativeColor = c);
-        AssignSparklineColor<X14.AxisColor>(a.AxisColor, c => group.AxisColor = c);
-        AssignSparklineColor<X14.MarkersColor>(a.MarkersColor, c => group.MarkersColor = c);
-        AssignSparklineColor<X14.FirstMarkerColor>(a.FirstMarkerColor, c => group.FirstMarkerColor = c);
-        AssignSparklineColor<X14.LastMarkerColor>(a.LastMarkerColor, c => group.LastMarkerColor = c);
-        AssignSparklineColor<X14.HighMarkerColor>(a.HighMarkerColor, c => group.HighMarkerColor = c);
-        AssignSparklineColor<X14.LowMarkerColor>(a.LowMarkerColor, c => group.LowMarkerColor = c);
-        if (!string.IsNullOrEmpty(a.Formula))
-            group.Formula = new DocumentFormat.OpenXml.Office.Excel.Formula { Text = a.Formula };
-        var sparklines = BuildSparklines(a);
+        if (sparklineGroup.HasRightToLeft)
+            group.RightToLeft = sparklineGroup.RightToLeft;
+        AssignSparklineColor<X14.SeriesColor>(sparklineGroup.SeriesColor, c => group.SeriesColor = c);
+        AssignSparklineColor<X14.NegativeColor>(sparklineGroup.NegativeColor, c => group.NegativeColor = c);
+        AssignSparklineColor<X14.AxisColor>(sparklineGroup.AxisColor, c => group.AxisColor = c);
+        AssignSparklineColor<X14.MarkersColor>(sparklineGroup.MarkersColor, c => group.MarkersColor = c);
+        AssignSparklineColor<X14.FirstMarkerColor>(sparklineGroup.FirstMarkerColor, c => group.FirstMarkerColor = c);
+        AssignSparklineColor<X14.LastMarkerColor>(sparklineGroup.LastMarkerColor, c => group.LastMarkerColor = c);
+        AssignSparklineColor<X14.HighMarkerColor>(sparklineGroup.HighMarkerColor, c => group.HighMarkerColor = c);
+        AssignSparklineColor<X14.LowMarkerColor>(sparklineGroup.LowMarkerColor, c => group.LowMarkerColor = c);
+        if (!string.IsNullOrEmpty(sparklineGroup.Formula))
+            group.Formula = new DocumentFormat.OpenXml.Office.Excel.Formula { Text = sparklineGroup.Formula };
+        var sparklines = BuildSparklines(sparklineGroup);
         if (sparklines == null)
             return null;
         group.Sparklines = sparklines;
         return group;
     }
 
-    private static X14.Sparklines BuildSparklines(Bradavel.Coworker.Xlsx.SparklineGroup a)
+    private static X14.Sparklines BuildSparklines(Bradavel.Coworker.Xlsx.SparklineGroup sparklineGroup)
     {
-        if (a == null || a.Sparklines.Count == 0)
+        if (sparklineGroup == null || sparklineGroup.Sparklines.Count == 0)
             return null;
         var sparklines = new X14.Sparklines();
-        foreach (var spark in a.Sparklines)
+        foreach (var spark in sparklineGroup.Sparklines)
         {
             var built = BuildSparkline(spark);
             if (built != null)
@@ -91,22 +91,22 @@ public static partial class XlsxExport
         return sparklines.HasChildren ? sparklines : null;
     }
 
-    private static X14.Sparkline BuildSparkline(Bradavel.Coworker.Xlsx.Sparkline a)
+    private static X14.Sparkline BuildSparkline(Bradavel.Coworker.Xlsx.Sparkline source)
     {
-        if (a == null || string.IsNullOrEmpty(a.Reference))
+        if (source == null || string.IsNullOrEmpty(source.Reference))
             return null;
         var sparkline = new X14.Sparkline
         {
-            ReferenceSequence = new DocumentFormat.OpenXml.Office.Excel.ReferenceSequence { Text = a.Reference }
+            ReferenceSequence = new DocumentFormat.OpenXml.Office.Excel.ReferenceSequence { Text = source.Reference }
         };
-        if (!string.IsNullOrEmpty(a.Formula))
-            sparkline.Formula = new DocumentFormat.OpenXml.Office.Excel.Formula { Text = a.Formula };
+        if (!string.IsNullOrEmpty(source.Formula))
+            sparkline.Formula = new DocumentFormat.OpenXml.Office.Excel.Formula { Text = source.Formula };
         return sparkline;
     }
 
-    private static X14.SparklineTypeValues? MapSparklineType(Bradavel.Coworker.Xlsx.SparklineType a)
+    private static X14.SparklineTypeValues? MapSparklineType(Bradavel.Coworker.Xlsx.SparklineType type)
     {
-        switch (a)
+        switch (type)
         {
             case Bradavel.Coworker.Xlsx.SparklineType.Line:
                 return X14.SparklineTypeValues.Line;
@@ -119,9 +119,9 @@ public static partial class XlsxExport
         }
     }
 
-    private static X14.SparklineAxisMinMaxValues? MapSparklineAxis(Bradavel.Coworker.Xlsx.SparklineAxisMinMax a)
+    private static X14.SparklineAxisMinMaxValues? MapSparklineAxis(Bradavel.Coworker.Xlsx.SparklineAxisMinMax axis)
     {
-        switch (a)
+        switch (axis)
         {
             case Bradavel.Coworker.Xlsx.SparklineAxisMinMax.Group:
                 return X14.SparklineAxisMinMaxValues.Group;
@@ -134,9 +134,9 @@ public static partial class XlsxExport
         }
     }
 
-    private static X14.DisplayBlanksAsValues? MapSparklineDisplayBlanks(Bradavel.Coworker.Xlsx.SparklineDisplayBlanksAs a)
+    private static X14.DisplayBlanksAsValues? MapSparklineDisplayBlanks(Bradavel.Coworker.Xlsx.SparklineDisplayBlanksAs displayBlanks)
     {
-        switch (a)
+        switch (displayBlanks)
         {
             case Bradavel.Coworker.Xlsx.SparklineDisplayBlanksAs.Gap:
                 return X14.DisplayBlanksAsValues.Gap;
@@ -149,20 +149,20 @@ public static partial class XlsxExport
         }
     }
 
-    private static void AssignSparklineColor<T>(Bradavel.Coworker.Pptx.Color a, Action<T> b)
+    private static void AssignSparklineColor<T>(Bradavel.Coworker.Pptx.Color source, Action<T> assign)
         where T : X14.ColorType, new()
     {
-        if (a == null)
+        if (source == null)
             return;
-        var color = BuildSparklineColor<T>(a);
+        var color = BuildSparklineColor<T>(source);
         if (color != null)
-            b(color);
+            assign(color);
     }
 
-    private static T BuildSparklineColor<T>(Bradavel.Coworker.Pptx.Color a)
+    private static T BuildSparklineColor<T>(Bradavel.Coworker.Pptx.Color color)
         where T : X14.ColorType, new()
     {
-        var source = ToSdkColor(a);
+        var source = ToSdkColor(color);
         if (source == null)
             return null;
 
@@ -175,12 +175,12 @@ public static partial class XlsxExport
         return target;
     }
 
-    private static SheetProperties BuildSheetProperties(Xlsx.Sheet a)
+    private static SheetProperties BuildSheetProperties(Xlsx.Sheet sheet)
     {
         SheetProperties properties = null;
-        if (a.TabColor != null)
+        if (sheet.TabColor != null)
         {
-            var tabColor = ToSdkColor(a.TabColor);
+            var tabColor = ToSdkColor(sheet.TabColor);
             if (tabColor != null)
             {
                 properties ??= new SheetProperties();
@@ -198,19 +198,19 @@ public static partial class XlsxExport
         return properties;
     }
 
-    private static uint CommitDrawingAnchors(WorksheetPart a, Xlsx.Sheet b, List<(Xlsx.Drawing A, OpenXmlElement B)> c)
+    private static uint CommitDrawingAnchors(WorksheetPart worksheetPart, Xlsx.Sheet sheet, List<(Xlsx.Drawing A, OpenXmlElement B)> drawingAnchors)
     {
-        if (b.Drawings == null || b.Drawings.Count == 0)
+        if (sheet.Drawings == null || sheet.Drawings.Count == 0)
             return 1;
-        if (c == null || c.Count == 0)
+        if (drawingAnchors == null || drawingAnchors.Count == 0)
             return 1;
 
-        var drawingsPart = a.DrawingsPart ?? a.AddNewPart<DrawingsPart>();
+        var drawingsPart = worksheetPart.DrawingsPart ?? worksheetPart.AddNewPart<DrawingsPart>();
         drawingsPart.WorksheetDrawing ??= new Xdr.WorksheetDrawing();
-        EnsureWorksheetHasDrawingReference(a, drawingsPart);
+        EnsureWorksheetHasDrawingReference(worksheetPart, drawingsPart);
 
         var byDrawing = new Dictionary<Xlsx.Drawing, OpenXmlElement>(ReferenceEqualityComparer.Instance);
-        foreach (var (drawing, anchor) in c)
+        foreach (var (drawing, anchor) in drawingAnchors)
         {
             if (drawing == null || anchor == null)
                 continue;
@@ -223,7 +223,7 @@ public static partial class XlsxExport
         drawingsPart.WorksheetDrawing.RemoveAllChildren();
 
         uint nextDrawingId = 1;
-        foreach (var drawing in b.Drawings)
+        foreach (var drawing in sheet.Drawings)
         {
             if (drawing == null || !byDrawing.TryGetValue(drawing, out var anchor))
                 continue;
@@ -235,16 +235,16 @@ public static partial class XlsxExport
         return nextDrawingId;
     }
 
-    internal static void EnsureWorksheetHasDrawingReference(WorksheetPart a, DrawingsPart b)
+    internal static void EnsureWorksheetHasDrawingReference(WorksheetPart worksheetPart, DrawingsPart drawingsPart)
     {
-        var worksheet = a.Worksheet;
+        var worksheet = worksheetPart.Worksheet;
         var existing = worksheet.GetFirstChild<DocumentFormat.OpenXml.Spreadsheet.Drawing>();
         if (existing != null)
             return;
 
         var reference = new DocumentFormat.OpenXml.Spreadsheet.Drawing
         {
-            Id = a.GetIdOfPart(b)
+            Id = worksheetPart.GetIdOfPart(drawingsPart)
         };
 
         var legacy = worksheet.GetFirstChild<LegacyDrawing>();
@@ -254,47 +254,47 @@ public static partial class XlsxExport
             worksheet.Append(reference);
     }
 
-    private static void AssignUniqueNonVisualDrawingIds(OpenXmlElement a, ref uint b)
+    private static void AssignUniqueNonVisualDrawingIds(OpenXmlElement element, ref uint nextId)
     {
-        foreach (var props in a.Descendants<Xdr.NonVisualDrawingProperties>())
-            props.Id = b++;
+        foreach (var props in element.Descendants<Xdr.NonVisualDrawingProperties>())
+            props.Id = nextId++;
     }
 
-    private static void ApplySheetState(DocumentFormat.OpenXml.Spreadsheet.Sheet a, Bradavel.Coworker.Xlsx.Sheet b)
+    private static void ApplySheetState(DocumentFormat.OpenXml.Spreadsheet.Sheet outputSheet, Bradavel.Coworker.Xlsx.Sheet sheet)
     {
-        var state = ResolveSheetState(b);
+        var state = ResolveSheetState(sheet);
         if (state.HasValue)
-            a.State = state.Value;
+            outputSheet.State = state.Value;
     }
 
-    private static uint ResolveSheetId(Bradavel.Coworker.Xlsx.Sheet a, uint b)
+    private static uint ResolveSheetId(Bradavel.Coworker.Xlsx.Sheet sheet, uint fallbackSheetId)
     {
-        return uint.TryParse(a.SheetId, out var sheetId) && sheetId > 0 ? sheetId : b;
+        return uint.TryParse(sheet.SheetId, out var sheetId) && sheetId > 0 ? sheetId : fallbackSheetId;
     }
 
-    private static bool IsPlaceholderModuleSheet(Bradavel.Coworker.Xlsx.Sheet a)
+    private static bool IsPlaceholderModuleSheet(Bradavel.Coworker.Xlsx.Sheet sheet)
     {
-        if (a == null)
+        if (sheet == null)
             return false;
 
-        if (a.Rows.Count > 0 || a.Columns.Count > 0 || a.Drawings.Count > 0 || a.Tables.Count > 0 || a.PivotTables.Count > 0 || a.Slicers.Count > 0 || a.Timelines.Count > 0)
+        if (sheet.Rows.Count > 0 || sheet.Columns.Count > 0 || sheet.Drawings.Count > 0 || sheet.Tables.Count > 0 || sheet.PivotTables.Count > 0 || sheet.Slicers.Count > 0 || sheet.Timelines.Count > 0)
             return false;
 
-        if ((a.Name ?? string.Empty).StartsWith("Module", StringComparison.OrdinalIgnoreCase))
+        if ((sheet.Name ?? string.Empty).StartsWith("Module", StringComparison.OrdinalIgnoreCase))
             return true;
 
-        if ((a.OuterXml ?? string.Empty).IndexOf("r:id=\"\"", StringComparison.OrdinalIgnoreCase) >= 0)
+        if ((sheet.OuterXml ?? string.Empty).IndexOf("r:id=\"\"", StringComparison.OrdinalIgnoreCase) >= 0)
             return true;
 
         return false;
     }
 
-    private static DocumentFormat.OpenXml.Spreadsheet.SheetStateValues? ResolveSheetState(Bradavel.Coworker.Xlsx.Sheet a)
+    private static DocumentFormat.OpenXml.Spreadsheet.SheetStateValues? ResolveSheetState(Bradavel.Coworker.Xlsx.Sheet sheet)
     {
-        if (a == null)
+        if (sheet == null)
             return null;
 
-        var outerXml = a.OuterXml;
+        var outerXml = sheet.OuterXml;
         if (string.IsNullOrEmpty(outerXml))
             return null;
 
@@ -307,22 +307,22 @@ public static partial class XlsxExport
         return null;
     }
 
-    internal static string NormalizeFormula(string a)
+    internal static string NormalizeFormula(string formula)
     {
-        if (string.IsNullOrEmpty(a))
-            return a;
+        if (string.IsNullOrEmpty(formula))
+            return formula;
 
-        var sb = new System.Text.StringBuilder(a.Length);
-        var inSingleQuote = false;
+        var sb = new System.Text.StringBuilder(formula.Length);
+        var inStringLiteral = false;
         var structuredBracketDepth = 0;
 
-        for (var i = 0; i < a.Length; i++)
+        for (var i = 0; i < formula.Length; i++)
         {
-            var c = a[i];
+            var c = formula[i];
 
             if (c == '"')
             {
-                if (inSingleQuote && i + 1 < a.Length && a[i + 1] == '"')
+                if (inStringLiteral && i + 1 < formula.Length && formula[i + 1] == '"')
                 {
                     sb.Append('"');
                     sb.Append('"');
@@ -330,12 +330,12 @@ public static partial class XlsxExport
                     continue;
                 }
 
-                inSingleQuote = !inSingleQuote;
+                inStringLiteral = !inStringLiteral;
                 sb.Append(c);
                 continue;
             }
 
-            if (!inSingleQuote)
+            if (!inStringLiteral)
             {
                 if (c == '[')
                 {
@@ -362,15 +362,15 @@ public static partial class XlsxExport
         return sb.ToString();
     }
 
-    private static Dictionary<string, string> BuildThreadPersonIdMap(Bradavel.Coworker.Xlsx.Workbook a)
+    private static Dictionary<string, string> BuildThreadPersonIdMap(Bradavel.Coworker.Xlsx.Workbook workbook)
     {
         var ids = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        if (a == null)
+        if (workbook == null)
             return ids;
 
-        if (a.Threads != null)
+        if (workbook.Threads != null)
         {
-            foreach (var thread in a.Threads)
+            foreach (var thread in workbook.Threads)
             {
                 foreach (var comment in thread.Comments)
                 {
@@ -381,9 +381,9 @@ public static partial class XlsxExport
             }
         }
 
-        if (a.People != null)
+        if (workbook.People != null)
         {
-            foreach (var person in a.People)
+            foreach (var person in workbook.People)
             {
                 var personId = person.Id;
                 if (string.IsNullOrEmpty(personId) || IsLegacyNoteAuthorId(personId) || ids.ContainsKey(personId))
@@ -395,13 +395,13 @@ public static partial class XlsxExport
         return ids;
     }
 
-    private static Dictionary<string, string> BuildThreadCommentIdMap(Bradavel.Coworker.Xlsx.Workbook a)
+    private static Dictionary<string, string> BuildThreadCommentIdMap(Bradavel.Coworker.Xlsx.Workbook workbook)
     {
         var ids = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        if (a?.Threads == null)
+        if (workbook?.Threads == null)
             return ids;
 
-        foreach (var thread in a.Threads)
+        foreach (var thread in workbook.Threads)
         {
             if (!string.IsNullOrEmpty(thread.Id) && !ids.ContainsKey(thread.Id))
                 ids[thread.Id] = ToGuidString(thread.Id);
@@ -419,17 +419,17 @@ public static partial class XlsxExport
         return ids;
     }
 
-    private static bool IsLegacyNoteAuthorId(string a)
+    private static bool IsLegacyNoteAuthorId(string id)
     {
-        return !string.IsNullOrEmpty(a) && a.StartsWith("authors/", StringComparison.OrdinalIgnoreCase);
+        return !string.IsNullOrEmpty(id) && id.StartsWith("authors/", StringComparison.OrdinalIgnoreCase);
     }
 
-    private static bool IsGuidString(string a)
+    private static bool IsGuidString(string value)
     {
-        if (string.IsNullOrEmpty(a))
+        if (string.IsNullOrEmpty(value))
             return false;
 
-        var span = a.AsSpan();
+        var span = value.AsSpan();
         if (span.Length == 38 && span[0] == '{' && span[^1] == '}')
             span = span.Slice(1, 36);
         if (span.Length != 36)
@@ -452,27 +452,26 @@ public static partial class XlsxExport
         return true;
     }
 
-    internal static string ToGuidString(string a)
+    internal static string ToGuidString(string id)
     {
-        if (Guid.TryParse(a, out var parsed))
+        if (Guid.TryParse(id, out var parsed))
             return "{" + parsed.ToString().ToUpperInvariant() + "}";
 
-        return GenerateDeterministicGuid(a);
+        return GenerateDeterministicGuid(id);
     }
 
-    private static string ResolveExcelGuid(IReadOnlyDictionary<string, string> a, string b)
+    private static string ResolveExcelGuid(IReadOnlyDictionary<string, string> idMap, string id)
     {
-        if (string.IsNullOrEmpty(b))
+        if (string.IsNullOrEmpty(id))
             return string.Empty;
-        if (a != null && a.TryGetValue(b, out var resolved) && !string.IsNullOrEmpty(resolved))
+        if (idMap != null && idMap.TryGetValue(id, out var resolved) && !string.IsNullOrEmpty(resolved))
             return resolved;
-        return ToGuidString(b);
+        return ToGuidString(id);
     }
 
-    private static string ResolveLegacyNoteAuthorDisplayName(Bradavel.Coworker.Xlsx.Workbook a, string b, IReadOnlyDictionary<string, string> c)
+    private static string ResolveLegacyNoteAuthorDisplayName(Bradavel.Coworker.Xlsx.Workbook workbook, string authorId, IReadOnlyDictionary<string, string> commentIdMap)
     {
-        var authorId = b;
-        var displayName = a.People?.FirstOrDefault(p => p.Id == authorId)?.DisplayName ?? authorId ?? string.Empty;
+        var displayName = workbook.People?.FirstOrDefault(p => p.Id == authorId)?.DisplayName ?? authorId ?? string.Empty;
         const string prefix = "tc=";
         if (!displayName.StartsWith(prefix, StringComparison.Ordinal))
             return displayName;
@@ -480,13 +479,13 @@ public static partial class XlsxExport
         var token = displayName.Substring(prefix.Length);
         return string.IsNullOrEmpty(token)
             ? displayName
-            : prefix + ResolveExcelGuid(c, token);
+            : prefix + ResolveExcelGuid(commentIdMap, token);
     }
 
-    private static string GenerateDeterministicGuid(string a)
+    private static string GenerateDeterministicGuid(string value)
     {
         using var sha = System.Security.Cryptography.SHA256.Create();
-        var bytes = System.Text.Encoding.UTF8.GetBytes(a);
+        var bytes = System.Text.Encoding.UTF8.GetBytes(value);
         var hash = sha.ComputeHash(bytes);
         var guidBytes = new byte[16];
         Array.Copy(hash, guidBytes, guidBytes.Length);
