@@ -77,13 +77,13 @@ public static partial class XlsxExport
         }
         else
         {
-            var count = stylesheet.CellStyleFormats;
-            var existing = count.ChildElements.Count;
-            for (; existing < builtInSlots; existing++) count.Append(new CellFormat());
-            var declared = count.Count?.Value ?? 0u;
+            var cellStyleFormats = stylesheet.CellStyleFormats;
+            var existing = cellStyleFormats.ChildElements.Count;
+            for (; existing < builtInSlots; existing++) cellStyleFormats.Append(new CellFormat());
+            var declared = cellStyleFormats.Count?.Value ?? 0u;
             var total = (uint)Math.Max(existing, (int)declared);
             if (total == 0) total = 1;
-            count.Count = total;
+            cellStyleFormats.Count = total;
         }
 
         if (stylesheet.CellFormats is null || stylesheet.CellFormats.Count is null || stylesheet.CellFormats.Count.Value == 0)

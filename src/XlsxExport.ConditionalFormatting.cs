@@ -56,15 +56,15 @@ public static partial class XlsxExport {
             return;
         }
 
-        DocumentFormat.OpenXml.Spreadsheet.WorksheetExtension? cwExt = null;
+        DocumentFormat.OpenXml.Spreadsheet.WorksheetExtension? cfExtension = null;
         foreach (var ext in wsExtList.Elements<DocumentFormat.OpenXml.Spreadsheet.WorksheetExtension>()) {
             if (string.Equals(ext.Uri?.Value, "{78C0D931-6437-407d-A8EE-F0AAD7539E65}", StringComparison.OrdinalIgnoreCase)) {
-                cwExt = ext;
+                cfExtension = ext;
                 break;
             }
         }
 
-        cwExt?.Remove();
+        cfExtension?.Remove();
         if (!wsExtList.HasChildren) {
             wsExtList.Remove();
         }

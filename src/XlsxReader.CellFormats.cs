@@ -432,11 +432,11 @@ public static partial class XlsxReader
         {
             var start = refPart;
             var end = refPart;
-            var dashIndex = refPart.Split(':', StringSplitOptions.None);
-            if (dashIndex.Length == 2)
+            var rangeEnds = refPart.Split(':', StringSplitOptions.None);
+            if (rangeEnds.Length == 2)
             {
-                start = dashIndex[0];
-                end = dashIndex[1];
+                start = rangeEnds[0];
+                end = rangeEnds[1];
             }
 
             formattingProto.Ranges.Add(

@@ -193,13 +193,13 @@ public static partial class XlsxReader
                 workbook.People.Add(new Bradavel.Coworker.Pptx.Person { Id = id, DisplayName = name });
         }
 
-        foreach (var ocm in comments.CommentList?.Elements<Comment>() ?? Enumerable.Empty<Comment>())
+        foreach (var comment in comments.CommentList?.Elements<Comment>() ?? Enumerable.Empty<Comment>())
         {
-            var cellRef = ocm.Reference?.Value ?? string.Empty;
-            int authorIdx = (int)(ocm.AuthorId?.Value ?? 0);
+            var cellRef = comment.Reference?.Value ?? string.Empty;
+            int authorIdx = (int)(comment.AuthorId?.Value ?? 0);
             var authorId = string.IsNullOrWhiteSpace(authorList.FirstOrDefault(x => x.idx == authorIdx).name) ? "" : $"authors/{sheet.Name}/{authorIdx}";
             string text = string.Empty;
-            var ct = ocm.CommentText;
+            var ct = comment.CommentText;
             if (ct != null)
             {
                 var runs = ct.Elements<Run>();

@@ -311,22 +311,22 @@ public static partial class XlsxReader
     private static FeatureProperty BuildArrayProperty(
         DocumentFormat.OpenXml.Office.Y2022.FeaturePropertyBag.ArrayFeatureProperty arrayProperty)
     {
-        var bag = new FeaturePropertyArray();
+        var array = new FeaturePropertyArray();
         foreach (var child in arrayProperty.ChildElements)
         {
             if (child is null)
                 continue;
 
-            bag.Values.Add(BuildFeaturePropertyArrayValue(child));
+            array.Values.Add(BuildFeaturePropertyArrayValue(child));
         }
 
-        if (bag.Values.Count == 0)
+        if (array.Values.Count == 0)
             throw new InvalidOperationException("FeatureProperty array is empty.");
 
         return new FeatureProperty
         {
             Key = arrayProperty.K?.Value ?? string.Empty,
-            ArrayValue = bag,
+            ArrayValue = array,
         };
     }
 
@@ -335,8 +335,8 @@ public static partial class XlsxReader
     {
         return child switch
         {
-            DocumentFormat.OpenXml.Office.Y2022.FeaturePropertyBag.XsdunsignedInt bag =>
-                new FeaturePropertyArrayValue { BagIdValue = uint.Parse(bag.Text ?? bag.InnerText, NumberStyles.Integer, CultureInfo.InvariantCulture) },
+            DocumentFormat.OpenXml.Office.Y2022.FeaturePropertyBag.XsdunsignedInt unsignedIntValue =>
+                new FeaturePropertyArrayValue { BagIdValue = uint.Parse(unsignedIntValue.Text ?? unsignedIntValue.InnerText, NumberStyles.Integer, CultureInfo.InvariantCulture) },
             DocumentFormat.OpenXml.Office.Y2022.FeaturePropertyBag.Xsdinteger intValue =>
                 new FeaturePropertyArrayValue { IntValue = int.Parse(intValue.Text ?? intValue.InnerText, NumberStyles.Integer, CultureInfo.InvariantCulture) },
             DocumentFormat.OpenXml.Office.Y2022.FeaturePropertyBag.SXsdstring stringValue =>

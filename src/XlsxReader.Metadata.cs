@@ -133,8 +133,8 @@ public static partial class XlsxReader
 		if (
 			!Quatebex.Xlsx.Utils.AddressHelpers.TryParseCellAddress(
 				address.Trim(),
-				out var rowIndex,
-				out var columnIndex
+				out var columnIndex,
+				out var rowIndex
 			)
 		)
 		{
@@ -142,8 +142,8 @@ public static partial class XlsxReader
 		}
 
 		normalizedAddress = Quatebex.Xlsx.Utils.AddressHelpers.BuildCellReference(
-			rowIndex,
-			columnIndex
+			columnIndex,
+			rowIndex
 		);
 
 		return true;

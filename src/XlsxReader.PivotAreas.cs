@@ -410,7 +410,7 @@ public static partial class XlsxReader
 
     private static Bradavel.Coworker.Xlsx.SlicerCache? BuildSlicerCache(
         SlicerCachePart cachePart,
-        WorkbookPart workbook)
+        WorkbookPart workbookPart)
     {
         var definition = cachePart.SlicerCacheDefinition;
         if (definition is null)
@@ -435,7 +435,7 @@ public static partial class XlsxReader
             cache.SourceName = sourceName;
         }
 
-        PopulatePivotCache(definition, cache, workbook);
+        PopulatePivotCache(definition, cache, workbookPart);
         PopulateTableCache(definition, cache);
 
         return cache;

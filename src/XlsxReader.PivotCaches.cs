@@ -377,7 +377,7 @@ public static partial class XlsxReader
                                 else if (child is DocumentFormat.OpenXml.Spreadsheet.BooleanItem boolItem)
                                 {
                                     bool? val = boolItem.Val?.Value;
-                                    string? jsonVal = val == null ? null : (val.Value ? "1" : "0");
+                                    string? valueText = val == null ? null : (val.Value ? "1" : "0");
                                     var item = new PivotCacheSharedItem
                                     {
                                         Type = PivotCacheSharedItemType.Boolean
@@ -390,7 +390,7 @@ public static partial class XlsxReader
                                     {
                                         item.Unused = boolItem.Unused.Value;
                                     }
-                                    si.Values.Add(jsonVal ?? string.Empty);
+                                    si.Values.Add(valueText ?? string.Empty);
                                     si.Items.Add(item);
                                 }
                                 else if (child is DocumentFormat.OpenXml.Spreadsheet.MissingItem missItem)

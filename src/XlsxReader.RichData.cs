@@ -22,9 +22,9 @@ public static partial class XlsxReader
 
             var data = new Bradavel.Coworker.Xlsx.RichData();
 
-            foreach (var structures in workbookPart.GetPartsOfType<RdRichValueStructurePart>())
+            foreach (var structurePart in workbookPart.GetPartsOfType<RdRichValueStructurePart>())
             {
-            if (structures.RichValueStructures is { } richValueStructures)
+            if (structurePart.RichValueStructures is { } richValueStructures)
             {
                 foreach (var entry in richValueStructures.Elements<RichDataNamespaces.RichValueStructure>())
                 {
@@ -57,9 +57,9 @@ public static partial class XlsxReader
             }
             }
 
-            foreach (var values in workbookPart.GetPartsOfType<RdRichValuePart>())
+            foreach (var valuePart in workbookPart.GetPartsOfType<RdRichValuePart>())
             {
-            if (values.RichValueData is { } richValueData)
+            if (valuePart.RichValueData is { } richValueData)
             {
                 foreach (var entry in richValueData.Elements<RichDataNamespaces.RichValue>())
                 {

@@ -450,10 +450,10 @@ using DocumentFormat.OpenXml; // Base classes like OpenXmlElement, DocumentForma
                     // Avoid duplicates across WorkbookParts
                     if (seenIds.Contains(id)) continue;
                     seenIds.Add(id);
-                    var w = new Bradavel.Coworker.Pptx.Person { Id = id, DisplayName = disp };
-                    if (!string.IsNullOrEmpty(p.UserId?.Value)) w.UserId = p.UserId.Value;
-                    if (!string.IsNullOrEmpty(p.ProviderId?.Value)) w.ProviderId = p.ProviderId.Value;
-                    destWorkbook.People.Add(w);
+                    var person = new Bradavel.Coworker.Pptx.Person { Id = id, DisplayName = disp };
+                    if (!string.IsNullOrEmpty(p.UserId?.Value)) person.UserId = p.UserId.Value;
+                    if (!string.IsNullOrEmpty(p.ProviderId?.Value)) person.ProviderId = p.ProviderId.Value;
+                    destWorkbook.People.Add(person);
                 }
             }
         }

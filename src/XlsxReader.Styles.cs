@@ -199,16 +199,16 @@ public static partial class XlsxReader
         // --- CellStyleFormats (The "Providers") ---
         if (stylesPart.Stylesheet.CellStyleFormats != null)
         {
-            int cellXfsIndex = 0;
+            int cellStyleXfIndex = 0;
             foreach (var item in stylesPart.Stylesheet.CellStyleFormats.Elements<CellFormat>())
             {
                 var styleFormat = new Bradavel.Coworker.Xlsx.CellStyleFormat
                 {
-                    Index = cellXfsIndex,
+                    Index = cellStyleXfIndex,
                     Format = BuildProtoCellFormat(item)
                 };
                 styles.CellStyleXfs.Add(styleFormat);
-                cellXfsIndex++;
+                cellStyleXfIndex++;
             }
         }
 

@@ -10,7 +10,7 @@ using Extension = DocumentFormat.OpenXml.Spreadsheet.Extension;
 
 public static partial class XlsxReader
 {
-    private static byte[] ExtractXlsxProtoCore(byte[] bytes, bool regions, bool full)
+    private static byte[] ExtractXlsxProtoCore(byte[] bytes, bool includeStyles, bool full)
     {
         using var ms = new MemoryStream(bytes);
         using var spreadsheetDocument = SpreadsheetDocument.Open(ms, false);
@@ -107,10 +107,10 @@ public static partial class XlsxReader
             // Sheets whose relationship id can't be resolved (e.g. dangling
             // references left in macro-enabled workbooks) are skipped; partial
             // output is preferable to failing the whole workbook.
-            OpenXmlPart sharedStringTablePart;
+            OpenXmlPart part;
             try
             {
-                sharedStringTablePart = spreadsheetDocument.WorkbookPart.GetPartById(relationshipId);
+                part = spreadsheetDocument.WorkbookPart.GetPartById(relationshipId);
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -119,7 +119,7 @@ public static partial class XlsxReader
 
             // Chartsheet: the sheet *is* a chart and has no worksheet grid —
             // capture the embedded chart as drawings.
-            if (sharedStringTablePart is ChartsheetPart chartsheetPart)
+            if (part is ChartsheetPart chartsheetPart)
             {
                 var csCharts = ExtractChartsFromChartsheet(chartsheetPart, xlsxProto);
                 if (csCharts != null && csCharts.Count > 0)
@@ -137,12 +137,12 @@ public static partial class XlsxReader
                 continue;
             }
 
-            if (sharedStringTablePart is not WorksheetPart)
+            if (part is not WorksheetPart)
             {
                 continue;
             }
 
-            var sheetPart = (WorksheetPart)sharedStringTablePart;
+            var sheetPart = (WorksheetPart)part;
 
             var sheetProto = new Bradavel.Coworker.Xlsx.Sheet { Index = sheetIndex++, Name = sheet.Name };
             sheetProto.SheetId = sheet.SheetId?.Value.ToString();
@@ -269,7 +269,7 @@ public static partial class XlsxReader
             var sharedFormulas = new Dictionary<uint, (string FormulaText, string RefA1)>();
 
             // Per-sheet hyperlink resolver, built once and probed per cell.
-            var hyperlinkCache = BuildCellHyperlinkResolver(sheetPart);
+            var hyperlinkResolver = BuildCellHyperlinkResolver(sheetPart);
 
             uint lastRowIndex = 0;
             foreach (var row in sheetPart.Worksheet.Descendants<Row>())
@@ -296,7 +296,7 @@ public static partial class XlsxReader
                 {
                     cell.CellReference ??= Quatebex.Xlsx.Utils.AddressHelpers.BuildCellReference(lastColumn + 1, (int)lastRowIndex);
                     Quatebex.Xlsx.Utils.AddressHelpers.TryParseCellAddress(cell.CellReference.Value!, out lastColumn, out _);
-                    var cellProto = BuildProtoFromOpenXmlCell(cell, sharedStringTable, sharedFormulas, RunPropertiesToTextStyle, hyperlinkCache);
+                    var cellProto = BuildProtoFromOpenXmlCell(cell, sharedStringTable, sharedFormulas, RunPropertiesToTextStyle, hyperlinkResolver);
                     rowProto.Cells.Add(cellProto);
                 }
                 sheetProto.Rows.Add(rowProto);
