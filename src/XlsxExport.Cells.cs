@@ -35,8 +35,7 @@ using Math = System.Math;
             {
                 if (!string.IsNullOrEmpty(protoCell.Formula))
                 {
-                    string f = NormalizeFormula(protoCell.Formula);
-                    excelCell.CellFormula = new CellFormula(f);
+                    excelCell.CellFormula = new CellFormula(NormalizeFormula(protoCell.Formula));
                 }
             }
             ApplyFormulaMetadata(protoCell, excelCell);

@@ -62,7 +62,7 @@ public static partial class XlsxReader
         if (graphicData?.Uri?.Value?.Contains("chartex") != true)
             return null;
 
-        var chartEx = ((OpenXmlElement)graphicData).ChildElements.FirstOrDefault(e => e.LocalName == "chart" && e.NamespaceUri.Contains("chartex"));
+        var chartEx = graphicData.ChildElements.FirstOrDefault(e => e.LocalName == "chart" && e.NamespaceUri.Contains("chartex"));
         var idAttr = chartEx?.GetAttribute("id", "http://schemas.openxmlformats.org/officeDocument/2006/relationships");
         var exChartId = idAttr.HasValue ? idAttr.Value.Value : null;
         if (string.IsNullOrEmpty(exChartId))

@@ -233,7 +233,7 @@ public static partial class XlsxReader
                         if (sub != DataConsolidateFunction.Unspecified) pdf.SubtotalEnum = sub;
                     }
                     var showAs = df.ShowDataAs?.HasValue == true
-                        ? (string?)GetEnumToken(df.ShowDataAs)
+                        ? GetEnumToken(df.ShowDataAs)
                         : null;
                     if (!string.IsNullOrEmpty(showAs)) pdf.ShowAs = showAs!;
                     if (df.BaseField?.HasValue == true)       pdf.BaseField    = df.BaseField.Value;

@@ -348,8 +348,7 @@ using DocumentFormat.OpenXml; // Base classes like OpenXmlElement, DocumentForma
 				string? mappedScheme = null;
 				if (schemeVal != null)
 				{
-					string Enumtype() => schemeVal.Value.ToString();
-					switch (Enumtype())
+					switch (schemeVal.Value.ToString())
 					{
 						case "Light1": mappedScheme = "lt1"; break;
 						case "Dark1": mappedScheme = "dk1"; break;

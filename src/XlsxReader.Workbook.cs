@@ -153,7 +153,7 @@ public static partial class XlsxReader
                 sheetProto.DimensionRef = sheetDimRef;
             }
 
-            var sheetProtectionEl = ((OpenXmlElement)sheetPart.Worksheet).GetFirstChild<SheetProtection>();
+            var sheetProtectionEl = sheetPart.Worksheet.GetFirstChild<SheetProtection>();
             if (sheetProtectionEl != null)
             {
                 sheetProto.SheetProtection = ParseSheetProtection(sheetProtectionEl);
@@ -162,7 +162,7 @@ public static partial class XlsxReader
             // Sort / filter state for this sheet. These decorate how the
             // already-emitted cell values are grouped/sorted/filtered for
             // display — they are not a rendered geometry track.
-            var autoFilterEl = ((OpenXmlElement)sheetPart.Worksheet).GetFirstChild<AutoFilter>();
+            var autoFilterEl = sheetPart.Worksheet.GetFirstChild<AutoFilter>();
             if (autoFilterEl != null)
             {
                 var autoFilterProto = ParseAutoFilter(autoFilterEl);
@@ -172,7 +172,7 @@ public static partial class XlsxReader
                 }
             }
 
-            var sheetSortStateEl = ((OpenXmlElement)sheetPart.Worksheet).GetFirstChild<SortState>();
+            var sheetSortStateEl = sheetPart.Worksheet.GetFirstChild<SortState>();
             if (sheetSortStateEl != null)
             {
                 sheetProto.SortState = ParseSortState(sheetSortStateEl);

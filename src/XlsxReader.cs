@@ -406,7 +406,7 @@ public static partial class XlsxReader
         var transform = new Pptx.ColorTransform();
         if (tint > 0)
         {
-            transform.Tint = (int)System.Math.Round(System.Math.Min(1.0, (double)tint) * 100000.0);
+            transform.Tint = (int)System.Math.Round(System.Math.Min(1.0, tint) * 100000.0);
         }
         else if (tint < 0)
         {
