@@ -4,7 +4,7 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
 using X15Ac = DocumentFormat.OpenXml.Office2013.ExcelAc;
-using Ooxml = Bradavel.Coworker.Xlsx;
+using Xlsx = Bradavel.Coworker.Xlsx;
 
 
 public static partial class XlsxExport
@@ -12,7 +12,7 @@ public static partial class XlsxExport
     // ---- DataValidations (minimal) ----
 
     /// <summary>既存のdataValidationsを削除し、新規に構築して挿入する（修復回避のため全置換）</summary>
-    internal static void WriteDataValidationsForSheet(WorksheetPart worksheetPart, Ooxml.Sheet sheet)
+    internal static void WriteDataValidationsForSheet(WorksheetPart worksheetPart, Xlsx.Sheet sheet)
     {
         // 1) 既存を一旦全部削除
         RemoveExistingDataValidations(worksheetPart);
@@ -51,7 +51,7 @@ public static partial class XlsxExport
     }
 
 
-    private static DataValidation? BuildDataValidation(Ooxml.DataValidation v)
+    private static DataValidation? BuildDataValidation(Xlsx.DataValidation v)
     {
         if (v is null) return null;
 
@@ -101,60 +101,60 @@ public static partial class XlsxExport
         return dv;
     }
 
-    private static DataValidationValues? MapDataValidationType(Ooxml.DataValidationType type) => type switch
+    private static DataValidationValues? MapDataValidationType(Xlsx.DataValidationType type) => type switch
     {
-        Ooxml.DataValidationType.None => DataValidationValues.None,
-        Ooxml.DataValidationType.Whole => DataValidationValues.Whole,
-        Ooxml.DataValidationType.Decimal => DataValidationValues.Decimal,
-        Ooxml.DataValidationType.List => DataValidationValues.List,
-        Ooxml.DataValidationType.Date => DataValidationValues.Date,
-        Ooxml.DataValidationType.Time => DataValidationValues.Time,
-        Ooxml.DataValidationType.TextLength => DataValidationValues.TextLength,
-        Ooxml.DataValidationType.Custom => DataValidationValues.Custom,
+        Xlsx.DataValidationType.None => DataValidationValues.None,
+        Xlsx.DataValidationType.Whole => DataValidationValues.Whole,
+        Xlsx.DataValidationType.Decimal => DataValidationValues.Decimal,
+        Xlsx.DataValidationType.List => DataValidationValues.List,
+        Xlsx.DataValidationType.Date => DataValidationValues.Date,
+        Xlsx.DataValidationType.Time => DataValidationValues.Time,
+        Xlsx.DataValidationType.TextLength => DataValidationValues.TextLength,
+        Xlsx.DataValidationType.Custom => DataValidationValues.Custom,
         _ => null,
     };
 
-    private static DataValidationErrorStyleValues? MapDataValidationErrorStyle(Ooxml.DataValidationErrorStyle style) => style switch
+    private static DataValidationErrorStyleValues? MapDataValidationErrorStyle(Xlsx.DataValidationErrorStyle style) => style switch
     {
-        Ooxml.DataValidationErrorStyle.Stop => DataValidationErrorStyleValues.Stop,
-        Ooxml.DataValidationErrorStyle.Warning => DataValidationErrorStyleValues.Warning,
-        Ooxml.DataValidationErrorStyle.Information => DataValidationErrorStyleValues.Information,
+        Xlsx.DataValidationErrorStyle.Stop => DataValidationErrorStyleValues.Stop,
+        Xlsx.DataValidationErrorStyle.Warning => DataValidationErrorStyleValues.Warning,
+        Xlsx.DataValidationErrorStyle.Information => DataValidationErrorStyleValues.Information,
         _ => null,
     };
 
-    private static DataValidationImeModeValues? MapDataValidationImeMode(Ooxml.DataValidationImeMode mode) => mode switch
+    private static DataValidationImeModeValues? MapDataValidationImeMode(Xlsx.DataValidationImeMode mode) => mode switch
     {
-        Ooxml.DataValidationImeMode.NoControl => DataValidationImeModeValues.NoControl,
-        Ooxml.DataValidationImeMode.Off => DataValidationImeModeValues.Off,
-        Ooxml.DataValidationImeMode.On => DataValidationImeModeValues.On,
-        Ooxml.DataValidationImeMode.Disabled => DataValidationImeModeValues.Disabled,
-        Ooxml.DataValidationImeMode.Hiragana => DataValidationImeModeValues.Hiragana,
-        Ooxml.DataValidationImeMode.FullKatakana => DataValidationImeModeValues.FullKatakana,
-        Ooxml.DataValidationImeMode.HalfKatakana => DataValidationImeModeValues.HalfKatakana,
-        Ooxml.DataValidationImeMode.FullAlpha => DataValidationImeModeValues.FullAlpha,
-        Ooxml.DataValidationImeMode.HalfAlpha => DataValidationImeModeValues.HalfAlpha,
-        Ooxml.DataValidationImeMode.FullHangul => DataValidationImeModeValues.FullHangul,
-        Ooxml.DataValidationImeMode.HalfHangul => DataValidationImeModeValues.HalfHangul,
+        Xlsx.DataValidationImeMode.NoControl => DataValidationImeModeValues.NoControl,
+        Xlsx.DataValidationImeMode.Off => DataValidationImeModeValues.Off,
+        Xlsx.DataValidationImeMode.On => DataValidationImeModeValues.On,
+        Xlsx.DataValidationImeMode.Disabled => DataValidationImeModeValues.Disabled,
+        Xlsx.DataValidationImeMode.Hiragana => DataValidationImeModeValues.Hiragana,
+        Xlsx.DataValidationImeMode.FullKatakana => DataValidationImeModeValues.FullKatakana,
+        Xlsx.DataValidationImeMode.HalfKatakana => DataValidationImeModeValues.HalfKatakana,
+        Xlsx.DataValidationImeMode.FullAlpha => DataValidationImeModeValues.FullAlpha,
+        Xlsx.DataValidationImeMode.HalfAlpha => DataValidationImeModeValues.HalfAlpha,
+        Xlsx.DataValidationImeMode.FullHangul => DataValidationImeModeValues.FullHangul,
+        Xlsx.DataValidationImeMode.HalfHangul => DataValidationImeModeValues.HalfHangul,
         _ => null,
     };
 
-    private static DataValidationOperatorValues? MapDataValidationOperator(Ooxml.DataValidationOperator op) => op switch
+    private static DataValidationOperatorValues? MapDataValidationOperator(Xlsx.DataValidationOperator op) => op switch
     {
-        Ooxml.DataValidationOperator.Between => DataValidationOperatorValues.Between,
-        Ooxml.DataValidationOperator.NotBetween => DataValidationOperatorValues.NotBetween,
-        Ooxml.DataValidationOperator.Equal => DataValidationOperatorValues.Equal,
-        Ooxml.DataValidationOperator.NotEqual => DataValidationOperatorValues.NotEqual,
-        Ooxml.DataValidationOperator.LessThan => DataValidationOperatorValues.LessThan,
-        Ooxml.DataValidationOperator.LessThanOrEqual => DataValidationOperatorValues.LessThanOrEqual,
-        Ooxml.DataValidationOperator.GreaterThan => DataValidationOperatorValues.GreaterThan,
-        Ooxml.DataValidationOperator.GreaterThanOrEqual => DataValidationOperatorValues.GreaterThanOrEqual,
+        Xlsx.DataValidationOperator.Between => DataValidationOperatorValues.Between,
+        Xlsx.DataValidationOperator.NotBetween => DataValidationOperatorValues.NotBetween,
+        Xlsx.DataValidationOperator.Equal => DataValidationOperatorValues.Equal,
+        Xlsx.DataValidationOperator.NotEqual => DataValidationOperatorValues.NotEqual,
+        Xlsx.DataValidationOperator.LessThan => DataValidationOperatorValues.LessThan,
+        Xlsx.DataValidationOperator.LessThanOrEqual => DataValidationOperatorValues.LessThanOrEqual,
+        Xlsx.DataValidationOperator.GreaterThan => DataValidationOperatorValues.GreaterThan,
+        Xlsx.DataValidationOperator.GreaterThanOrEqual => DataValidationOperatorValues.GreaterThanOrEqual,
         _ => null,
     };
 
 
 
     // ---- Cell hyperlinks (minimal) ----
-    internal static void WriteCellHyperlinksForSheet(WorksheetPart worksheetPart, Ooxml.Sheet sheet)
+    internal static void WriteCellHyperlinksForSheet(WorksheetPart worksheetPart, Xlsx.Sheet sheet)
     {
         var hyperlinks = new DocumentFormat.OpenXml.Spreadsheet.Hyperlinks();
 
@@ -176,7 +176,7 @@ public static partial class XlsxExport
 
     private static DocumentFormat.OpenXml.Spreadsheet.Hyperlink? BuildHyperlinkForCell(
         WorksheetPart worksheetPart,
-        Ooxml.Cell cell)
+        Xlsx.Cell cell)
     {
         if (cell.Hyperlink == null
             || string.IsNullOrEmpty(cell.Address)
@@ -204,7 +204,7 @@ public static partial class XlsxExport
     }
 
     // ---- WorksheetPart: SheetViews (minimal) ----
-    private static DocumentFormat.OpenXml.Spreadsheet.SheetViews? BuildSheetViews(Ooxml.Sheet sheet)
+    private static DocumentFormat.OpenXml.Spreadsheet.SheetViews? BuildSheetViews(Xlsx.Sheet sheet)
     {
         if (!sheet.HasShowGridLines && sheet.Pane == null)
             return null;
@@ -227,7 +227,7 @@ public static partial class XlsxExport
         return sheetViews;
     }
 
-    private static DocumentFormat.OpenXml.Spreadsheet.Pane BuildPane(Ooxml.SheetViewPane pane)
+    private static DocumentFormat.OpenXml.Spreadsheet.Pane BuildPane(Xlsx.SheetViewPane pane)
     {
         var paneElement = new DocumentFormat.OpenXml.Spreadsheet.Pane();
 
@@ -249,26 +249,26 @@ public static partial class XlsxExport
         return paneElement;
     }
 
-    private static PaneValues MapPanePosition(Ooxml.SheetViewPanePosition position)
+    private static PaneValues MapPanePosition(Xlsx.SheetViewPanePosition position)
     {
         return position switch
         {
-            Ooxml.SheetViewPanePosition.BottomRight => PaneValues.BottomRight,
-            Ooxml.SheetViewPanePosition.TopRight => PaneValues.TopRight,
-            Ooxml.SheetViewPanePosition.BottomLeft => PaneValues.BottomLeft,
-            Ooxml.SheetViewPanePosition.TopLeft => PaneValues.TopLeft,
+            Xlsx.SheetViewPanePosition.BottomRight => PaneValues.BottomRight,
+            Xlsx.SheetViewPanePosition.TopRight => PaneValues.TopRight,
+            Xlsx.SheetViewPanePosition.BottomLeft => PaneValues.BottomLeft,
+            Xlsx.SheetViewPanePosition.TopLeft => PaneValues.TopLeft,
             _ => throw new System.InvalidOperationException(
                 $"Unsupported sheet view pane position: {position}."),
         };
     }
 
-    private static PaneStateValues MapPaneState(Ooxml.SheetViewPaneState state)
+    private static PaneStateValues MapPaneState(Xlsx.SheetViewPaneState state)
     {
         return state switch
         {
-            Ooxml.SheetViewPaneState.Split => PaneStateValues.Split,
-            Ooxml.SheetViewPaneState.Frozen => PaneStateValues.Frozen,
-            Ooxml.SheetViewPaneState.FrozenSplit => PaneStateValues.FrozenSplit,
+            Xlsx.SheetViewPaneState.Split => PaneStateValues.Split,
+            Xlsx.SheetViewPaneState.Frozen => PaneStateValues.Frozen,
+            Xlsx.SheetViewPaneState.FrozenSplit => PaneStateValues.FrozenSplit,
             _ => throw new System.InvalidOperationException(
                 $"Unsupported sheet view pane state: {state}."),
         };
@@ -276,7 +276,7 @@ public static partial class XlsxExport
 
 
     // ---- WorksheetPart: x14 SparklineGroups extension (minimal) ----
-    internal static void WriteSparklinesForSheet(WorksheetPart worksheetPart, Ooxml.Sheet sheet)
+    internal static void WriteSparklinesForSheet(WorksheetPart worksheetPart, Xlsx.Sheet sheet)
     {
         if (sheet.SparklineGroups == null || sheet.SparklineGroups.Groups.Count == 0)
         {
