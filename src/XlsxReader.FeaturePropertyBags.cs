@@ -176,7 +176,7 @@ public static partial class XlsxReader
                     ColOffset = anchor?.ToMarker?.ColumnOffset?.Text,
                     RowOffset = anchor?.ToMarker?.RowOffset?.Text,
                 },
-                ref timelineByName);
+                timelineByName);
             if (timeline != null)
                 result.Add(timeline);
         }
@@ -196,7 +196,7 @@ public static partial class XlsxReader
                     RowOffset = anchor?.FromMarker?.RowOffset?.Text,
                 },
                 null,
-                ref timelineByName);
+                timelineByName);
             if (timeline != null)
                 result.Add(timeline);
         }
@@ -205,7 +205,7 @@ public static partial class XlsxReader
         foreach (var anchor in drawing.Elements<DocumentFormat.OpenXml.Drawing.Spreadsheet.AbsoluteAnchor>())
         {
             var frame = anchor?.Descendants<DocumentFormat.OpenXml.Drawing.Spreadsheet.GraphicFrame>().FirstOrDefault();
-            var timeline = TryReadTimelineFrame(frame, drawingsPart, null, null, ref timelineByName);
+            var timeline = TryReadTimelineFrame(frame, drawingsPart, null, null, timelineByName);
             if (timeline != null)
                 result.Add(timeline);
         }

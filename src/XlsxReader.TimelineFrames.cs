@@ -12,7 +12,7 @@ public static partial class XlsxReader
         OpenXmlPartContainer container,
         AnchorMarker? fromAnchor,
         AnchorMarker? toAnchor,
-        ref Dictionary<string, (string? Caption, string? Cache)> timelineByName)
+        Dictionary<string, (string? Caption, string? Cache)> timelineByName)
     {
         if (gf?.Graphic?.GraphicData is { } gd)
         {
