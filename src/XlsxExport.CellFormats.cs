@@ -15,17 +15,17 @@ public static partial class XlsxExport {
         var xf = new CellFormat();
 
         // -------- Per-element fields that map directly to XSD attributes ---------
-        if (cf.HasNumFmtId) xf.NumberFormatId = (UInt32Value)(uint)cf.NumFmtId;
-        if (cf.HasFontId) xf.FontId = (UInt32Value)(uint)cf.FontId;
-        if (cf.HasFillId) xf.FillId = (UInt32Value)(uint)cf.FillId;
-        if (cf.HasBorderId) xf.BorderId = (UInt32Value)(uint)cf.BorderId;
-        if (cf.HasXfId) xf.FormatId = (UInt32Value)(uint)cf.XfId;
-        if (cf.HasApplyFill) xf.ApplyFill = (BooleanValue)cf.ApplyFill;
-        if (cf.HasApplyFont) xf.ApplyFont = (BooleanValue)cf.ApplyFont;
-        if (cf.HasApplyBorder) xf.ApplyBorder = (BooleanValue)cf.ApplyBorder;
-        if (cf.HasApplyAlignment) xf.ApplyAlignment = (BooleanValue)cf.ApplyAlignment;
-        if (cf.HasApplyNumberFormat) xf.ApplyNumberFormat = (BooleanValue)cf.ApplyNumberFormat;
-        if (cf.HasApplyProtection) xf.ApplyProtection = (BooleanValue)cf.ApplyProtection;
+        if (cf.HasNumFmtId) xf.NumberFormatId = (uint)cf.NumFmtId;
+        if (cf.HasFontId) xf.FontId = (uint)cf.FontId;
+        if (cf.HasFillId) xf.FillId = (uint)cf.FillId;
+        if (cf.HasBorderId) xf.BorderId = (uint)cf.BorderId;
+        if (cf.HasXfId) xf.FormatId = (uint)cf.XfId;
+        if (cf.HasApplyFill) xf.ApplyFill = cf.ApplyFill;
+        if (cf.HasApplyFont) xf.ApplyFont = cf.ApplyFont;
+        if (cf.HasApplyBorder) xf.ApplyBorder = cf.ApplyBorder;
+        if (cf.HasApplyAlignment) xf.ApplyAlignment = cf.ApplyAlignment;
+        if (cf.HasApplyNumberFormat) xf.ApplyNumberFormat = cf.ApplyNumberFormat;
+        if (cf.HasApplyProtection) xf.ApplyProtection = cf.ApplyProtection;
 
         // -------- <alignment> child element (only emit when any attribute is set) ---------
         bool hasAlignment = !string.IsNullOrEmpty(cf.HorizontalAlignment) ||
@@ -38,16 +38,16 @@ public static partial class XlsxExport {
             if (horiz.HasValue) alignment.Horizontal = horiz.Value;
             var vert = MapVertical(cf.VerticalAlignment);
             if (vert.HasValue) alignment.Vertical = vert.Value;
-            if (cf.HasWrapText) alignment.WrapText = (BooleanValue)cf.WrapText;
-            if (cf.HasShrinkToFit) alignment.ShrinkToFit = (BooleanValue)cf.ShrinkToFit;
+            if (cf.HasWrapText) alignment.WrapText = cf.WrapText;
+            if (cf.HasShrinkToFit) alignment.ShrinkToFit = cf.ShrinkToFit;
             xf.Append(alignment);
         }
 
         // -------- <protection> child element (only emit when any flag is set) ---------
         if (cf.HasLocked || cf.HasFormulaHidden) {
             var protection = new Protection();
-            if (cf.HasLocked) protection.Locked = (BooleanValue)cf.Locked;
-            if (cf.HasFormulaHidden) protection.Hidden = (BooleanValue)cf.FormulaHidden;
+            if (cf.HasLocked) protection.Locked = cf.Locked;
+            if (cf.HasFormulaHidden) protection.Hidden = cf.FormulaHidden;
             xf.Append(protection);
         }
 
