@@ -27,20 +27,20 @@ using Bradavel.Coworker.Xlsx;
 internal static class ExportAutoFilter
 {
     /// <summary>Bradavel.Coworker.Xlsx.AutoFilter を OpenXml AutoFilter に変換します。null を渡すと null を返します。</summary>
-    internal static X.AutoFilter? BuildAutoFilter(Bradavel.Coworker.Xlsx.AutoFilter? a)
+    internal static X.AutoFilter? BuildAutoFilter(Bradavel.Coworker.Xlsx.AutoFilter? source)
     {
-        if (a == null) return null;
+        if (source == null) return null;
 
         var af = new X.AutoFilter();
-        if (!string.IsNullOrEmpty(a.Ref)) af.Reference = a.Ref;
+        if (!string.IsNullOrEmpty(source.Ref)) af.Reference = source.Ref;
 
-        foreach (var fc in a.Columns)
+        foreach (var fc in source.Columns)
         {
             var built = BuildFilterColumn(fc);
             if (built != null) af.Append(built);
         }
 
-        var sortState = BuildSortState(a.SortState);
+        var sortState = BuildSortState(source.SortState);
         if (sortState != null) af.Append(sortState);
 
         // 空 AutoFilter（Ref も子要素もない）は Sheet に残しても意味がないので null にする。
@@ -51,21 +51,21 @@ internal static class ExportAutoFilter
     }
 
     /// <summary>Bradavel.Coworker.Xlsx.SortState を OpenXml SortState に変換します。null を渡すと null を返します。</summary>
-    internal static X.SortState? BuildSortState(Bradavel.Coworker.Xlsx.SortState? a)
+    internal static X.SortState? BuildSortState(Bradavel.Coworker.Xlsx.SortState? source)
     {
-        if (a == null) return null;
+        if (source == null) return null;
 
         var ss = new X.SortState();
-        if (!string.IsNullOrEmpty(a.Ref)) ss.Reference = a.Ref;
-        if (a.HasColumnSort) ss.ColumnSort = a.ColumnSort;
-        if (a.HasCaseSensitive) ss.CaseSensitive = a.CaseSensitive;
-        if (a.HasSortMethod)
+        if (!string.IsNullOrEmpty(source.Ref)) ss.Reference = source.Ref;
+        if (source.HasColumnSort) ss.ColumnSort = source.ColumnSort;
+        if (source.HasCaseSensitive) ss.CaseSensitive = source.CaseSensitive;
+        if (source.HasSortMethod)
         {
-            var m = MapSortMethod(a.SortMethod);
+            var m = MapSortMethod(source.SortMethod);
             if (m != null) ss.SortMethod = m.Value;
         }
 
-        foreach (var c in a.Conditions)
+        foreach (var c in source.Conditions)
         {
             var cond = BuildSortCondition(c);
             if (cond != null) ss.Append(cond);
@@ -84,53 +84,53 @@ internal static class ExportAutoFilter
     /// 優先順位: Filters > CustomFilters > DynamicFilter > Top10 > ColorFilter > IconFilter。
     /// いずれの条件フィルタも無い場合は ShowButton / HiddenButton 等の素の列指定だけが残ります。
     /// </summary>
-    private static X.FilterColumn? BuildFilterColumn(FilterColumn a)
+    private static X.FilterColumn? BuildFilterColumn(FilterColumn source)
     {
-        if (a.ColId < 0) return null;
+        if (source.ColId < 0) return null;
 
-        var fc = new X.FilterColumn { ColumnId = (uint)a.ColId };
-        if (a.HasHiddenButton) fc.HiddenButton = a.HiddenButton;
-        if (a.HasShowButton) fc.ShowButton = a.ShowButton;
+        var fc = new X.FilterColumn { ColumnId = (uint)source.ColId };
+        if (source.HasHiddenButton) fc.HiddenButton = source.HiddenButton;
+        if (source.HasShowButton) fc.ShowButton = source.ShowButton;
 
-        if (a.Filters != null)
+        if (source.Filters != null)
         {
-            fc.Append(BuildFilters(a.Filters));
+            fc.Append(BuildFilters(source.Filters));
         }
-        else if (a.CustomFilters != null)
+        else if (source.CustomFilters != null)
         {
-            var cf = BuildCustomFilters(a.CustomFilters);
+            var cf = BuildCustomFilters(source.CustomFilters);
             if (cf != null) fc.Append(cf);
         }
-        else if (a.DynamicFilter != null)
+        else if (source.DynamicFilter != null)
         {
-            fc.Append(BuildDynamicFilter(a.DynamicFilter));
+            fc.Append(BuildDynamicFilter(source.DynamicFilter));
         }
-        else if (a.Top10 != null)
+        else if (source.Top10 != null)
         {
-            fc.Append(BuildTop10(a.Top10));
+            fc.Append(BuildTop10(source.Top10));
         }
-        else if (a.ColorFilter != null)
+        else if (source.ColorFilter != null)
         {
-            fc.Append(BuildColorFilter(a.ColorFilter));
+            fc.Append(BuildColorFilter(source.ColorFilter));
         }
-        else if (a.IconFilter != null)
+        else if (source.IconFilter != null)
         {
-            fc.Append(BuildIconFilter(a.IconFilter));
+            fc.Append(BuildIconFilter(source.IconFilter));
         }
 
         return fc;
     }
 
     /// <summary>Bradavel.Coworker.Xlsx.FilterValues を OpenXml Filters に変換します（文字列値と DateGroupItem）。</summary>
-    private static X.Filters BuildFilters(FilterValues a)
+    private static X.Filters BuildFilters(FilterValues source)
     {
         var f = new X.Filters();
-        if (a.HasBlank) f.Blank = a.Blank;
+        if (source.HasBlank) f.Blank = source.Blank;
 
-        foreach (var v in a.Values)
+        foreach (var v in source.Values)
             f.Append(new X.Filter { Val = v });
 
-        foreach (var dg in a.DateGroupItems)
+        foreach (var dg in source.DateGroupItems)
             f.Append(BuildDateGroupItem(dg));
 
         return f;
@@ -140,32 +140,32 @@ internal static class ExportAutoFilter
     /// DateGroupItem を OpenXml DateGroupItem に再構築します。
     /// DateTimeGrouping は必須で、Year / Month / Day / Hour / Minute / Second は指定されていて 0 以上のものだけを設定します。
     /// </summary>
-    private static X.DateGroupItem BuildDateGroupItem(DateGroupItem a)
+    private static X.DateGroupItem BuildDateGroupItem(DateGroupItem source)
     {
-        if (!a.HasDateTimeGrouping)
+        if (!source.HasDateTimeGrouping)
             throw new InvalidOperationException("DateGroupItem.DateTimeGrouping is required.");
 
-        var dt = MapDateTimeGrouping(a.DateTimeGrouping);
+        var dt = MapDateTimeGrouping(source.DateTimeGrouping);
         if (dt == null)
             throw new InvalidOperationException("DateGroupItem.DateTimeGrouping must be specified.");
 
         var dg = new X.DateGroupItem { DateTimeGrouping = dt.Value };
-        if (a.HasYear && a.Year >= 0) dg.Year = (ushort)a.Year;
-        if (a.HasMonth && a.Month >= 0) dg.Month = (ushort)a.Month;
-        if (a.HasDay && a.Day >= 0) dg.Day = (ushort)a.Day;
-        if (a.HasHour && a.Hour >= 0) dg.Hour = (ushort)a.Hour;
-        if (a.HasMinute && a.Minute >= 0) dg.Minute = (ushort)a.Minute;
-        if (a.HasSecond && a.Second >= 0) dg.Second = (ushort)a.Second;
+        if (source.HasYear && source.Year >= 0) dg.Year = (ushort)source.Year;
+        if (source.HasMonth && source.Month >= 0) dg.Month = (ushort)source.Month;
+        if (source.HasDay && source.Day >= 0) dg.Day = (ushort)source.Day;
+        if (source.HasHour && source.Hour >= 0) dg.Hour = (ushort)source.Hour;
+        if (source.HasMinute && source.Minute >= 0) dg.Minute = (ushort)source.Minute;
+        if (source.HasSecond && source.Second >= 0) dg.Second = (ushort)source.Second;
         return dg;
     }
 
     /// <summary>CustomFilters を OpenXml CustomFilters に変換します。CustomFilter が 1 つも無いかつ And も無ければ null。</summary>
-    private static X.CustomFilters? BuildCustomFilters(CustomFilters a)
+    private static X.CustomFilters? BuildCustomFilters(CustomFilters source)
     {
         var cf = new X.CustomFilters();
-        if (a.HasAnd) cf.And = a.And;
+        if (source.HasAnd) cf.And = source.And;
 
-        foreach (var fi in a.Filters)
+        foreach (var fi in source.Filters)
         {
             var item = new X.CustomFilter();
             if (fi.HasOperator)
@@ -186,85 +186,85 @@ internal static class ExportAutoFilter
     }
 
     /// <summary>DynamicFilter を OpenXml DynamicFilter に変換します（Type / Val / MaxVal / ValIso / MaxValIso）。</summary>
-    private static X.DynamicFilter BuildDynamicFilter(DynamicFilter a)
+    private static X.DynamicFilter BuildDynamicFilter(DynamicFilter source)
     {
         var df = new X.DynamicFilter();
-        if (a.HasType)
+        if (source.HasType)
         {
-            var t = MapDynamicFilterType(a.Type);
+            var t = MapDynamicFilterType(source.Type);
             if (t != null) df.Type = t.Value;
         }
-        if (a.HasValue) df.Val = a.Value;
-        if (a.HasMaxValue) df.MaxVal = a.MaxValue;
-        if (!string.IsNullOrEmpty(a.ValueIso) && DateTime.TryParse(a.ValueIso, out var iso))
+        if (source.HasValue) df.Val = source.Value;
+        if (source.HasMaxValue) df.MaxVal = source.MaxValue;
+        if (!string.IsNullOrEmpty(source.ValueIso) && DateTime.TryParse(source.ValueIso, out var iso))
             df.ValIso = iso;
-        if (!string.IsNullOrEmpty(a.MaxValueIso) && DateTime.TryParse(a.MaxValueIso, out var maxIso))
+        if (!string.IsNullOrEmpty(source.MaxValueIso) && DateTime.TryParse(source.MaxValueIso, out var maxIso))
             df.MaxValIso = maxIso;
         return df;
     }
 
     /// <summary>Top10 フィルタを OpenXml Top10 に変換します（Top / Percent / Val / FilterValue）。</summary>
-    private static X.Top10 BuildTop10(Top10Filter a)
+    private static X.Top10 BuildTop10(Top10Filter source)
     {
         var t = new X.Top10();
-        if (a.HasTop) t.Top = a.Top;
-        if (a.HasPercent) t.Percent = a.Percent;
-        if (a.HasValue) t.Val = a.Value;
-        if (a.HasFilterValue) t.FilterValue = a.FilterValue;
+        if (source.HasTop) t.Top = source.Top;
+        if (source.HasPercent) t.Percent = source.Percent;
+        if (source.HasValue) t.Val = source.Value;
+        if (source.HasFilterValue) t.FilterValue = source.FilterValue;
         return t;
     }
 
     /// <summary>色フィルタを OpenXml ColorFilter に変換します（DxfId / CellColor）。</summary>
-    private static X.ColorFilter BuildColorFilter(ColorFilter a)
+    private static X.ColorFilter BuildColorFilter(ColorFilter source)
     {
         var c = new X.ColorFilter();
-        if (a.HasDxfId && a.DxfId >= 0) c.FormatId = (uint)a.DxfId;
-        if (a.HasCellColor) c.CellColor = a.CellColor;
+        if (source.HasDxfId && source.DxfId >= 0) c.FormatId = (uint)source.DxfId;
+        if (source.HasCellColor) c.CellColor = source.CellColor;
         return c;
     }
 
     /// <summary>アイコンフィルタを OpenXml IconFilter に変換します（IconSet / IconId）。</summary>
-    private static X.IconFilter BuildIconFilter(IconFilter a)
+    private static X.IconFilter BuildIconFilter(IconFilter source)
     {
         var ic = new X.IconFilter();
-        if (a.HasIconSet)
+        if (source.HasIconSet)
         {
-            var iconSet = MapFilterIconSet(a.IconSet);
+            var iconSet = MapFilterIconSet(source.IconSet);
             if (iconSet != null) ic.IconSet = iconSet.Value;
         }
-        if (a.HasIconId && a.IconId >= 0) ic.IconId = (uint)a.IconId;
+        if (source.HasIconId && source.IconId >= 0) ic.IconId = (uint)source.IconId;
         return ic;
     }
 
     // ---------- SortState / SortCondition ----------
 
     /// <summary>Ref が空の SortCondition は null。属性値は has_* ゲッターで有無判定し、列挙型は変換器経由でマップします。</summary>
-    private static X.SortCondition? BuildSortCondition(Bradavel.Coworker.Xlsx.SortCondition a)
+    private static X.SortCondition? BuildSortCondition(Bradavel.Coworker.Xlsx.SortCondition source)
     {
-        if (string.IsNullOrEmpty(a.Ref)) return null;
+        if (string.IsNullOrEmpty(source.Ref)) return null;
 
-        var sc = new X.SortCondition { Reference = a.Ref };
-        if (a.HasDescending) sc.Descending = a.Descending;
-        if (a.HasSortBy)
+        var sc = new X.SortCondition { Reference = source.Ref };
+        if (source.HasDescending) sc.Descending = source.Descending;
+        if (source.HasSortBy)
         {
-            var v = MapSortBy(a.SortBy);
+            var v = MapSortBy(source.SortBy);
             if (v != null) sc.SortBy = v.Value;
         }
-        if (!string.IsNullOrEmpty(a.CustomList)) sc.CustomList = a.CustomList;
-        if (a.HasDxfId && a.DxfId >= 0) sc.FormatId = (uint)a.DxfId;
-        if (a.HasIconSet)
+        if (!string.IsNullOrEmpty(source.CustomList)) sc.CustomList = source.CustomList;
+        if (source.HasDxfId && source.DxfId >= 0) sc.FormatId = (uint)source.DxfId;
+        if (source.HasIconSet)
         {
-            var iconSet = MapFilterIconSet(a.IconSet);
+            var iconSet = MapFilterIconSet(source.IconSet);
             if (iconSet != null) sc.IconSet = iconSet.Value;
         }
-        if (a.HasIconId && a.IconId >= 0) sc.IconId = (uint)a.IconId;
+        if (source.HasIconId && source.IconId >= 0) sc.IconId = (uint)source.IconId;
 
         return sc;
     }
 
     // ---------- Enum mapping helpers ----------
 
-    private static X.FilterOperatorValues? MapCustomFilterOperator(CustomFilterOperator a) => a switch
+    private static X.FilterOperatorValues? MapCustomFilterOperator(CustomFilterOperator source) => source switch
     {
         CustomFilterOperator.Equal => X.FilterOperatorValues.Equal,
         CustomFilterOperator.LessThan => X.FilterOperatorValues.LessThan,
@@ -275,7 +275,7 @@ internal static class ExportAutoFilter
         _ => null,
     };
 
-    private static X.DynamicFilterValues? MapDynamicFilterType(DynamicFilterType a) => a switch
+    private static X.DynamicFilterValues? MapDynamicFilterType(DynamicFilterType source) => source switch
     {
         DynamicFilterType.Null => X.DynamicFilterValues.Null,
         DynamicFilterType.AboveAverage => X.DynamicFilterValues.AboveAverage,
@@ -315,7 +315,7 @@ internal static class ExportAutoFilter
         _ => null,
     };
 
-    private static X.DateTimeGroupingValues? MapDateTimeGrouping(DateTimeGrouping a) => a switch
+    private static X.DateTimeGroupingValues? MapDateTimeGrouping(DateTimeGrouping source) => source switch
     {
         DateTimeGrouping.Year => X.DateTimeGroupingValues.Year,
         DateTimeGrouping.Month => X.DateTimeGroupingValues.Month,
@@ -326,7 +326,7 @@ internal static class ExportAutoFilter
         _ => null,
     };
 
-    private static X.IconSetValues? MapFilterIconSet(FilterIconSet a) => a switch
+    private static X.IconSetValues? MapFilterIconSet(FilterIconSet source) => source switch
     {
         FilterIconSet.ThreeArrows => X.IconSetValues.ThreeArrows,
         FilterIconSet.ThreeArrowsGray => X.IconSetValues.ThreeArrowsGray,
@@ -348,7 +348,7 @@ internal static class ExportAutoFilter
         _ => null,
     };
 
-    private static X.SortByValues? MapSortBy(SortBy a) => a switch
+    private static X.SortByValues? MapSortBy(SortBy source) => source switch
     {
         SortBy.Value => X.SortByValues.Value,
         SortBy.CellColor => X.SortByValues.CellColor,
@@ -357,7 +357,7 @@ internal static class ExportAutoFilter
         _ => null,
     };
 
-    private static X.SortMethodValues? MapSortMethod(SortMethod a) => a switch
+    private static X.SortMethodValues? MapSortMethod(SortMethod source) => source switch
     {
         SortMethod.Stroke => X.SortMethodValues.Stroke,
         SortMethod.PinYin => X.SortMethodValues.PinYin,
