@@ -279,7 +279,7 @@ public static partial class XlsxReader
                 lastRowIndex = row.RowIndex.Value;
                 var rowProto = new Bradavel.Coworker.Xlsx.Row
                 {
-                    Index = (int)(row.RowIndex?.Value ?? 0),
+                    Index = (int)row.RowIndex!.Value,
                     Height = (float)(row.Height?.Value ?? 0),
                     CustomHeight = row.CustomHeight?.Value ?? false,
                 };
@@ -399,7 +399,7 @@ public static partial class XlsxReader
 
         var protoCell = new Bradavel.Coworker.Xlsx.Cell
         {
-            Address = cell.CellReference?.Value ?? string.Empty,
+            Address = cell.CellReference,
             DataType = dt,
             StyleIndex = (int)(cell.StyleIndex?.Value ?? 0u),
         };
