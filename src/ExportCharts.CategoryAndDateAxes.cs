@@ -46,22 +46,6 @@ internal static partial class ExportCharts
             });
         }
 
-        if (axisSpec.HasTickLabelInterval && axisSpec.TickLabelInterval > 0)
-        {
-            axis.Append(new DocumentFormat.OpenXml.Drawing.Charts.TickLabelSkip()
-            {
-                Val = (int)Math.Min(axisSpec.TickLabelInterval, (uint)int.MaxValue)
-            });
-        }
-
-        if (axisSpec.HasTickMarkInterval && axisSpec.TickMarkInterval > 0)
-        {
-            axis.Append(new DocumentFormat.OpenXml.Drawing.Charts.TickMarkSkip()
-            {
-                Val = (int)Math.Min(axisSpec.TickMarkInterval, (uint)int.MaxValue)
-            });
-        }
-
         AppendAxisLineShapeProperties(axis, axisSpec.Line);
 
         if (axisSpec.TextStyle != null)
@@ -75,9 +59,25 @@ internal static partial class ExportCharts
 
         if (axisSpec.HasLabelOffsetPercent)
         {
-            axis.Append(new DocumentFormat.OpenXml.Drawing.Charts.LabelOffset()
+            axis.AddChild(new DocumentFormat.OpenXml.Drawing.Charts.LabelOffset()
             {
                 Val = (ushort)axisSpec.LabelOffsetPercent
+            });
+        }
+
+        if (axisSpec.HasTickLabelInterval && axisSpec.TickLabelInterval > 0)
+        {
+            axis.AddChild(new DocumentFormat.OpenXml.Drawing.Charts.TickLabelSkip()
+            {
+                Val = (int)Math.Min(axisSpec.TickLabelInterval, (uint)int.MaxValue)
+            });
+        }
+
+        if (axisSpec.HasTickMarkInterval && axisSpec.TickMarkInterval > 0)
+        {
+            axis.AddChild(new DocumentFormat.OpenXml.Drawing.Charts.TickMarkSkip()
+            {
+                Val = (int)Math.Min(axisSpec.TickMarkInterval, (uint)int.MaxValue)
             });
         }
 

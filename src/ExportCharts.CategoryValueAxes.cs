@@ -95,14 +95,6 @@ internal static partial class ExportCharts
             {
                 axis.Append(new TickLabelPosition { Val = MapTickLabelPosition(categoryLabelPosition) });
             }
-            if (categoryAxis is { HasTickLabelInterval: true, TickLabelInterval: > 0 })
-            {
-                axis.Append(new TickLabelSkip { Val = checked((int)Math.Min(categoryAxis.TickLabelInterval, (uint)int.MaxValue)) });
-            }
-            if (categoryAxis is { HasTickMarkInterval: true, TickMarkInterval: > 0 })
-            {
-                axis.Append(new TickMarkSkip { Val = checked((int)Math.Min(categoryAxis.TickMarkInterval, (uint)int.MaxValue)) });
-            }
 
             var valueMajorTick = MapTickMark(valueAxis?.MajorTickMark ?? TickMark.Unspecified);
             var valueMinorTick = MapTickMark(valueAxis?.MinorTickMark ?? TickMark.Unspecified);
@@ -141,7 +133,15 @@ internal static partial class ExportCharts
             AppendCategoryAxisLabelOptions(axis, categoryAxis);
             if (categoryAxis is { HasLabelOffsetPercent: true })
             {
-                axis.Append(new LabelOffset { Val = (ushort)categoryAxis.LabelOffsetPercent });
+                axis.AddChild(new LabelOffset { Val = (ushort)categoryAxis.LabelOffsetPercent });
+            }
+            if (categoryAxis is { HasTickLabelInterval: true, TickLabelInterval: > 0 })
+            {
+                axis.AddChild(new TickLabelSkip { Val = checked((int)Math.Min(categoryAxis.TickLabelInterval, (uint)int.MaxValue)) });
+            }
+            if (categoryAxis is { HasTickMarkInterval: true, TickMarkInterval: > 0 })
+            {
+                axis.AddChild(new TickMarkSkip { Val = checked((int)Math.Min(categoryAxis.TickMarkInterval, (uint)int.MaxValue)) });
             }
 
             AppendAxisCrossing(value, valueAxis, categoryAxisId);

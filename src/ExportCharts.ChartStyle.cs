@@ -449,6 +449,11 @@ internal static partial class ExportCharts
             ret.Append(openXmlElement);
             hasContent = true;
         }
+        if (style.Shadow != null)
+        {
+            ret.Append(new A::EffectList(ExportShapeEffect.CreateOuterShadow(style.Shadow, false)));
+            hasContent = true;
+        }
         if (style.Highlight != null)
         {
             X::OpenXmlElement openXmlElement2 = ExportDrawingUtils.FromProtoColor(style.Highlight);
@@ -457,11 +462,6 @@ internal static partial class ExportCharts
                 ret.Append(new A::Highlight(openXmlElement2));
                 hasContent = true;
             }
-        }
-        if (style.Shadow != null)
-        {
-            ret.Append(new A::EffectList(ExportShapeEffect.CreateOuterShadow(style.Shadow, false)));
-            hasContent = true;
         }
         if (!string.IsNullOrEmpty(style.Typeface) || style.HasFamily)
         {

@@ -226,12 +226,12 @@ internal static partial class ExportCharts
             if (seriesShapeProperties != null)
                 sdkSeries.Append(seriesShapeProperties);
 
-            foreach (DataPoint dataPoint in BuildDataPoints(series))
-                sdkSeries.Append(dataPoint);
-
             C.Marker? marker = BuildMarker(series.Marker);
             if (marker != null)
                 sdkSeries.Append(marker);
+
+            foreach (DataPoint dataPoint in BuildDataPoints(series))
+                sdkSeries.Append(dataPoint);
 
             AppendTrendlines(sdkSeries, series);
 

@@ -239,4 +239,36 @@ public class PptxExportTests
             Series = { new Series { Name = "S", XValues = { 1, 2 }, Values = { 3, 4 }, DataLabels = new DataLabels { Position = DataLabelPosition.InEnd, ShowValue = true } } } });
         Assert.Empty(scatter.PresentationPart!.SlideParts.Single().ChartParts.Single().ChartSpace.Descendants<C.DataLabelPosition>());
     }
+
+    [Fact]
+    public void AxisSkipsStockMarkersAndChartStyleTextFollowTheSchema()
+    {
+        static Axis Category() => new() { Kind = Axis.Types.AxisKind.Category, Id = 1, CrossingAxisId = 2, TickLabelInterval = 2, TickMarkInterval = 3,
+            LabelOffsetPercent = 100, NoMultiLevelLabels = false, TextStyle = new TextStyle { Bold = true } };
+        static Series S(string name) => new() { Name = name, Categories = { "a", "b" }, Values = { 1, 2 } };
+        var charts = new[]
+        {
+            new Chart { Type = Chart.Types.ChartType.Bar, XAxis = Category(), Series = { S("S") } },
+            new Chart { Type = Chart.Types.ChartType.Combo, ChartGroups = { new ChartGroup { Type = Chart.Types.ChartType.Bar, AxisIds = { 1, 2 }, Series = { S("S") } } },
+                Axes = { Category(), new Axis { Kind = Axis.Types.AxisKind.Value, Id = 2, CrossingAxisId = 1 } } },
+            new Chart { Type = Chart.Types.ChartType.Stock, Series = { new Series { Name = "S", Categories = { "a", "b" }, Values = { 1, 2 },
+                Points = { new DataPoint { Idx = 0 } }, Marker = new Marker { Symbol = MarkerSymbol.None } }, S("L"), S("C") } },
+        };
+        foreach (var chart in charts)
+        {
+            using var document = ExportChart(chart);
+            Assert.Empty(new OpenXmlValidator(FileFormatVersions.Microsoft365).Validate(document.PresentationPart!.SlideParts.Single().ChartParts.Single()));
+        }
+
+        var highlighted = new TextStyle { Highlight = new Color { Type = ColorType.Rgb, Value = "FFFF00" }, Shadow = new TextShadowEffect { BlurRadius = 1 } };
+        var treemap = new Chart { Type = Chart.Types.ChartType.Treemap, Series = { S("S") }, ExternalData = new ChartExternalData { ArtifactId = "/book.xlsx" },
+            Style = new ChartStyleRef { ChartStyleEntries = { new ChartStyleEntry { Kind = ChartStyleEntry.Types.EntryKind.Title, TextStyle = highlighted } } } };
+        treemap.Id = "/ppt/charts/chartEx1.xml";
+        var deck = Deck(new Slide { UseLayoutId = "l1", Elements = { new Element { Type = ElementType.ChartReference, ChartReference = new ChartReference { Id = treemap.Id } } } });
+        deck.Charts.Add(treemap);
+        using var styled = Export(deck, new Artifact { Id = "/book.xlsx", Workbook = new Bradavel.Coworker.Xlsx.Workbook() });
+        var textStyle = styled.PresentationPart!.SlideParts.Single().ExtendedChartParts.Single().GetPartsOfType<ChartStylePart>().Single().ChartStyle
+            .Descendants<DocumentFormat.OpenXml.Office2013.Drawing.ChartStyle.TextCharacterPropertiesType>().Single();
+        Assert.Equal(new[] { "effectLst", "highlight" }, textStyle.ChildElements.Select(e => e.LocalName));
+    }
 }
