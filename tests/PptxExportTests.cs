@@ -205,12 +205,12 @@ public class PptxExportTests
         Assert.Equal(5u, Read(PptxExport.ExportProtoToPptx(bundle.ToByteArray())).Threads.Single().Target.TextRange.Context.ContextLength);
     }
 
-    static PresentationDocument ExportChart(Chart chart)
+    static PresentationDocument ExportChart(Chart chart, params Artifact[] others)
     {
         chart.Id = "/ppt/charts/chart1.xml";
         var deck = Deck(new Slide { UseLayoutId = "l1", Elements = { new Element { Type = ElementType.ChartReference, ChartReference = new ChartReference { Id = chart.Id } } } });
         deck.Charts.Add(chart);
-        return Export(deck);
+        return Export(deck, others);
     }
 
     [Fact]
@@ -263,10 +263,7 @@ public class PptxExportTests
         var highlighted = new TextStyle { Highlight = new Color { Type = ColorType.Rgb, Value = "FFFF00" }, Shadow = new TextShadowEffect { BlurRadius = 1 } };
         var treemap = new Chart { Type = Chart.Types.ChartType.Treemap, Series = { S("S") }, ExternalData = new ChartExternalData { ArtifactId = "/book.xlsx" },
             Style = new ChartStyleRef { ChartStyleEntries = { new ChartStyleEntry { Kind = ChartStyleEntry.Types.EntryKind.Title, TextStyle = highlighted } } } };
-        treemap.Id = "/ppt/charts/chartEx1.xml";
-        var deck = Deck(new Slide { UseLayoutId = "l1", Elements = { new Element { Type = ElementType.ChartReference, ChartReference = new ChartReference { Id = treemap.Id } } } });
-        deck.Charts.Add(treemap);
-        using var styled = Export(deck, new Artifact { Id = "/book.xlsx", Workbook = new Bradavel.Coworker.Xlsx.Workbook() });
+        using var styled = ExportChart(treemap, new Artifact { Id = "/book.xlsx", Workbook = new Bradavel.Coworker.Xlsx.Workbook() });
         var textStyle = styled.PresentationPart!.SlideParts.Single().ExtendedChartParts.Single().GetPartsOfType<ChartStylePart>().Single().ChartStyle
             .Descendants<DocumentFormat.OpenXml.Office2013.Drawing.ChartStyle.TextCharacterPropertiesType>().Single();
         Assert.Equal(new[] { "effectLst", "highlight" }, textStyle.ChildElements.Select(e => e.LocalName));
